@@ -1,0 +1,47 @@
+#region Using declarations
+using System.Timers;
+using System.Linq.Expressions;
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.CompilerServices;
+using NinjaTrader.Cbi;
+using NinjaTrader.Gui.Chart;
+using NinjaTrader.Data;
+using NinjaTrader.NinjaScript.DrawingTools;
+using NinjaTrader.Gui;
+using System.Windows.Forms;
+using System.Windows;
+
+#endregion
+
+//This namespace holds Indicators in this folder and is required. Do not change it.
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class ZendeRen : Indicator
+	{
+		private void ProcessTimeAndSales(object e)
+		{
+			// Types other than these two are ignored without error.
+			if (e is MarketDataEventArgs)
+				ProcessMarketData((MarketDataEventArgs)e);
+			else if (e is MarketDepthEventArgs)
+				ProcessMarketDepth();
+		}
+
+		private void timer_Elapsed(object p_o, ElapsedEventArgs p_e)
+		{
+			// A timer callback that throws can have the exception swallowed.
+			InvokeTimerAction(GetTimerActionArgument());
+		}//end method timer_Elapsed
+
+
+		private void timer_Elapsed2(object p_o, ElapsedEventArgs p_e)
+		{
+			// Runs on a thread-pool thread, so the queue is shared with the feed handlers; the
+			// empty MarketDepthEventArgs only marks that a depth refresh is due and carries no
+			// data.
+			if(R5VIk5nJfq == true)
+				F8rIsBRgsm.Enqueue(new MarketDepthEventArgs());
+		}//end method timer_Elapsed2
+	}
+
+}

@@ -1,0 +1,552 @@
+#region Using declarations
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Xml.Serialization;
+using System.Collections.Generic;
+using System.Media;
+using NinjaTrader.Cbi;
+using NinjaTrader.Data;
+using NinjaTrader.Cbi.MarketAnalyzerColumns.JT.DynamicColumns;
+using NinjaTrader.NinjaScript.Indicators.JT;
+using System.Windows;
+using SharpDX;
+using NinjaTrader.NinjaScript.DrawingTools;
+using NinjaTrader.Gui.Tools;
+using SharpDX.Direct2D1;
+using System.Timers;
+using NinjaTrader.NinjaScript.BarsTypes;
+using NinjaTrader.Gui.Chart;
+using JigsawCommunication;
+using SharedObjects;
+#endregion
+
+//This namespace holds Indicators in this folder and is required. Do not change it. 
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class ZendeRen : Indicator
+    {
+		public List<JTDepthRow> GetOutBidDepth()
+		{
+			try
+			{
+				lock (j1mInQrQga)
+				{
+					// When bkUIQ5UTM3 is set, the merged rows are skipped and GM4IZsKhJ1 is
+					// returned instead.
+					if (!bkUIQ5UTM3)
+					{
+						Dictionary<double, JTDepthRow> onlyOneInstOuch = new Dictionary<double, JTDepthRow>();
+						// If the stored bid list is empty, indexing it throws. The catch then
+						// returns that same stored list.
+						double goodestBid = j1mInQrQga[0].Price;
+
+							if (qlDwKsRkiI != null && qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+						{
+								if (onlyOneInstOuch.ContainsKey(j1mInQrQga[0].Price))
+								{
+									onlyOneInstOuch[j1mInQrQga[0].Price] = new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume);
+								}
+								else
+								{
+									onlyOneInstOuch.Add(j1mInQrQga[0].Price, new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume));
+								}
+						}
+						else
+						{
+								if (onlyOneInstOuch.ContainsKey(j1mInQrQga[0].Price))
+								{
+									onlyOneInstOuch[j1mInQrQga[0].Price] = new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume);
+								}
+								else
+								{
+									onlyOneInstOuch.Add(j1mInQrQga[0].Price, new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume));
+								}
+						}
+
+						if (j1mInQrQga.Count > 1)
+						{
+							for (int i = 1; i < j1mInQrQga.Count; i++)
+							{
+								// Only levels priced strictly below every earlier level are kept.
+								// Levels are walked in list order, so a level that is equal to or
+								// above the running lowest bid is dropped.
+								if (j1mInQrQga[i].Price < goodestBid)
+								{
+									goodestBid = j1mInQrQga[i].Price;
+									if(qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+									{
+											if (onlyOneInstOuch.ContainsKey(j1mInQrQga[i].Price))
+											{
+												onlyOneInstOuch[j1mInQrQga[i].Price] = new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume);
+											}
+											else
+											{
+												onlyOneInstOuch.Add(j1mInQrQga[i].Price, new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume));
+											}
+									}
+									else
+									{
+											if (onlyOneInstOuch.ContainsKey(j1mInQrQga[i].Price))
+											{
+												onlyOneInstOuch[j1mInQrQga[i].Price] = new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume);
+											}
+											else
+											{
+												onlyOneInstOuch.Add(j1mInQrQga[i].Price, new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume));
+											}
+									}
+									
+								}
+							}
+
+						}
+						// The order of the rows comes from the dictionary's enumeration order, not
+						// from the prices.
+						return onlyOneInstOuch.Values.ToList();
+					}
+
+					else
+					{
+						return GM4IZsKhJ1;
+					}
+				}
+				
+				
+			}
+			catch(Exception eh)
+			{
+				return j1mInQrQga;
+			}
+			
+		}
+		public List<JTDepthRow> GetOutAskDepth()
+		{
+			try
+			{
+				lock (Mb9IUsK43q)
+				{
+					// When uADI9ClQK0 is set, the merged rows are skipped and XcVIMuRsu4 is
+					// returned instead.
+					if (!uADI9ClQK0)
+					{
+						Dictionary<double, JTDepthRow> one2 = new Dictionary<double, JTDepthRow>();
+						// If the stored ask list is empty, indexing it throws, and the catch
+						// returns XcVIMuRsu4.
+						double gut = Mb9IUsK43q[0].Price;
+						
+						if (qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+						{
+							if (one2.ContainsKey(Mb9IUsK43q[0].Price))
+							{
+								one2[Mb9IUsK43q[0].Price] = new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume);
+							}
+							else
+							{
+								one2.Add(Mb9IUsK43q[0].Price, new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume));
+							}
+						
+						}
+						else
+						{
+							if (one2.ContainsKey(Mb9IUsK43q[0].Price))
+							{
+								one2[Mb9IUsK43q[0].Price] = new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume);
+							}
+							else
+							{
+								one2.Add(Mb9IUsK43q[0].Price, new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume));
+							}
+						}
+						if (Mb9IUsK43q.Count > 1)
+						{
+							for (int i = 1; i < Mb9IUsK43q.Count; i++)
+							{
+								// This mirrors the bid side: only asks priced strictly above every
+								// earlier ask are kept.
+								if (Mb9IUsK43q[i].Price > gut)
+								{
+									gut = Mb9IUsK43q[i].Price;
+								
+									if (qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+									{
+											if (one2.ContainsKey(Mb9IUsK43q[i].Price))
+											{
+												one2[Mb9IUsK43q[i].Price] = new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume);
+											}
+											else
+											{
+												one2.Add(Mb9IUsK43q[i].Price, new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume));
+											}
+									}
+									else
+									{
+											if (one2.ContainsKey(Mb9IUsK43q[i].Price))
+											{
+												one2[Mb9IUsK43q[i].Price] = new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume);
+											}
+											else
+											{
+												one2.Add(Mb9IUsK43q[i].Price, new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume));
+											}
+									}
+
+								}
+
+							}
+						}
+						return one2.Values.ToList();
+					}
+					else
+					{
+						return XcVIMuRsu4;
+					}
+				}
+				
+				
+			}
+			catch(Exception eh)
+			{
+				return XcVIMuRsu4;
+			}
+			
+		}
+
+		private void BidDepthStacker(MarketDepthEventArgs e)
+		{
+			double bestAsk = 0;
+			int countTillArray = -1;
+			List<JTDepthRow> Unstacker = new List<JTDepthRow>();
+
+			// Consecutive levels with the same price are merged into one row and their volumes are
+			// summed. The check only compares each level with the row just before it, so equal
+			// prices that are not adjacent stay as separate rows.
+			for(int i = 0; i < e.Instrument.MarketDepth.Bids.Count; i++)
+			{
+				// bestAsk starts at 0. If the first level's price is 0, it takes this branch while
+				// countTillArray is still -1, and indexing the list throws.
+				if (e.Instrument.MarketDepth.Bids[i].Price == bestAsk)
+				{
+					// The volume is cast to int before it is added, so values beyond the int range
+					// wrap.
+					Unstacker[countTillArray].Volume = Unstacker[countTillArray].Volume + (int)(e.Instrument.MarketDepth.Bids[i].Volume);
+
+				}
+				else
+				{
+					countTillArray = countTillArray + 1;
+					bestAsk = e.Instrument.MarketDepth.Bids[i].Price;
+					Unstacker.Add(new JTDepthRow(e.Instrument.MarketDepth.Bids[i].Price, (int)(e.Instrument.MarketDepth.Bids[i].Volume)));
+				}
+
+			}
+
+			// Each update replaces the whole bid list with the newly built one, under the lock.
+			lock (j1mInQrQga)
+			{
+				if (j1mInQrQga == null)
+				{
+					j1mInQrQga = Unstacker;
+				}
+				else
+				{
+
+					j1mInQrQga = Unstacker;
+				}
+			}
+
+		}
+		private void AskDepthStacker(MarketDepthEventArgs e)
+		{
+			double bestBid = 0;
+			int countTillArray = -1;
+			List<JTDepthRow> Unstacker = new List<JTDepthRow>();
+
+			for (int i = 0; i < e.Instrument.MarketDepth.Asks.Count; i++)
+			{
+				// The ask side uses the same adjacency merge as the bid side, starting from a
+				// price of 0.
+				if (e.Instrument.MarketDepth.Asks[i].Price == bestBid)
+				{
+					Unstacker[countTillArray].Volume = Unstacker[countTillArray].Volume + (int)(e.Instrument.MarketDepth.Asks[i].Volume);
+
+				}
+				else
+				{
+					countTillArray = countTillArray + 1;
+					bestBid = e.Instrument.MarketDepth.Asks[i].Price;
+					Unstacker.Add(new JTDepthRow(e.Instrument.MarketDepth.Asks[i].Price, (int)(e.Instrument.MarketDepth.Asks[i].Volume)));
+				}
+
+			}
+
+			// Each update replaces the whole ask list with the newly built one, under the lock.
+			lock (Mb9IUsK43q)
+			{
+				if (Mb9IUsK43q == null)
+				{
+					Mb9IUsK43q = Unstacker;
+				}
+				else
+				{
+					Mb9IUsK43q = Unstacker;
+				}
+
+			}
+			
+		}
+		public void GetLevel1History(String routInfo, DateTime fromTime, DateTime toTime)
+		{
+			Level1History hist;
+			int idx;
+			decimal priceNow;
+
+			try
+			{
+				hist = new Level1History();
+				hist.RoutingInfo = routInfo;
+
+				hist.Volume = new long[4001];
+				hist.Prices = new decimal[4001];
+				hist.Times = new List<long>();
+				hist.TickCountsAtEachBin = new List<long>();
+				hist.Volumes = new List<decimal>();
+
+				String[] errorMsg = new string[]
+				{
+					(string)Instrument.FullName,
+					": not found for this data feed or date range is to big. From time:",
+					fromTime.ToString("dd-MMM-yyyy"),
+					" To time:",
+					toTime.ToString("dd-MMM-yyyy"),
+					" FROM kind: ",
+					fromTime.Kind.ToString(),
+					" TO kind: ",
+					toTime.Kind.ToString()
+				};
+				// This line is printed on every call, before the request is made, whatever the
+				// later result.
+				Print(String.Concat(errorMsg));
+				// A request is made only when fromTime is strictly before toTime. Otherwise only
+				// the message above is printed.
+				if (fromTime < toTime)
+				{
+					BarsRequest request = new BarsRequest(Instrument.GetInstrument((string)Instrument.FullName, false), fromTime, toTime);
+					request.BarsPeriod = new BarsPeriod()
+					{
+						BarsPeriodType = BarsPeriodType.Tick, Value = 1
+					};
+					try
+					{
+						Action<BarsRequest, ErrorCode, string> callback = null;
+
+						if (callback == null)
+							callback = delegate (BarsRequest br, ErrorCode error, string msg)
+							{
+								if (error != ErrorCode.NoError)
+								{
+									if (error != ErrorCode.InvalidRequest)
+									{
+										// AdjustToRequestLimits narrows the request after a limit
+										// error, and the request is then sent again with this same
+										// callback. An InvalidRequest error skips this step and
+										// falls through to read the bars.
+										while (br.AdjustToRequestLimits(error))
+										{
+											br.Request(callback);
+										}
+										Print("error:" + error);
+										Print("msg:" + msg);
+										return;
+									}
+								}
+								IList<IBar> bars = null;
+								Instrument instr = null;
+								bars = (IList<IBar>)br.Bars;
+								instr = br.Bars.Instrument;
+
+								for (int i = 0; i < bars.Count; i++)
+								{
+
+									IBar bar = bars[i];
+									// Bars at or after toTime are not recorded, so the range is
+									// half-open.
+									if (bar.Time >= toTime)
+										break;
+
+									if (hist.Volume == null || hist.Prices == null || hist.Times == null || hist.TickCountsAtEachBin == null || hist.Volumes == null)
+									{
+										hist.Volume = new long[4001];
+										hist.Prices = new decimal[4001];
+										hist.Times = new List<long>();
+										hist.TickCountsAtEachBin = new List<long>();
+										hist.Volumes = new List<decimal>();
+									}
+
+									idx = 0;
+									// The price is stored as a whole number of ticks: it is
+									// rounded to the tick size and then divided by it. Example:
+									// with a tick size of 0.25, an open of 100.30 rounds to 100.25
+									// and is stored as 401.
+									priceNow = (decimal)instr.MasterInstrument.RoundToTickSize(bar.Open) / (decimal)instr.MasterInstrument.TickSize;
+									// Each bar's volume goes to the first slot whose stored tick
+									// price matches. If there is no match, the slot at position
+									// idx is overwritten. Only the first 4000 of the 4001 slots
+									// are ever visited.
+									while (idx < 4000)
+									{
+										for (int j = 0; j < hist.Prices.Length - 1; j++)
+										{
+											if (j != idx)
+											{
+												if (hist.Prices[j] == priceNow)
+												{
+													hist.Volume[j] = hist.Volume[j] + bar.Volume;
+													break;
+												}
+											}
+											else
+											{
+												hist.Prices[idx] = priceNow;
+												hist.Volume[idx] = bar.Volume;
+												break;
+											}
+										}
+
+										idx++;
+									}
+									// Times, Volumes and TickCountsAtEachBin each get one entry
+									// per recorded bar, so the three lists stay the same length.
+									hist.Times.Add(this.ToUnixMilliseconds(bar.Time));
+									hist.Volumes.Add((decimal)bar.Volume);
+									hist.TickCountsAtEachBin.Add(bar.Volume);
+									if (bar.Time == toTime)
+										break;
+
+								}
+								if (bars.Count != 0)
+								{
+
+									// LastTime is taken from the last bar returned, even if the
+									// loop stopped earlier at toTime.
+									hist.LastTime = this.ToUnixMilliseconds(bars[bars.Count - 1].Time);
+
+								}
+								// The returned bar list is cleared once it has been read.
+								bars.Clear();
+							
+						};
+
+						request.Request(callback);
+					}catch(Exception e11)
+					{
+						Print(e11);
+					}
+				}
+
+				}
+				catch (Exception)
+				{
+				}
+		}
+		public void GetBarHistory(String routInfo, DateTime fromTime, DateTime toTime)
+		{
+			try
+			{
+				DateTime lastTime = fromTime;
+
+				// Here an equal from and to time is still requested, unlike in GetLevel1History.
+				if (lastTime <= toTime)
+				{
+					BarsRequest request = new
+						BarsRequest(Instrument.GetInstrument((string)Instrument.FullName, false), lastTime, toTime);
+					request.BarsPeriod = new BarsPeriod()
+					{
+						BarsPeriodType = BarsPeriodType.Tick,
+						Value = 1
+					};
+					// This request uses the indicator's own trading hours template.
+					// GetLevel1History leaves the default.
+					request.TradingHours = TradingHours.Get(TradingHours.Name);
+
+					try
+					{
+						Action<BarsRequest, ErrorCode, string> callback = null;
+						if (callback == null)
+							callback = delegate (BarsRequest br, ErrorCode error, string msg)
+							{
+								if (error != ErrorCode.NoError)
+								{
+									if (error != ErrorCode.InvalidRequest)
+									{
+										while (br.AdjustToRequestLimits(error))
+										{
+											br.Request(callback);
+										}
+										Print("error:" + error);
+										Print("msg:" + msg);
+										Print("br barscount:" + br.Bars.Count);
+										return;
+									}
+								}
+							};
+						request.Request(callback);
+					}
+					catch (Exception yy)
+					{
+						Print(yy);
+					}
+				}
+
+
+			}
+			catch (Exception)
+			{
+			}
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnHandleTerminate(HandleTerminateEventArgs a)
+		{
+		}
+
+		public static DateTime UnixTimeStampToDateTime( double unixTimeStamp )
+		{
+			// Unix timestamp is seconds past epoch
+			DateTime dateTime = new DateTime(1970,1,1,0,0,0,0,System.DateTimeKind.Utc);
+			// The result is in local time, not UTC.
+			dateTime = dateTime.AddSeconds( unixTimeStamp ).ToLocalTime();
+			return dateTime;
+		}
+		
+		private long ToUnixMilliseconds(DateTime dateTime)
+		{
+			// DateTime ticks count 100 ns units from year 1, so dividing by 10000 gives
+			// milliseconds, and 62135596800000 is the millisecond count from year 1 to 1970-01-01
+			// UTC. Example: 1970-01-02 00:00 UTC gives 62135683200000 - 62135596800000 = 86400000.
+			return (long)dateTime.ToUniversalTime().Ticks / (long)10000 - (long)62135596800000;
+		}
+
+		#region History Response
+
+		/// <summary>
+		/// Volume and Prices are parallel arrays with one slot per distinct tick price. The list
+		/// fields grow by one entry per bar.
+		/// </summary>
+		public class Level1History
+		{
+			public String RoutingInfo;
+			public long LastTime = 8243446129;
+			public long[] Volume;
+			public decimal[] Prices;
+			public List<long> Times;
+			public List<long> TickCountsAtEachBin;
+			public List<decimal> Volumes;
+			public byte[] Buffer;
+		}
+		#endregion
+	}
+}

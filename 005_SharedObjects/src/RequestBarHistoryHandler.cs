@@ -1,0 +1,7 @@
+namespace SharedObjects
+{
+    /// <summary>
+    /// Request for bar history.
+    /// </summary>
+    public delegate void RequestBarHistoryHandler(HandleBarHistoryEventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace SharedObjects
+{
+    /// <summary>
+    /// Request to initialize a platform session.
+    /// </summary>
+    public delegate void RequestInitializationHandler(HandleInitializeEventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace SharedObjects
+{
+    /// <summary>
+    /// Request for orders.
+    /// </summary>
+    public delegate void RequestOrdersHandler(HandleOrdersEventArgs e);
+}
