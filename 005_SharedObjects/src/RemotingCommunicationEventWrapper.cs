@@ -187,6 +187,12 @@ namespace SharedObjects
             node5.Attributes.Append(nodeAttribute2);
 
             node4.AppendChild(node5);
+
+            XmlNode providerNode = doc.CreateElement("provider");
+            XmlAttribute providerType = doc.CreateAttribute("type");
+            providerType.Value = typeof(ResponseClosingSinkProvider).AssemblyQualifiedName;
+            providerNode.Attributes.Append(providerType);
+            node4.AppendChild(providerNode);
             node3.AppendChild(node4);
             node2.AppendChild(node3);
 
