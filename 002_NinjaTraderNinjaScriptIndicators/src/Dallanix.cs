@@ -111,14 +111,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     NinjaScript.Log($"[BM] Socket connection exception : {e}", LogLevel.Error);
 
-                    MessageBox.Show(
-                        "Unable to connect to Dallanix. Please open it, enable the NinjaTrader connection under " +
-                        "`Connections -> NinjaTrader` and reload the NinjaTrader chart (right click and " +
-                        "`Reload NinjaScript` or press F5).\n\n" +
-                        "If the connection is not present under `Connections`, first install it under `Settings -> " +
-                        "Manage connections`, and then add the connectivity under `Connections -> Configure`.",
-                        "Dallanix Connection Failure"
-                    );
+                    ShowConnectionFailure();
 
                     return;
                 }
@@ -331,6 +324,22 @@ namespace NinjaTrader.NinjaScript.Indicators
                 }
             };
             sendPositionAndBalanceTimer.Start();
+        }
+
+        /// <summary>
+        /// The failure message is a WPF window, kept in a method of its own: where there is no WPF,
+        /// only this call fails and the caller's handler logs it.
+        /// </summary>
+        private static void ShowConnectionFailure()
+        {
+            MessageBox.Show(
+                "Unable to connect to Dallanix. Please open it, enable the NinjaTrader connection under " +
+                "`Connections -> NinjaTrader` and reload the NinjaTrader chart (right click and " +
+                "`Reload NinjaScript` or press F5).\n\n" +
+                "If the connection is not present under `Connections`, first install it under `Settings -> " +
+                "Manage connections`, and then add the connectivity under `Connections -> Configure`.",
+                "Dallanix Connection Failure"
+            );
         }
 
         private void OnTermination()

@@ -1,0 +1,153 @@
+// Stand-in for the host trading platform's script base classes (the platform is not to be had
+// here): the state machine that calls OnStateChange, the market data callbacks, the display
+// settings the indicators set, and a log that prints to the console. It holds no WPF or SharpDX
+// type, so Mono can load every class a data or account job reaches.
+using System;
+using System.Collections.Generic;
+using NinjaTrader.Cbi;
+using NinjaTrader.Data;
+
+namespace NinjaTrader.NinjaScript
+{
+    public enum State
+    {
+        SetDefaults,
+        Configure,
+        Active,
+        DataLoaded,
+        Historical,
+        Realtime,
+        Terminated,
+        Finalized
+    }
+
+    public enum Calculate
+    {
+        OnBarClose,
+        OnEachTick,
+        OnPriceChange
+    }
+
+    /// <summary>The root of every script; its static Log prints to the console.</summary>
+    public abstract class NinjaScript
+    {
+        private static readonly object LogLock = new object();
+
+        public static void Log(string message, LogLevel logLevel)
+        {
+            lock (LogLock)
+            {
+                Console.WriteLine("[" + logLevel + "] " + message);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A script with its state machine: the host moves it from state to state with SetState,
+    /// which calls OnStateChange, and hands it market data through the callbacks.
+    /// </summary>
+    public abstract class NinjaScriptBase : NinjaScript
+    {
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public State State { get; private set; }
+        public Calculate Calculate { get; set; }
+        public NinjaScriptBase Parent { get; set; }
+        public Instrument Instrument { get; set; }
+
+        /// <summary>The scripts this one created, as the strategy base adds its helper indicator.</summary>
+        public List<NinjaScriptBase> NinjaScripts { get; } = new List<NinjaScriptBase>();
+
+        public double TickSize
+        {
+            get { return Instrument == null ? 0 : Instrument.MasterInstrument.TickSize; }
+        }
+
+        protected virtual void OnStateChange()
+        {
+        }
+
+        protected virtual void OnBarUpdate()
+        {
+        }
+
+        protected virtual void OnMarketData(MarketDataEventArgs marketDataUpdate)
+        {
+        }
+
+        protected virtual void OnMarketDepth(MarketDepthEventArgs marketDepthUpdate)
+        {
+        }
+
+        protected virtual void OnConnectionStatusUpdate(ConnectionStatusEventArgs connectionStatusUpdate)
+        {
+        }
+
+        public void SetState(State state)
+        {
+            State = state;
+            OnStateChange();
+        }
+
+        /// <summary>The host's market data path: the instrument's quotes first, then the script.</summary>
+        public void MarketDataUpdate(MarketDataEventArgs e)
+        {
+            Instrument.Update(e);
+            OnMarketData(e);
+        }
+
+        public void MarketDepthUpdate(MarketDepthEventArgs e)
+        {
+            Instrument.MarketDepth.Update(e);
+            OnMarketDepth(e);
+        }
+
+        public void ConnectionStatusUpdate(ConnectionStatusEventArgs e)
+        {
+            OnConnectionStatusUpdate(e);
+        }
+
+        public void Print(object value)
+        {
+            Log(Convert.ToString(value), LogLevel.Information);
+        }
+    }
+
+    /// <summary>The host's indicator base: display settings kept as plain properties.</summary>
+    public abstract class IndicatorBase : NinjaScriptBase
+    {
+        public bool IsOverlay { get; set; }
+        public bool DisplayInDataBox { get; set; }
+        public bool DrawOnPricePanel { get; set; }
+        public bool DrawHorizontalGridLines { get; set; }
+        public bool DrawVerticalGridLines { get; set; }
+        public bool PaintPriceMarkers { get; set; }
+        public bool IsSuspendedWhileInactive { get; set; }
+        public NinjaTrader.Gui.Chart.ScaleJustification ScaleJustification { get; set; }
+    }
+}
+
+namespace NinjaTrader.Gui.Chart
+{
+    public enum ScaleJustification
+    {
+        Left,
+        Right,
+        Overlay
+    }
+}
+
+namespace NinjaTrader.Gui.NinjaScript
+{
+    public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase
+    {
+    }
+}
+
+namespace NinjaTrader.Core
+{
+    public static class Globals
+    {
+        public static readonly DateTime MaxDate = new DateTime(2099, 12, 1);
+    }
+}
