@@ -232,6 +232,7 @@ namespace NinjaTrader.Cbi
         public string DisplayName { get; private set; }
         public Provider Provider { get; set; } = Provider.Simulator;
         public string Fcm { get; set; } = "Simulator";
+        public int ForexLotSize { get; set; } = 100000;
         public ConnectionStatus ConnectionStatus { get; set; } = ConnectionStatus.Connected;
         public Connection Connection { get; } = new Connection { Status = ConnectionStatus.Connected, PriceStatus = ConnectionStatus.Connected };
         public List<Order> Orders { get; } = new List<Order>();

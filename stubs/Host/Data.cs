@@ -101,6 +101,49 @@ namespace NinjaTrader.Data
         }
     }
 
+    /// <summary>A series of bars of an instrument, oldest first.</summary>
+    public class Bars
+    {
+        private readonly List<Bar> bars = new List<Bar>();
+
+        public Bars(Instrument instrument)
+        {
+            Instrument = instrument;
+        }
+
+        public Instrument Instrument { get; private set; }
+
+        public int Count
+        {
+            get { lock (bars) { return bars.Count; } }
+        }
+
+        public void Add(DateTime time, double open, double high, double low, double close, long volume)
+        {
+            lock (bars)
+            {
+                bars.Add(new Bar { Time = time, Open = open, High = high, Low = low, Close = close, Volume = volume });
+            }
+        }
+
+        public DateTime GetTime(int index) { lock (bars) { return bars[index].Time; } }
+        public double GetOpen(int index) { lock (bars) { return bars[index].Open; } }
+        public double GetHigh(int index) { lock (bars) { return bars[index].High; } }
+        public double GetLow(int index) { lock (bars) { return bars[index].Low; } }
+        public double GetClose(int index) { lock (bars) { return bars[index].Close; } }
+        public long GetVolume(int index) { lock (bars) { return bars[index].Volume; } }
+
+        private struct Bar
+        {
+            public DateTime Time;
+            public double Open;
+            public double High;
+            public double Low;
+            public double Close;
+            public long Volume;
+        }
+    }
+
     public class MasterInstrument
     {
         public string Name { get; set; }
@@ -113,6 +156,11 @@ namespace NinjaTrader.Data
         public double RoundToTickSize(double price)
         {
             return Math.Round(price / TickSize) * TickSize;
+        }
+
+        public string FormatPrice(double price, bool useTickFormat)
+        {
+            return RoundToTickSize(price).ToString(useTickFormat ? Core.Globals.GetTickFormatString(TickSize) : "G", System.Globalization.CultureInfo.CurrentCulture);
         }
     }
 

@@ -4,6 +4,8 @@
 // type, so Mono can load every class a data or account job reaches.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using NinjaTrader.Cbi;
 using NinjaTrader.Data;
 
@@ -28,10 +30,65 @@ namespace NinjaTrader.NinjaScript
         OnPriceChange
     }
 
+    /// <summary>A series of values by bar, read by index (oldest first) or bars ago.</summary>
+    public interface ISeries<T>
+    {
+        int Count { get; }
+        T this[int barsAgo] { get; }
+        T GetValueAt(int index);
+        bool IsValidDataPointAt(int index);
+    }
+
+    public class Series<T> : ISeries<T>
+    {
+        private readonly List<T> values = new List<T>();
+
+        public int Count
+        {
+            get { return values.Count; }
+        }
+
+        public T this[int barsAgo]
+        {
+            get { return values[values.Count - 1 - barsAgo]; }
+        }
+
+        public void Add(T value)
+        {
+            values.Add(value);
+        }
+
+        public T GetValueAt(int index)
+        {
+            return values[index];
+        }
+
+        public bool IsValidDataPointAt(int index)
+        {
+            return index >= 0 && index < values.Count;
+        }
+    }
+
     /// <summary>The root of every script; its static Log prints to the console.</summary>
     public abstract class NinjaScript
     {
         private static readonly object LogLock = new object();
+
+        /// <summary>Copies this script's settable public properties to another, but those marked SkipOnCopyTo.</summary>
+        public virtual void CopyTo(NinjaScript ninjaScript)
+        {
+            foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                SkipOnCopyToAttribute skip = (SkipOnCopyToAttribute)property.GetCustomAttributes(typeof(SkipOnCopyToAttribute), true).FirstOrDefault();
+                PropertyInfo target = ninjaScript.GetType().GetProperty(property.Name);
+                if ((skip != null && skip.Skip) || target == null || !property.CanRead || !target.CanWrite || property.GetIndexParameters().Length > 0
+                    || !target.PropertyType.IsAssignableFrom(property.PropertyType))
+                {
+                    continue;
+                }
+                target.SetValue(ninjaScript, property.GetValue(this));
+            }
+        }
 
         public static void Log(string message, LogLevel logLevel)
         {
@@ -53,6 +110,15 @@ namespace NinjaTrader.NinjaScript
         public State State { get; private set; }
         public Calculate Calculate { get; set; }
         public NinjaScriptBase Parent { get; set; }
+        public ISeries<double> Input { get; set; }
+        public Series<double> Value { get; } = new Series<double>();
+        public int BarsRequiredToPlot { get; set; }
+
+        /// <summary>The chart the script is on; null when it runs on no chart.</summary>
+        public NinjaTrader.Gui.Chart.ChartControl ChartControl { get; set; }
+
+        /// <summary>The drawings the script made, by tag.</summary>
+        public Dictionary<string, NinjaTrader.NinjaScript.DrawingTools.DrawingTool> DrawObjects { get; } = new Dictionary<string, NinjaTrader.NinjaScript.DrawingTools.DrawingTool>();
         public Instrument Instrument { get; set; }
 
         /// <summary>The scripts this one created, as the strategy base adds its helper indicator.</summary>
@@ -127,6 +193,14 @@ namespace NinjaTrader.NinjaScript
     }
 }
 
+namespace NinjaTrader.Gui.SuperDom
+{
+    /// <summary>The host's SuperDOM namespace, which the strategy base and a drawing tool import.</summary>
+    internal static class SuperDomNamespace
+    {
+    }
+}
+
 namespace NinjaTrader.Gui.Chart
 {
     public enum ScaleJustification
@@ -146,7 +220,7 @@ namespace NinjaTrader.Gui.NinjaScript
 
 namespace NinjaTrader.Core
 {
-    public static class Globals
+    public static partial class Globals
     {
         public static readonly DateTime MaxDate = new DateTime(2099, 12, 1);
     }

@@ -127,6 +127,12 @@ namespace NinjaTrader.Custom {
             }
         }
         
+        public static string NinjaScriptDrawingToolAlertConditionScreenAnchor {
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolAlertConditionScreenAnchor", CDFQcxrmh);
+            }
+        }
+        
         public static string NinjaScriptDrawingToolAnchor {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolAnchor", CDFQcxrmh);
@@ -220,6 +226,12 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolBackgroundOpacity {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolBackgroundOpacity", CDFQcxrmh);
+            }
+        }
+        
+        public static string NinjaScriptDrawingToolCircleTimeSequence {
+            get {
+                return ResourceManager.GetString("NinjaScriptDrawingToolCircleTimeSequence", CDFQcxrmh);
             }
         }
         

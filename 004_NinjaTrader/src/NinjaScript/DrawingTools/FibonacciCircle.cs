@@ -21,6 +21,7 @@ using NinjaTrader.Gui.SuperDom;
 using NinjaTrader.Gui.Tools;
 using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.DrawingTools;
+using Point = System.Windows.Point;
 #endregion
 
 namespace NinjaTrader.NinjaScript.DrawingTools
@@ -210,6 +211,45 @@ namespace NinjaTrader.NinjaScript.DrawingTools
                 return false;
 
             return true;
+        }
+
+        public override void OnRender(ChartControl chartControl, ChartScale chartScale)
+        {
+            ChartPanel			chartPanel		= chartControl.ChartPanels[PanelIndex];
+            Point				startPoint		= StartAnchor.GetPoint(chartControl, chartPanel, chartScale, true);
+            Point				endPoint		= EndAnchor.GetPoint(chartControl, chartPanel, chartScale, true);
+            double				widthBase		= Math.Abs(endPoint.X - startPoint.X);
+            double				heightBase		= Math.Abs(endPoint.Y - startPoint.Y);
+            double				diagonal		= Math.Sqrt(Math.Pow(widthBase, 2) + Math.Pow(heightBase, 2));
+
+            RenderTarget.AntialiasMode = SharpDX.Direct2D1.AntialiasMode.PerPrimitive;
+            SetAllPriceLevelsRenderTarget();
+            AnchorLineStroke.RenderTarget = RenderTarget;
+            RenderTarget.DrawLine(startPoint.ToVector2(), endPoint.ToVector2(), IsInHitTest ? chartControl.SelectionBrush : AnchorLineStroke.BrushDX, AnchorLineStroke.Width, AnchorLineStroke.StrokeStyle);
+
+            // Each level is a circle around the start anchor, with the radii the alert check uses.
+            foreach (PriceLevel level in PriceLevels.Where(l => l.IsVisible && l.Stroke != null))
+            {
+                float ratio		= (float)level.Value / 100f;
+                float xRadius	= (float)(ratio * (IsTimePriceDividedSeparately ? widthBase : diagonal));
+                float yRadius	= (float)(ratio * (IsTimePriceDividedSeparately ? heightBase : diagonal));
+                SharpDX.Direct2D1.Ellipse ellipse = new SharpDX.Direct2D1.Ellipse(startPoint.ToVector2(), xRadius, yRadius);
+
+                if (!IsInHitTest && PriceLevelOpacity > 0)
+                {
+                    Stroke fill = new Stroke();
+                    level.Stroke.CopyTo(fill);
+                    fill.Opacity = PriceLevelOpacity;
+                    fill.RenderTarget = RenderTarget;
+                    RenderTarget.FillEllipse(ellipse, fill.BrushDX);
+                }
+                RenderTarget.DrawEllipse(ellipse, IsInHitTest ? chartControl.SelectionBrush : level.Stroke.BrushDX, level.Stroke.Width, level.Stroke.StrokeStyle);
+
+                // The label sits at the top of the circle, with the price there.
+                float top = (float)startPoint.Y - yRadius;
+                if (!IsInHitTest)
+                    DrawText((float)startPoint.X, top, level, chartScale.GetValueByY(top), chartControl);
+            }
         }
 
         protected override void OnStateChange()

@@ -173,6 +173,29 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			}
 		}
 		
+		public override void OnRender(NinjaTrader.Gui.Chart.ChartControl chartControl, NinjaTrader.Gui.Chart.ChartScale chartScale)
+		{
+			NinjaTrader.Gui.Chart.ChartPanel chartPanel	= chartControl.ChartPanels[PanelIndex];
+			System.Windows.Point startPoint				= StartAnchor.GetPoint(chartControl, chartPanel, chartScale, true);
+			System.Windows.Point endPoint				= EndAnchor.GetPoint(chartControl, chartPanel, chartScale, true);
+			double span									= endPoint.X - startPoint.X;
+
+			RenderTarget.AntialiasMode = SharpDX.Direct2D1.AntialiasMode.PerPrimitive;
+			SetAllPriceLevelsRenderTarget();
+			AnchorLineStroke.RenderTarget = RenderTarget;
+			RenderTarget.DrawLine(startPoint.ToVector2(), endPoint.ToVector2(), IsInHitTest ? chartControl.SelectionBrush : AnchorLineStroke.BrushDX, AnchorLineStroke.Width, AnchorLineStroke.StrokeStyle);
+
+			// Each level is a time line down the panel at its share of the anchors' span, as the
+			// visibility check places it.
+			foreach (PriceLevel level in PriceLevels.Where(l => l.IsVisible && l.Stroke != null))
+			{
+				float x = (float)(startPoint.X + level.Value / 100 * span);
+				RenderTarget.DrawLine(new Vector2(x, chartPanel.Y), new Vector2(x, chartPanel.Y + chartPanel.H), IsInHitTest ? chartControl.SelectionBrush : level.Stroke.BrushDX, level.Stroke.Width, level.Stroke.StrokeStyle);
+				if (!IsInHitTest)
+					DrawText(x, level, chartPanel);
+			}
+		}
+
 		protected override void OnStateChange()
 		{
 			if (State == State.SetDefaults)

@@ -17,7 +17,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			GannAngles = new List<GannAngle>();
 		}
 
-		public override void CopyTo(NinjaScript.NinjaScript ninjaScript)
+		public override void CopyTo(NinjaScript ninjaScript)
 		{
 			base.CopyTo(ninjaScript);
 			// Looked up by name through reflection, so the copy target only needs a GannAngles

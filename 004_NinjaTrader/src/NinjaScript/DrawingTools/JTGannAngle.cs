@@ -97,6 +97,10 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			other.RatioY = RatioY; 
 		}
 
+		public GannAngle()
+		{
+		}
+
 		public GannAngle(double ratioX, double ratioY, Brush strokeBrush)
 		{
 			RatioX = ratioX;

@@ -43,7 +43,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
                 {
                     // Clones into the current assembly's types. An ArgumentException falls back to
                     // a plain Clone; any other exception skips that segment silently.
-                    duplicate = segment.AssemblyClone(Globals.AssemblyRegistry.GetType(typeof(PathToolSegmentContainer).FullName));
+                    duplicate = segment.AssemblyClone(Globals.AssemblyRegistry.GetType(typeof(PathToolSegment).FullName));
 
                     if (duplicate == null) continue;
 

@@ -20,7 +20,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
         /// Reflection is used because the target may come from another build, where its PriceLevels
         /// element type differs from this one and a direct cast would fail.
         /// </summary>
-        public override void CopyTo(NinjaScript.NinjaScript ninjaScript)
+        public override void CopyTo(NinjaScript ninjaScript)
         {
             base.CopyTo(ninjaScript);
 

@@ -19,6 +19,7 @@ using SharpDX;
 using SharpDX.Direct2D1;
 using Brush = System.Windows.Media.Brush;
 using Point = System.Windows.Point;
+using PathGeometry = SharpDX.Direct2D1.PathGeometry;
 
 namespace NinjaTrader.NinjaScript.DrawingTools
 {
@@ -931,7 +932,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
             {
                 case ChartShapeType.Ellipse:
                 {
-                    Ellipse ellipse = new Ellipse(center, (float)(width / 2 + pixelOffset), (float)(height / 2 + pixelOffset));
+                    SharpDX.Direct2D1.Ellipse ellipse = new SharpDX.Direct2D1.Ellipse(center, (float)(width / 2 + pixelOffset), (float)(height / 2 + pixelOffset));
 
                     // During hit testing, or when there is no fill brush, a 15x15 square in the
                     // selection brush is drawn near the center. This lets a click inside the

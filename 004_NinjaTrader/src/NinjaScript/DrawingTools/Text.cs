@@ -287,7 +287,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			else
 				areaBrushDevice.RenderTarget = null;
 
-			if (stroke.StrokeStyle != null && (stroke.Brush != null || !stroke.Brush.IsTransparent()))
+			if (stroke.StrokeStyle != null && (stroke.Brush != null && !stroke.Brush.IsTransparent()))
 			{
 				SharpDX.Direct2D1.Brush strokeBrush = IsInHitTest ? chartControl.SelectionBrush : stroke.BrushDX;
 				if (strokeBrush != null)
