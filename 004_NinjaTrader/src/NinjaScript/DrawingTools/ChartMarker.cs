@@ -130,6 +130,21 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				IsSelected = false;
 		}
 
+		public override void OnMouseMove(ChartControl chartControl, ChartPanel chartPanel, ChartScale chartScale, ChartAnchor dataPoint)
+		{
+			// Dragging moves the anchor, unless the marker is locked.
+			if (DrawingState != DrawingState.Moving || IsLocked)
+				return;
+			Anchor.UpdateFromPoint(dataPoint.GetPoint(chartControl, chartPanel, chartScale, true), chartControl, chartScale);
+		}
+
+		public override Point[] GetSelectionPoints(ChartControl chartControl, ChartScale chartScale)
+		{
+			if (Anchor.IsEditing)
+				return new Point[0];
+			return new[] { Anchor.GetPoint(chartControl, chartControl.ChartPanels[chartScale.PanelIndex], chartScale, true) };
+		}
+
 		public override void OnMouseUp(ChartControl chartControl, ChartPanel chartPanel, ChartScale chartScale, ChartAnchor dataPoint)
 		{
 			if (DrawingState == DrawingState.Moving || DrawingState == DrawingState.Editing)

@@ -212,8 +212,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 
         /// <summary>
-        /// Sends executions whose ids are not in serializedtrades, as ';'-terminated records. Ids
-        /// are never added to that list, so each poll sends every execution again.
+        /// Sends executions whose ids are not in serializedtrades, as ';'-terminated records, and
+        /// adds their ids, so each execution is sent once per connection.
         /// </summary>
         void CheckTrades()
         {
@@ -230,6 +230,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         if (!serializedtrades.Contains(order.ExecutionId))
                         {
                             orders += Serialize(order) + ";";
+                            serializedtrades.Add(order.ExecutionId);
                         }
                         else
                             continue;
@@ -676,12 +677,16 @@ namespace NinjaTrader.NinjaScript.Indicators
                         i = 0;
                         if (!connection.IsConnected)
                         {
-                            // Cleared before each attempt so every order is sent again in full on
-                            // the new connection.
+                            // Cleared before each attempt so every order and execution is sent
+                            // again in full on the new connection.
                             lock (ordersbyID)
                             {
                                 ordersbyID.Clear();
                             }                            
+                            lock (serializedtrades)
+                            {
+                                serializedtrades.Clear();
+                            }
 
                             LastConnectionTime = DateTime.Now;
                             if (connection.InitializeConnection(id, accounts, positions, tickcost, Instrument.MasterInstrument.TickSize))
