@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -34,15 +36,24 @@ namespace Tests
             process.StandardInput.Flush();
         }
 
-        /// <summary>The next output line that contains the text; fails after 20 seconds.</summary>
-        public string Expect(string text)
+        /// <summary>The next output line that contains the text; fails after the time.</summary>
+        public string Expect(string text, int milliseconds = 20000)
         {
+            return Until(text, milliseconds).Last();
+        }
+
+        /// <summary>The output lines up to the next one that contains the text.</summary>
+        public List<string> Until(string text, int milliseconds = 20000)
+        {
+            List<string> seen = new List<string>();
             string line;
-            while (lines.TryTake(out line, 20000))
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (lines.TryTake(out line, Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)))
             {
+                seen.Add(line);
                 if (line.Contains(text))
                 {
-                    return line;
+                    return seen;
                 }
             }
             throw new Xunit.Sdk.XunitException("no output line contains " + text);

@@ -1,7 +1,8 @@
 // Example host: does the host platform's part for one add-on indicator and no more. It loads the
 // indicator by name from the add-on assembly, gives it an instrument and the simulated accounts,
 // drives its states, replays market data, depth and orders from a text file, keeps it in Realtime
-// while its peers talk to it (lines typed on the input are replayed too), and ends it.
+// while its peers talk to it (lines typed on the input are replayed too), and ends it
+// (Terminated, then Finalized).
 //
 //   mono bin/ExampleHost.exe <indicator> [data file]      (default data file: bin/data/ES.txt)
 //
@@ -55,6 +56,7 @@ namespace ExampleHost
                 string fullName = string.Join(" ", w.Skip(7));
                 master.Name = fullName.Split(' ')[0];
                 master.Description = fullName;
+                master.ExchangeName = w[2];
                 Instrument = new Instrument(fullName, master, (Exchange)Enum.Parse(typeof(Exchange), w[2]), DateTime.Parse(w[6], CultureInfo.InvariantCulture));
             }
             else if (w[0] == "account" && !Account.All.Any(a => a.Name == w[1]))
@@ -68,6 +70,7 @@ namespace ExampleHost
         {
             Script.Instrument = Instrument;
             Script.SetState(State.Configure);
+            Script.SetState(State.Active);
             Script.SetState(State.DataLoaded);
             Script.SetState(State.Historical);
             Script.SetState(State.Realtime);
@@ -86,7 +89,6 @@ namespace ExampleHost
                     Script.MarketDataUpdate(new MarketDataEventArgs
                     {
                         Instrument = Instrument, MarketDataType = type, Price = Number(w[1]), Volume = long.Parse(w[2]), Time = DateTime.Now,
-                        Bid = Instrument.BidPrice, Ask = Instrument.AskPrice,
                     });
                     break;
                 case "depth":
@@ -120,6 +122,7 @@ namespace ExampleHost
         public void Stop()
         {
             Script.SetState(State.Terminated);
+            Script.SetState(State.Finalized);
         }
 
         private static double Number(string text)

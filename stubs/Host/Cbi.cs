@@ -12,9 +12,11 @@ namespace NinjaTrader.Cbi
 {
     public enum LogLevel { Information, Warning, Error, Alert }
 
-    public enum Exchange { Default, Cbot, Cme, Comex, Eurex, Globex, Nasdaq, Nybot, Nyse, Nymex }
+    public enum Operation { Add, Update, Remove }
 
-    public enum InstrumentType { Cfd, Forex, Future, Index, Option, Stock }
+    public enum Exchange { Default, Cbot, Cme, Comex, Eurex, Globex, Nasdaq, Nybot, Nyse, Nymex, Sgx, Tse }
+
+    public enum InstrumentType { Cfd, CryptoCurrency, Forex, Future, Index, Option, Spread, Stock }
 
     public enum Currency { AustralianDollar, BritishPound, CanadianDollar, Euro, JapaneseYen, SwissFranc, UsDollar, Unknown }
 
@@ -34,7 +36,7 @@ namespace NinjaTrader.Cbi
 
     public enum AccountItem { BuyingPower, CashValue, RealizedProfitLoss, UnrealizedProfitLoss }
 
-    public enum ErrorCode { NoError, OrderRejected, UnableToCancelOrder, UnableToChangeOrder }
+    public enum ErrorCode { NoError, InvalidRequest, OrderRejected, UnableToCancelOrder, UnableToChangeOrder }
 
     public enum ConnectionStatus { Connected, Connecting, ConnectionLost, Disconnected }
 
@@ -58,6 +60,7 @@ namespace NinjaTrader.Cbi
 
     public class ConnectionStatusEventArgs : EventArgs
     {
+        public Connection Connection { get; set; }
         public ConnectionStatus Status { get; set; }
         public ConnectionStatus PriceStatus { get; set; }
 
@@ -67,10 +70,26 @@ namespace NinjaTrader.Cbi
         }
     }
 
+    /// <summary>A connection to a provider; the host raises ConnectionStatusUpdate when one changes.</summary>
     public class Connection
     {
+        public static event EventHandler<ConnectionStatusEventArgs> ConnectionStatusUpdate;
+
         public ConnectionStatus Status { get; set; }
         public ConnectionStatus PriceStatus { get; set; }
+
+        public void Change(ConnectionStatus status, ConnectionStatus priceStatus)
+        {
+            Status = status;
+            PriceStatus = priceStatus;
+            ConnectionStatusUpdate?.Invoke(this, new ConnectionStatusEventArgs { Connection = this, Status = status, PriceStatus = priceStatus });
+        }
+    }
+
+    public class AccountStatusEventArgs : EventArgs
+    {
+        public Account Account { get; set; }
+        public ConnectionStatus Status { get; set; }
     }
 
     public class AccountItemEventArgs : EventArgs
@@ -108,6 +127,7 @@ namespace NinjaTrader.Cbi
 
     public class PositionEventArgs : EventArgs
     {
+        public Operation Operation { get; set; }
         public Position Position { get; set; }
         public MarketPosition MarketPosition { get; set; }
         public int Quantity { get; set; }
@@ -145,6 +165,12 @@ namespace NinjaTrader.Cbi
             get { return OrderAction == OrderAction.Buy || OrderAction == OrderAction.BuyToCover; }
         }
 
+        /// <summary>The order with this id from any account, as the host's order store returns it.</summary>
+        public static Order DbGet(string orderId)
+        {
+            return Account.All.SelectMany(a => a.Orders.ToArray()).FirstOrDefault(o => o.OrderId == orderId);
+        }
+
         public bool IsWorking
         {
             get { return OrderState == OrderState.Working || OrderState == OrderState.Accepted || OrderState == OrderState.Submitted || OrderState == OrderState.PartFilled; }
@@ -158,18 +184,20 @@ namespace NinjaTrader.Cbi
 
     public class Execution
     {
-        public string ExecutionId { get; internal set; }
-        public Account Account { get; internal set; }
-        public Instrument Instrument { get; internal set; }
-        public Order Order { get; internal set; }
-        public int Quantity { get; internal set; }
-        public double Price { get; internal set; }
-        public DateTime Time { get; internal set; }
-        public MarketPosition MarketPosition { get; internal set; }
+        public string ExecutionId { get; set; }
+        public string OrderId { get; set; }
+        public Account Account { get; set; }
+        public Instrument Instrument { get; set; }
+        public Order Order { get; set; }
+        public int Quantity { get; set; }
+        public double Price { get; set; }
+        public DateTime Time { get; set; }
+        public MarketPosition MarketPosition { get; set; }
     }
 
     public class Position
     {
+        public Execution FirstEntry { get; internal set; }
         public Account Account { get; internal set; }
         public Instrument Instrument { get; internal set; }
         public MarketPosition MarketPosition { get; internal set; }
@@ -234,6 +262,9 @@ namespace NinjaTrader.Cbi
         public string Fcm { get; set; } = "Simulator";
         public int ForexLotSize { get; set; } = 100000;
         public ConnectionStatus ConnectionStatus { get; set; } = ConnectionStatus.Connected;
+        public ConnectionStatus AccountStatus { get; set; } = ConnectionStatus.Connected;
+
+        public static event EventHandler<AccountStatusEventArgs> AccountStatusUpdate;
         public Connection Connection { get; } = new Connection { Status = ConnectionStatus.Connected, PriceStatus = ConnectionStatus.Connected };
         public List<Order> Orders { get; } = new List<Order>();
         public List<Execution> Executions { get; } = new List<Execution>();
@@ -285,6 +316,12 @@ namespace NinjaTrader.Cbi
             }
             order.OrderId = order.Id.ToString("x8");
             return order;
+        }
+
+        public Order CreateOrder(Instrument instrument, OrderAction action, OrderType orderType, TimeInForce timeInForce,
+            int quantity, double limitPrice, double stopPrice, string oco, string name, object customOrder)
+        {
+            return CreateOrder(instrument, action, orderType, OrderEntry.Automated, timeInForce, quantity, limitPrice, stopPrice, oco, name, Core.Globals.MaxDate, customOrder);
         }
 
         public void Submit(IEnumerable<Order> orders)
@@ -366,6 +403,7 @@ namespace NinjaTrader.Cbi
             int quantity = order.Quantity - order.Filled;
             int signed = order.IsLong ? quantity : -quantity;
             Position position;
+            Operation operation;
             lock (Lock)
             {
                 position = Positions.FirstOrDefault(p => p.Instrument == order.Instrument);
@@ -376,6 +414,7 @@ namespace NinjaTrader.Cbi
                 }
                 int held = position.MarketPosition == MarketPosition.Short ? -position.Quantity : position.Quantity;
                 int after = held + signed;
+                operation = held == 0 ? Operation.Add : after == 0 ? Operation.Remove : Operation.Update;
                 if (held != 0 && Math.Sign(signed) != Math.Sign(held))
                 {
                     int closed = Math.Min(Math.Abs(signed), Math.Abs(held));
@@ -405,12 +444,16 @@ namespace NinjaTrader.Cbi
             order.AverageFillPrice = price;
             Execution execution = new Execution
             {
-                ExecutionId = Guid.NewGuid().ToString("N"), Account = this, Instrument = order.Instrument, Order = order,
+                ExecutionId = Guid.NewGuid().ToString("N"), OrderId = order.OrderId, Account = this, Instrument = order.Instrument, Order = order,
                 Quantity = quantity, Price = price, Time = DateTime.Now, MarketPosition = order.IsLong ? MarketPosition.Long : MarketPosition.Short,
             };
             lock (Lock)
             {
                 Executions.Add(execution);
+                if (operation == Operation.Add)
+                {
+                    position.FirstEntry = execution;
+                }
             }
             Raise(order, OrderState.Filled);
             ExecutionUpdate?.Invoke(this, new ExecutionEventArgs
@@ -420,7 +463,7 @@ namespace NinjaTrader.Cbi
             });
             PositionUpdate?.Invoke(this, new PositionEventArgs
             {
-                Position = position, MarketPosition = position.MarketPosition, Quantity = position.Quantity, AveragePrice = position.AveragePrice,
+                Operation = operation, Position = position, MarketPosition = position.MarketPosition, Quantity = position.Quantity, AveragePrice = position.AveragePrice,
             });
 
             if (!string.IsNullOrEmpty(order.Oco))

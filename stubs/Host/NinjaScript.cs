@@ -113,6 +113,8 @@ namespace NinjaTrader.NinjaScript
         public ISeries<double> Input { get; set; }
         public Series<double> Value { get; } = new Series<double>();
         public int BarsRequiredToPlot { get; set; }
+        public int CurrentBar { get; set; }
+        public TradingHours TradingHours { get; set; } = TradingHours.Get("Default 24 x 7");
 
         /// <summary>The chart the script is on; null when it runs on no chart.</summary>
         public NinjaTrader.Gui.Chart.ChartControl ChartControl { get; set; }
@@ -193,13 +195,14 @@ namespace NinjaTrader.NinjaScript
     }
 }
 
-namespace NinjaTrader.Gui.SuperDom
-{
-    /// <summary>The host's SuperDOM namespace, which the strategy base and a drawing tool import.</summary>
-    internal static class SuperDomNamespace
-    {
-    }
-}
+// Host namespaces that the add-ons import and use nothing of; a namespace shows in an assembly
+// only with a type in it.
+namespace NinjaTrader.Gui.SuperDom { internal static class Namespace { } }
+namespace NinjaTrader.NinjaScript.AddOns { internal static class Namespace { } }
+namespace NinjaTrader.NinjaScript.BarsTypes { internal static class Namespace { } }
+namespace NinjaTrader.NinjaScript.ChartStyleTypes { internal static class Namespace { } }
+namespace NinjaTrader.NinjaScript.Services.Remote { internal static class Namespace { } }
+namespace NinjaTrader.NinjaScript.StrategyTypes { internal static class Namespace { } }
 
 namespace NinjaTrader.Gui.Chart
 {
@@ -213,7 +216,7 @@ namespace NinjaTrader.Gui.Chart
 
 namespace NinjaTrader.Gui.NinjaScript
 {
-    public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase
+    public abstract partial class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase
     {
     }
 }

@@ -86,7 +86,7 @@ namespace Hub
 
         /// <summary>
         /// Calls each subscriber on its own, so a platform that has gone away is dropped and does
-        /// not keep the request from the others.
+        /// not keep the request from the others; a platform's own error is only printed.
         /// </summary>
         private void Fire(Delegate handlers, params object[] args)
         {
@@ -103,7 +103,13 @@ namespace Hub
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine("platform dropped: " + (e.InnerException ?? e).Message);
+                    Exception cause = e.InnerException ?? e;
+                    if (!(cause is System.Net.WebException || cause is System.Net.Sockets.SocketException || cause is RemotingException))
+                    {
+                        Console.WriteLine("platform error: " + cause.Message);
+                        continue;
+                    }
+                    Console.WriteLine("platform dropped: " + cause.Message);
                     foreach (EventInfo info in GetType().GetEvents())
                     {
                         if (info.EventHandlerType == handler.GetType())
@@ -148,13 +154,20 @@ namespace Hub
             {
                 return "";
             }
-            if (value is string || value is IFormattable)
+            if (value is IConvertible)
             {
                 return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
             if (value is IEnumerable items)
             {
-                return "[" + string.Join("; ", items.Cast<object>().Select(Dump)) + "]";
+                // Unused tails of fixed-size arrays are counted, not printed.
+                List<object> list = items.Cast<object>().ToList();
+                int used = list.Count;
+                while (used > 0 && list[used - 1] is ValueType && list[used - 1].Equals(Activator.CreateInstance(list[used - 1].GetType())))
+                {
+                    used--;
+                }
+                return "[" + string.Join("; ", list.Take(used).Select(Dump)) + (used < list.Count ? " +" + (list.Count - used) + " empty" : "") + "]";
             }
             IEnumerable<string> parts = value.GetType().GetFields().Select(f => Pair(f.Name, f.GetValue(value)))
                 .Concat(value.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).Select(p => Pair(p.Name, p.GetValue(value))));

@@ -87,7 +87,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     NinjaTrader.NinjaScript.NinjaScript.Log("JTAccountProcess.DaytradrInitializationRequest", NinjaTrader.Cbi.LogLevel.Information);
 
                     CheckAccountChange();
-                    // Passing all nulls selects the AddAccounts action for every account in
+                    // Passing all nulls selects the Add action for every account in
                     // AccountsList in FireAccountChanges.
                     FireAccountChanges(null, null, null);
                 }
@@ -273,13 +273,13 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     var akkuAccount = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
-                        PlatformID = ZendeRen.PlatformID,
-                        PlatformName = ZendeRen.PlatformName,
-                        Sender = ZendeRen.PlatformID
+                        PlatformID = PlatformID,
+                        PlatformName = PlatformName,
+                        Sender = PlatformID
                     };
                     if (oldAccount != null && oldAccount.Count > 0)
                     {
-                        akkuAccount.Action = SharedObjects.AccountStatusAction.RemoveAccounts;
+                        akkuAccount.Action = SharedObjects.AccountStatusAction.Remove;
                         akkuAccount.AccountsList = new List<SharedObjects.Account>();
                         foreach (Account a in oldAccount)
                         {
@@ -300,27 +300,27 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     var akkuAccount2 = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
-                        PlatformID = ZendeRen.PlatformID,
-                        PlatformName = ZendeRen.PlatformName,
-                        Sender = ZendeRen.PlatformID
+                        PlatformID = PlatformID,
+                        PlatformName = PlatformName,
+                        Sender = PlatformID
                     };
-                    // Action rules: a non-empty new list gives AddAccounts for just those
-                    // accounts. A null list with no instrument gives AddAccounts for every listed
+                    // Action rules: a non-empty new list gives Add for just those
+                    // accounts. A null list with no instrument gives Add for every listed
                     // account. Otherwise (an empty list, or an instrument request) the result is
-                    // UpdateAccounts for every listed account.
+                    // Update for every listed account.
                     if (newAccount != null && newAccount.Count > 0)
                     {
-                        akkuAccount2.Action = SharedObjects.AccountStatusAction.AddAccounts;
+                        akkuAccount2.Action = SharedObjects.AccountStatusAction.Add;
                     }
                     else
                     {
                         if (newAccount == null && instrument == null) // all accounts are added
                         {
-                            akkuAccount2.Action = SharedObjects.AccountStatusAction.AddAccounts;
+                            akkuAccount2.Action = SharedObjects.AccountStatusAction.Add;
                         }                        
                         else
                         {
-                            akkuAccount2.Action = SharedObjects.AccountStatusAction.UpdateAccounts;  // normal update account
+                            akkuAccount2.Action = SharedObjects.AccountStatusAction.Update;  // normal update account
                         }
 
                         // A.  Parse Accounts
@@ -393,8 +393,8 @@ namespace NinjaTrader.NinjaScript.Indicators
             tAccount.AccountName = acc.Name;
             tAccount.AccountNumber = acc.Name;
 
-            // Direct licences report exclusive OCO handling; all others report simple OCO.
-            tAccount.OCOPolicy = NinjaTrader.Cbi.License.IsDirect ? SharedObjects.OCOType.Exclusive : SharedObjects.OCOType.Simple;
+            // Direct licences report exclusive OCO handling (FOCCA); all others report client-side OCO.
+            tAccount.OCOPolicy = NinjaTrader.Cbi.License.IsDirect ? SharedObjects.OCOType.FOCCA : SharedObjects.OCOType.ClientSide;
 
             //***************
             // Demo accounts (demo provider, Topstep paper, Ninja Trader demo, OneUp Trader simulation)
@@ -453,8 +453,8 @@ namespace NinjaTrader.NinjaScript.Indicators
         public SharedObjects.HandlePositionDataEventArgs ParsePositions(Position positions)
         {
             SharedObjects.HandlePositionDataEventArgs args = new SharedObjects.HandlePositionDataEventArgs();
-            args.PlatformID = ZendeRen.PlatformID;
-            args.Sender = ZendeRen.PlatformID;
+            args.PlatformID = PlatformID;
+            args.Sender = PlatformID;
             args.AccountNumber = positions.Account.Name;
             args.ChartSymbol = positions.Instrument.FullName;
             args.Qty = Convert.ToDecimal(positions.Quantity);
@@ -572,7 +572,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     tIBOrderStatus = SharedObjects.OrderStatus.Filled;
                     break;
                 case OrderState.PartFilled:
-                    tIBOrderStatus = SharedObjects.OrderStatus.PartiallyFilled;
+                    tIBOrderStatus = SharedObjects.OrderStatus.PartFilled;
                     break;
                 case OrderState.Initialized:
                 case OrderState.CancelPending:
@@ -582,10 +582,10 @@ namespace NinjaTrader.NinjaScript.Indicators
                 case OrderState.CancelSubmitted:
                 case OrderState.ChangeSubmitted:
                 case OrderState.TriggerPending:
-                    tIBOrderStatus = SharedObjects.OrderStatus.PreSubmitted;
+                    tIBOrderStatus = SharedObjects.OrderStatus.Pending;
                     break;
                 default:
-                    tIBOrderStatus = SharedObjects.OrderStatus.Inactive;
+                    tIBOrderStatus = SharedObjects.OrderStatus.Undefined;
                     break;
             }
 
@@ -605,7 +605,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     tOrderType = SharedObjects.OrderType.Stop;
                     break;
                 default:
-                    tOrderType = SharedObjects.OrderType.Unknown;
+                    tOrderType = SharedObjects.OrderType.Undefined;
                     break;
             }
 
@@ -613,22 +613,22 @@ namespace NinjaTrader.NinjaScript.Indicators
             switch (order.TimeInForce)
             {
                 case TimeInForce.Day:
-                    tTIF = SharedObjects.TimeInForce.Day;
+                    tTIF = SharedObjects.TimeInForce.DAY;
                     break;
                 case TimeInForce.Gtc:
-                    tTIF = SharedObjects.TimeInForce.GoodTillCanceled;
+                    tTIF = SharedObjects.TimeInForce.GTC;
                     break;
                 // Opening orders are reported as Day orders.
                 case TimeInForce.Opg:
-                    tTIF = SharedObjects.TimeInForce.Day;
+                    tTIF = SharedObjects.TimeInForce.DAY;
                     break;
                 default:  // Not supported
-                    tTIF = SharedObjects.TimeInForce.Unknown;
+                    tTIF = SharedObjects.TimeInForce.Undefined;
                     break;
             }
 
             t1 = new SharedObjects.HandleOrderDataEventArgs();
-            t1.PlatformID = ZendeRen.PlatformID;
+            t1.PlatformID = PlatformID;
             t1.AccountNumber = account.Name;
             t1.ChartSymbol = order.Instrument.FullName;
             t1.Currency = GetCurrency(order.Instrument.MasterInstrument.Currency);
@@ -1009,7 +1009,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             SharedObjects.SymbolInfo symbol;
             symbol = new SharedObjects.SymbolInfo();
 
-            symbol.PlatformID = ZendeRen.PlatformID;
+            symbol.PlatformID = PlatformID;
             symbol.Currency = currency;
             symbol.Description = aDescription;
             symbol.ExchangeId = exchangeid;
@@ -1174,9 +1174,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                     var akkuAccount2 = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
-                        PlatformID = ZendeRen.PlatformID,
-                        PlatformName = ZendeRen.PlatformName,
-                        Sender = ZendeRen.PlatformID
+                        PlatformID = PlatformID,
+                        PlatformName = PlatformName,
+                        Sender = PlatformID
                     };
 
                     // Fire change in accounts
@@ -1191,7 +1191,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // because the state change can arrive after the fill event.
                     if (to.FilledQty < e.Execution.Order.Quantity)
                     {
-                        to.OrderStatus = SharedObjects.OrderStatus.PartiallyFilled;
+                        to.OrderStatus = SharedObjects.OrderStatus.PartFilled;
                     }
                     else
                     {
@@ -1241,9 +1241,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                     var akkuAccount2 = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
-                        PlatformID = ZendeRen.PlatformID,
-                        PlatformName = ZendeRen.PlatformName,
-                        Sender = ZendeRen.PlatformID
+                        PlatformID = PlatformID,
+                        PlatformName = PlatformName,
+                        Sender = PlatformID
                     };
 
                     // Fire change in accounts
@@ -1254,10 +1254,10 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // Every status ParseOrders can produce is listed, so each parsed update is
                     // fired; only the filter above suppresses updates.
                     if (orderStatus == SharedObjects.OrderStatus.Cancelled
-                        || orderStatus == SharedObjects.OrderStatus.Inactive
+                        || orderStatus == SharedObjects.OrderStatus.Undefined
                         || orderStatus == SharedObjects.OrderStatus.Submitted
-                        || orderStatus == SharedObjects.OrderStatus.PreSubmitted
-                        || orderStatus == SharedObjects.OrderStatus.PartiallyFilled
+                        || orderStatus == SharedObjects.OrderStatus.Pending
+                        || orderStatus == SharedObjects.OrderStatus.PartFilled
                         || orderStatus == SharedObjects.OrderStatus.Filled)
                     {
                         ZendeRen.FireAccountChanges(akkuAccount2);
@@ -1310,9 +1310,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                     var akkuAccount = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
-                        PlatformID = ZendeRen.PlatformID,
-                        PlatformName = ZendeRen.PlatformName,
-                        Sender = ZendeRen.PlatformID
+                        PlatformID = PlatformID,
+                        PlatformName = PlatformName,
+                        Sender = PlatformID
                     };
 
                     // Fire change in accounts
@@ -1403,9 +1403,56 @@ namespace NinjaTrader.NinjaScript.Indicators
             }
         }
 
+        /// <summary>
+        /// Starts following the accounts: connection changes, the account check timer, and the
+        /// handlers of every connected account.
+        /// </summary>
+        public void Start()
+        {
+            Connection.ConnectionStatusUpdate -= OnConnectionStatusUpdate;
+            Connection.ConnectionStatusUpdate += OnConnectionStatusUpdate;
+            StartStopCheckAccountime(true);
+            CheckAccountChange();
+        }
+
+        /// <summary>
+        /// Stops following the accounts; a later Start finds and fires them again.
+        /// </summary>
+        public void Dispose()
+        {
+            StartStopCheckAccountime(false);
+            Connection.ConnectionStatusUpdate -= OnConnectionStatusUpdate;
+            lock (_accountLock)
+            {
+                foreach (Account account in AccountsList.Values)
+                {
+                    account.OrderUpdate -= OrderUpdate;
+                    account.PositionUpdate -= PositionUpdate;
+                    account.ExecutionUpdate -= ExecutionUpdate;
+                }
+                AccountsList.Clear();
+            }
+        }
+
+        /// <summary>
+        /// The provider of the accounts that trade the instrument: the first connected account
+        /// followed, empty when there is none.
+        /// </summary>
+        public string GetProvider(Instrument instrument)
+        {
+            Account account = AccountsList.Values.FirstOrDefault(a => a.ConnectionStatus == ConnectionStatus.Connected);
+            return account == null ? string.Empty : account.Provider.ToString();
+        }
+
+        /// <summary>The trading session of the instrument: its full name and the day.</summary>
+        public string GetSessionID(Instrument instrument)
+        {
+            return instrument.FullName + " " + DateTime.Now.ToString("yyyyMMdd");
+        }
+
         private class SingletonHolder
         {
-            internal static readonly object Instance;
+            internal static readonly object Instance = new JTAccountProcess();
             internal static readonly object SyncRoot;
         }
     }

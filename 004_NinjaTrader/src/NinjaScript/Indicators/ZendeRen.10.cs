@@ -57,16 +57,16 @@ namespace NinjaTrader.NinjaScript.Indicators
 							{
 								// Runs once, on the first bar after the start time, so the base
 								// comes from that bar and not from any skipped one.
-								Array.Clear(dQuYh9HSjA.jGBpzAd8Bp.i6UwN2x1tq, 0, 7001);
+								Array.Clear(dQuYh9HSjA.jGBpzAd8Bp.AlertArray, 0, 7001);
 								firstBar = false;
-								dQuYh9HSjA.jGBpzAd8Bp.hULwGY4Vd3 = System.Convert.ToDecimal(dQuYh9HSjA.jGBpzAd8Bp.Instrument.MasterInstrument.TickSize);
-								dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN = 1m / dQuYh9HSjA.jGBpzAd8Bp.hULwGY4Vd3;
+								dQuYh9HSjA.jGBpzAd8Bp.MasterTickSize = System.Convert.ToDecimal(dQuYh9HSjA.jGBpzAd8Bp.Instrument.MasterInstrument.TickSize);
+								dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN = 1m / dQuYh9HSjA.jGBpzAd8Bp.MasterTickSize;
 								// Base sits 3500 ticks below the first counted close, so that
 								// close maps to level 3500. With tick 0.25 and close 4000, scale
 								// is 4 and base is 3125; a later close of 4010 gives (4010 - 3125)
 								// * 4 = 3540.
-								dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA = System.Convert.ToDecimal(bars.GetClose(p)) - 3500m * dQuYh9HSjA.jGBpzAd8Bp.hULwGY4Vd3;
-								NinjaTrader.NinjaScript.NinjaScript.Log(string.Concat(new object[] { dQuYh9HSjA.jGBpzAd8Bp.Instrument.FullName, " base:", dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA, " scale:", dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN, " tick:", dQuYh9HSjA.jGBpzAd8Bp.hULwGY4Vd3 }), LogLevel.Information);
+								dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA = System.Convert.ToDecimal(bars.GetClose(p)) - 3500m * dQuYh9HSjA.jGBpzAd8Bp.MasterTickSize;
+								NinjaTrader.NinjaScript.NinjaScript.Log(string.Concat(new object[] { dQuYh9HSjA.jGBpzAd8Bp.Instrument.FullName, " base:", dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA, " scale:", dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN, " tick:", dQuYh9HSjA.jGBpzAd8Bp.MasterTickSize }), LogLevel.Information);
 							}
 
 							// Convert.ToInt16 throws OverflowException when a close lies more than
@@ -109,7 +109,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 						args.Open = dQuYh9HSjA.u2Yp8PYIKi;
 						args.Close = dQuYh9HSjA.Jj3pxF7WgD;
 						args.TotalVolume = (int)dQuYh9HSjA.ULRpV806v3;
-						dQuYh9HSjA.jGBpzAd8Bp.j6pwj1wxOM(args);
+						dQuYh9HSjA.jGBpzAd8Bp.OnAccountProcess(args);
 					}
 					catch (Exception ex)
 					{

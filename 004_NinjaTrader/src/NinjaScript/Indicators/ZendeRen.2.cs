@@ -10,7 +10,6 @@ using NinjaTrader.Gui.Chart;
 using NinjaTrader.Data;
 using NinjaTrader.Core;
 using NinjaTrader.NinjaScript;
-using NinjaTrader.NinjaScript.Gui.NinjaScriptOptimizer;
 using NinjaTrader.NinjaScript.ChartStyleTypes;
 using NinjaTrader.NinjaScript.Indicators;
 using NinjaTrader.NinjaScript.StrategyTypes;
@@ -21,6 +20,8 @@ using NinjaTrader.Communication;
 
 using JigsawCommunication;
 using SharedObjects;
+using Account = NinjaTrader.Cbi.Account;
+using Order = NinjaTrader.Cbi.Order;
 
 using Command;
 namespace NinjaTrader.NinjaScript.Indicators
@@ -51,7 +52,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                 // The flag is cleared while orders are changed here and set back afterwards; an
                 // exception in the loop leaves it cleared.
-                PclIgNQbBK = false;
+                OnFastSnapShot = false;
 				for (int i = 0; i < Account.All.Count; i++)
 				{
 					if (Account.All[i].ConnectionStatus != ConnectionStatus.Connected) 
@@ -62,7 +63,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					{
                         // Both the instrument and the order id must match; only the first matching
                         // order in the named, connected account is changed.
-                        if (Account.All[i].Orders[j].Instrument.FullName != cFnItxyK2L)
+                        if (Account.All[i].Orders[j].Instrument.FullName != LastMessage)
                             continue;
                         if (Account.All[i].Orders[j].OrderId.ToString() != args.OrderID)
                             continue;
@@ -76,7 +77,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         break;
 					}
 				}
-                PclIgNQbBK = true;
+                OnFastSnapShot = true;
 
                 // The tracked entry is replaced even when no matching order was found, so a repeat
                 // of the same request is then ignored.
@@ -84,7 +85,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 info.QuantityChanged = (int)args.Qty;
                 info.LimitPriceChanged = args.LimitPrice;
                 info.StopPriceChanged = args.StopPrice;
-                info.UpdateTime = DateTime.Now;
+                info.Time = DateTime.Now;
                 if (exists)
                 {
                     // TryUpdate only swaps in the new entry if the stored value is still the one
@@ -99,7 +100,8 @@ namespace NinjaTrader.NinjaScript.Indicators
             }
         }
         /// <summary>
-        /// Answers a level 1 history request for this chart's instrument only.
+        /// Answers a level 1 history request for this chart's instrument only; the times are Unix
+        /// seconds.
         /// </summary>
         private void OnAddLevel2History(HandleLevel1HistoryEventArgs a)
         {
@@ -117,27 +119,27 @@ namespace NinjaTrader.NinjaScript.Indicators
             DateTime startTime, endTime;
             if(isRithmic)
             {
-                startTime = iJewif902k.AddMinutes(-20);
-                endTime = iJewif902k;
+                startTime = LastPingTime.AddMinutes(-20);
+                endTime = LastPingTime;
             }
             else
             {
-                startTime = Convert.ToDateTime(a.StartTime);
-                endTime = Convert.ToDateTime(a.EndTime);
+                startTime = UnixTimeStampToDateTime(a.StartTime);
+                endTime = UnixTimeStampToDateTime(a.EndTime);
             }
             GetLevel1History(name, startTime, endTime);
         }
         /// <summary>
-        /// Answers a bar history request for this chart's instrument only; the times are parsed by
-        /// Convert.ToDateTime under the current culture.
+        /// Answers a bar history request for this chart's instrument only; the times are Unix
+        /// seconds.
         /// </summary>
         private void OnAddHistoryData(HandleBarHistoryEventArgs a)
         {
             if (this.Instrument.FullName != a.ChartSymbol)
                 return;
             var name = a.Routinfo;
-            DateTime startTime = Convert.ToDateTime(a.StartTime);
-            DateTime endTime = Convert.ToDateTime(a.EndTime);
+            DateTime startTime = UnixTimeStampToDateTime(a.StartTime);
+            DateTime endTime = UnixTimeStampToDateTime(a.EndTime);
 
             GetBarHistory(name, startTime, endTime);
         }
@@ -169,8 +171,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 				// Tick value is tick size times point value, e.g. 0.25 × 50 gives 12.5.
 				decimal tickValue = (decimal)(TickSize * Instrument.MasterInstrument.PointValue);
 				JTAccountProcess.Instance.SetInstrumentInfo(tickValue, (decimal)TickSize, out gEuwFwvSb6, out VoYwa1Mt2b);
-				VPVwAncYDN.SendSnapHistoryBarDataEx2(JTAccountProcess.Instance.PlatformID, provider, symbol, Instrument.MasterInstrument.Description, this.Instrument.FullName, expiry, TickSize, TickSize * Instrument.MasterInstrument.PointValue, exchangeTime, gEuwFwvSb6, VoYwa1Mt2b, sessionID, currency, instrumentTickSize, Instrument.MasterInstrument.Description);
-				hULwGY4Vd3 = (decimal)TickSize;
+				Readys.Initialize(JTAccountProcess.PlatformID, provider, symbol, Instrument.MasterInstrument.Description, this.Instrument.FullName, expiry, TickSize, TickSize * Instrument.MasterInstrument.PointValue, exchangeTime, gEuwFwvSb6, VoYwa1Mt2b, sessionID, currency, instrumentTickSize, Instrument.MasterInstrument.Description);
+				MasterTickSize = (decimal)TickSize;
 			}
 			catch (Exception ex)
 			{
@@ -183,20 +185,20 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// </summary>
         private void OnRealTimeData(MarketDataEventArgs marketDataArgs)
         {
-            if (!l0kI5lF1fP)
+            if (!IsL1Requested)
                 return;
             L1MessageEventArgs a = new L1MessageEventArgs();
-            a.PlatformID = JTAccountProcess.Instance.PlatformID;
+            a.PlatformID = JTAccountProcess.PlatformID;
             a.Symbol = Instrument.FullName;
             // Stores the latest tick time, which sets the Rithmic level 1 history window.
-            iJewif902k = marketDataArgs.Time;
+            LastPingTime = marketDataArgs.Time;
 			double up = 0.0d;
             if (NinjaTrader.Data.MarketDataType.Bid == marketDataArgs.MarketDataType)
             {
 				up = marketDataArgs.Price;
-                // Extend type marks the side: 0 is a trade, 1 a bid, 2 an ask.
-                a.ExtendType = 1;
-                a.Time = ConvertTime(marketDataArgs.Time);
+                // Type marks the side: 0 is a trade, 1 a bid, 2 an ask.
+                a.Type = 1;
+                a.TimeMilliseconds = ToUnixMilliseconds(marketDataArgs.Time);
                 a.Price = (decimal)up;
                 // Volume is cast to ushort, so values above 65535 wrap.
                 a.Volume = (ushort)marketDataArgs.Volume;
@@ -204,16 +206,16 @@ namespace NinjaTrader.NinjaScript.Indicators
             else if (NinjaTrader.Data.MarketDataType.Ask == marketDataArgs.MarketDataType)
             {
 				up = marketDataArgs.Ask;
-                a.ExtendType = 2;
-                a.Time = ConvertTime(marketDataArgs.Time);
+                a.Type = 2;
+                a.TimeMilliseconds = ToUnixMilliseconds(marketDataArgs.Time);
                 a.Price = (decimal)up;
                 a.Volume = (ushort)marketDataArgs.Volume;
             }
             else if (NinjaTrader.Data.MarketDataType.Last == marketDataArgs.MarketDataType)
             {
 				up = marketDataArgs.Price;
-                a.ExtendType = 0;
-                a.Time = ConvertTime(marketDataArgs.Time);
+                a.Type = 0;
+                a.TimeMilliseconds = ToUnixMilliseconds(marketDataArgs.Time);
                 a.Price = (decimal)up;
                 a.Volume = (ushort)marketDataArgs.Volume;
             }
@@ -221,7 +223,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             {
                 return;
             }
-            VPVwAncYDN.OnL1MessageCallBack(a);
+            Readys.SendL1Message(a);
         }
     }
 }

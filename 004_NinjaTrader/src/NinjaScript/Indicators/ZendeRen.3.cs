@@ -31,10 +31,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				try
 				{
-					if (!flHI78Qmwr)
+					if (!IsL2Requested)
 						return;
 
-					R5VIk5nJfq = false;
+					IsOnDepthChanged = false;
 					var bidRows = new List<JTDepthRow>();
 					var askRows = new List<JTDepthRow>();
 					var dataToSend = new L2MessageEventArgs();
@@ -44,18 +44,18 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 					// When a full snapshot is forced, clearing the previous rows makes every
 					// current level look new, so all of them are sent.
-					if (U8pw5ZRltw)
+					if (ResetForLeaveLocal)
 					{
 						// full snapshot requested: forget what was sent before
-						QtRI27u8xF = true;
-						OqjIwvlwSF.Clear();
-						DhpIIZG7Mp.Clear();
+						IsSnapShotRequest = true;
+						lastAskListFor2.Clear();
+						lastBidListFor2.Clear();
 					}
 
 					// Grouping by price keeps only the first row for a duplicated price, so the
 					// dictionary build cannot throw on duplicate keys.
-					var askMap = OqjIwvlwSF.GroupBy(x => x.Price).ToDictionary(x => x.Key, x => x.FirstOrDefault());
-					jU5IHjS23u = qU9IhtT1En ? cu8I6LaYG8 : nVUImtNkG8;
+					var askMap = lastAskListFor2.GroupBy(x => x.Price).ToDictionary(x => x.Key, x => x.FirstOrDefault());
+					SnapShotBorderLevel = qU9IhtT1En ? cu8I6LaYG8 : nVUImtNkG8;
 
 					if (qU9IhtT1En)
 					{
@@ -66,7 +66,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 						// and 100.15 both round to 100.00 and their volumes are summed.
 						var lastAskPrice = decimal.Zero;
 						var askIndex = -1;
-						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Asks.Count, jU5IHjS23u); lvl++)
+						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Asks.Count, SnapShotBorderLevel); lvl++)
 						{
 							var ask = Instrument.MarketDepth.Asks[lvl];
 							var thePrice = (decimal)Instrument.Round2TickSize((double)ask.Price);
@@ -108,7 +108,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					}
 					else
 					{
-						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Asks.Count, jU5IHjS23u); lvl++)
+						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Asks.Count, SnapShotBorderLevel); lvl++)
 						{
 							var ask = Instrument.MarketDepth.Asks[lvl];
 							var unchanged = false;
@@ -124,7 +124,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 							}
 							// The snapshot flag forces every level out even when its volume is
 							// unchanged.
-							if (!unchanged || QtRI27u8xF)
+							if (!unchanged || IsSnapShotRequest)
 							{
 								dataToSend.Data.Add(new L2Row()
 								{
@@ -148,14 +148,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 						});
 					}
 
-					var bidMap = DhpIIZG7Mp.GroupBy(x => x.Price).ToDictionary(x => x.Key, x => x.FirstOrDefault());
+					var bidMap = lastBidListFor2.GroupBy(x => x.Price).ToDictionary(x => x.Key, x => x.FirstOrDefault());
 
 					if (qU9IhtT1En)
 					{
 						var bestBid = decimal.Zero;
 						var lastBidPrice = decimal.Zero;
 						var bidIndex = -1;
-						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Bids.Count, jU5IHjS23u); lvl++)
+						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Bids.Count, SnapShotBorderLevel); lvl++)
 						{
 							var bid = Instrument.MarketDepth.Bids[lvl];
 							var thePrice = (decimal)Instrument.Round2TickSize((double)bid.Price);
@@ -195,7 +195,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					}
 					else
 					{
-						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Bids.Count, jU5IHjS23u); lvl++)
+						for (int lvl = 0; lvl < Math.Min(Instrument.MarketDepth.Bids.Count, SnapShotBorderLevel); lvl++)
 						{
 							var bid = Instrument.MarketDepth.Bids[lvl];
 							var unchanged = false;
@@ -205,7 +205,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 								bidRows.Add(bidMap[bid.Price]);
 								bidMap.Remove(bid.Price);
 							}
-							if (!unchanged || QtRI27u8xF)
+							if (!unchanged || IsSnapShotRequest)
 							{
 								dataToSend.Data.Add(new L2Row()
 								{
@@ -231,8 +231,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 					try
 					{
-						PublishData_L2MessageEventArgs(dataToSend, QtRI27u8xF);
-						VPVwAncYDN.PublishData(dataToSend);
+						PublishData_L2MessageEventArgs(dataToSend, IsSnapShotRequest);
+						Readys.SendL2Message(dataToSend);
 					}
 					catch (Exception ex)
 					{
@@ -241,10 +241,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 					// The previous rows are replaced and the flags reset even when publishing
 					// threw, so a failed send is not retried as a full snapshot.
-					QtRI27u8xF = false;
-					OqjIwvlwSF = askRows;
-					DhpIIZG7Mp = bidRows;
-					U8pw5ZRltw = false;
+					IsSnapShotRequest = false;
+					lastAskListFor2 = askRows;
+					lastBidListFor2 = bidRows;
+					ResetForLeaveLocal = false;
 				}
 				catch (Exception ex)
 				{
@@ -255,7 +255,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				// Runs even on the early return or an exception, so every call releases its count
 				// exactly once.
-				Interlocked.Decrement(ref JRXI3HvTNg);
+				Interlocked.Decrement(ref DepthQueueCounter);
 			}
 		}
     }

@@ -15,6 +15,7 @@ using NinjaTrader.Gui.Chart;
 using JigsawCommunication;
 using NinjaTrader.Data;
 using SharedObjects;
+using Account = NinjaTrader.Cbi.Account;
 #endregion
 
 // This namespace holds Indicators in this folder and is required. Do not change it.
@@ -35,7 +36,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			try
 			{
 				
-					JTMessageQueueEntry.AddUpdateMarketData(VPVwAncYDN, a_strInstrumentName, 
+					JTMessageQueueEntry.AddUpdateMarketData(Readys, a_strInstrumentName, 
 							72690, "", Instrument.FullName, 
 							prices, 
 							sizes, 
@@ -61,7 +62,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
-				JTMessageQueueEntry.AccountProcess(VPVwAncYDN, a_pData);
+				JTMessageQueueEntry.AccountProcess(Readys, a_pData);
 				
 			}
 			catch (Exception ex)
@@ -75,7 +76,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		
 		public static void FireAccountChanges(HandleAccountsUpdateEventArgs args)
 		{
-			VPVwAncYDN.AccountStatusUpdate(args);
+			Readys.AccountStatusUpdate(args);
 		}
 		
 		/// <summary>
@@ -85,44 +86,44 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			int iIdx;
 
-			o1mw1bWc3Q = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73266);
-			PclIgNQbBK = false;
+			JigsawServerPath = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73266);
+			OnFastSnapShot = false;
 
 			// Shutdown old settings
-			if (qlDwKsRkiI != null)
+			if (_currentAccount != null)
 			{
 				// Detach from the previously watched account before switching, so its orders and
 				// positions stop reaching the account processor.
-				qlDwKsRkiI.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OnOrderUpdate);
-				qlDwKsRkiI.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.OnPositionUpdate);
-				qlDwKsRkiI = null;
+				_currentAccount.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
+				_currentAccount.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.PositionUpdate);
+				_currentAccount = null;
 			}
-			qbpw8wNPKS = o1mw1bWc3Q;
+			JigSawStategyID = JigsawServerPath;
 
 			// Iterate through accounts
 			for (iIdx=0; iIdx < Account.All.Count; iIdx++)
 			{
 				// Compare the name to ones found
-				if (Account.All[iIdx].Name == o1mw1bWc3Q)
+				if (Account.All[iIdx].Name == JigsawServerPath)
 				{
 					// Found one
-					GjUwxq39Up = iIdx;
+					TrialRound = iIdx;
 					break;
 				}
 			}
 
 			// We found something
-			if (GjUwxq39Up > 0)
+			if (TrialRound > 0)
 			{
 				// Grab the object
-				qlDwKsRkiI = Account.All[GjUwxq39Up];
+				_currentAccount = Account.All[TrialRound];
 				
 				// Register Events
-				qlDwKsRkiI.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OnOrderUpdate);
-				qlDwKsRkiI.OrderUpdate += new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OnOrderUpdate);
-				qlDwKsRkiI.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.OnPositionUpdate);
-				qlDwKsRkiI.PositionUpdate += new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.OnPositionUpdate);
-				PclIgNQbBK = true;
+				_currentAccount.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
+				_currentAccount.OrderUpdate += new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
+				_currentAccount.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.PositionUpdate);
+				_currentAccount.PositionUpdate += new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.PositionUpdate);
+				OnFastSnapShot = true;
 			}
 		}
 		
@@ -134,13 +135,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 			int iIdx;
 
 			t9nITS9GkL = false;
-			Dganzp9q4k();
+			Connect();
 
 			//Message queues
-			lHpINWpOpC = new JTMessageQueue<MarketDataEventArgs>(uR6wwceMsh);
-			F8rIsBRgsm = new JTMessageQueue<object>(NWdwQ716KY);
+			lastDReadMessageFQ = new JTMessageQueue<MarketDataEventArgs>(OnRealTimeData);
+			dayTradrMessageFQ = new JTMessageQueue<object>(ProcessTimeAndSales);
 
-			cFnItxyK2L = Instrument.FullName;
+			LastMessage = Instrument.FullName;
 
 			// Records whether the chart instrument is a future; every other instrument type clears
 			// the flag.
@@ -149,62 +150,62 @@ namespace NinjaTrader.NinjaScript.Indicators
 			else
 				qU9IhtT1En = false;
 
-			o1mw1bWc3Q = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73266);
-			PclIgNQbBK = false;
+			JigsawServerPath = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73266);
+			OnFastSnapShot = false;
 
 			// Shutdown old settings
-			if (qlDwKsRkiI != null)
+			if (_currentAccount != null)
 			{
-				qlDwKsRkiI.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OnOrderUpdate);
-				qlDwKsRkiI.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.OnPositionUpdate);
-				qlDwKsRkiI = null;
+				_currentAccount.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
+				_currentAccount.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.PositionUpdate);
+				_currentAccount = null;
 			}
-			qbpw8wNPKS = o1mw1bWc3Q;
+			JigSawStategyID = JigsawServerPath;
 			
 			for (iIdx=0; iIdx < Account.All.Count; iIdx++)
 			{
 				// Compare the name to ones found
-				if (Account.All[iIdx].Name == o1mw1bWc3Q)
+				if (Account.All[iIdx].Name == JigsawServerPath)
 				{
 					// Found one
-					GjUwxq39Up = iIdx;
+					TrialRound = iIdx;
 					break;
 				}
 			}
 
 			// The same first-entry rule applies here: an index of zero leaves no account watched
 			// and the flag stays false.
-			if (GjUwxq39Up > 0)
+			if (TrialRound > 0)
 			{
 				// Refresh connection
-				qlDwKsRkiI = Account.All[GjUwxq39Up];
+				_currentAccount = Account.All[TrialRound];
 				
 				// Execution events
-				qlDwKsRkiI.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OnOrderUpdate);
-				qlDwKsRkiI.OrderUpdate += new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OnOrderUpdate);
-				qlDwKsRkiI.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.OnPositionUpdate);
-				qlDwKsRkiI.PositionUpdate += new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.OnPositionUpdate);
-				PclIgNQbBK = true;
+				_currentAccount.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
+				_currentAccount.OrderUpdate += new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
+				_currentAccount.PositionUpdate -= new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.PositionUpdate);
+				_currentAccount.PositionUpdate += new EventHandler<PositionEventArgs>(JTAccountProcess.Instance.PositionUpdate);
+				OnFastSnapShot = true;
 			}
 
-			wThwnDoSo6();
+			FillInitialData();
 
 			// Timers
-			tLZwuy42PX = new System.Timers.Timer();
-			tLZwuy42PX.Interval = 2000;
-			mo7wcSjkpl = new System.Timers.Timer();
-			mo7wcSjkpl.Interval = V1Fwougb04;
-			tLZwuy42PX.Elapsed += new ElapsedEventHandler(RElwMqP563);
-			mo7wcSjkpl.Elapsed += new ElapsedEventHandler(DX0w98ddhQ);
+			PingTimer = new System.Timers.Timer();
+			PingTimer.Interval = 2000;
+			AlertTimer = new System.Timers.Timer();
+			AlertTimer.Interval = DaytradrVersion;
+			PingTimer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
+			AlertTimer.Elapsed += new ElapsedEventHandler(timer_Elapsed2);
 			// The account processor is started after the account handlers are attached and before
 			// the timers start.
 			JTAccountProcess.Instance.Start();
-			tLZwuy42PX.AutoReset = true;
-			mo7wcSjkpl.AutoReset = true;
-			tLZwuy42PX.Enabled = true;
-			tLZwuy42PX.Start();
-			mo7wcSjkpl.Enabled = true;
-			mo7wcSjkpl.Start();
+			PingTimer.AutoReset = true;
+			AlertTimer.AutoReset = true;
+			PingTimer.Enabled = true;
+			PingTimer.Start();
+			AlertTimer.Enabled = true;
+			AlertTimer.Start();
 			t9nITS9GkL = false;
 		}
 		
@@ -226,7 +227,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			try
 			{
 				//enqueue to buffer
-				F8rIsBRgsm.Enqueue(e);
+				dayTradrMessageFQ.Enqueue(e);
 
 			}
 			catch (Exception)
@@ -237,8 +238,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		protected override void OnMarketDepth(MarketDepthEventArgs e)
 		{
 			int iVal = 0;
-			if (e.Position < jU5IHjS23u)
-				R5VIk5nJfq = true;
+			if (e.Position < SnapShotBorderLevel)
+				IsOnDepthChanged = true;
 
 			if (e.MarketDataType == MarketDataType.Ask)
 			{
@@ -246,22 +247,22 @@ namespace NinjaTrader.NinjaScript.Indicators
 				{
 					// Only a change in the best ask price is forwarded; size changes at the same
 					// price and deeper levels are ignored.
-					if (e.Instrument.MarketDepth.Asks[0].Price != VjUI0K4YIa)
+					if (e.Instrument.MarketDepth.Asks[0].Price != bestAskPrice)
 					{
 						// CompareExchange with equal comparand and value never changes the field;
 						// it only reads it atomically. Up to three depth changes can be queued
 						// before the count holds enqueuing back, and nothing shown here lowers it.
-						iVal = System.Threading.Interlocked.CompareExchange(ref JRXI3HvTNg, 2, 2);
+						iVal = System.Threading.Interlocked.CompareExchange(ref DepthQueueCounter, 2, 2);
 						
 						if (iVal <= 2)
 						{
-							F8rIsBRgsm.Enqueue(e);
-							System.Threading.Interlocked.Increment(ref JRXI3HvTNg);
+							dayTradrMessageFQ.Enqueue(e);
+							System.Threading.Interlocked.Increment(ref DepthQueueCounter);
 						}
 						
 						// The last best ask is recorded even when the event was not queued, so a
 						// dropped change is not retried until the price moves again.
-						VjUI0K4YIa = e.Instrument.MarketDepth.Asks[0].Price;
+						bestAskPrice = e.Instrument.MarketDepth.Asks[0].Price;
 					}
 				}
 			}
@@ -274,17 +275,17 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				// Same rule as the ask side: only a new best bid price is considered, under the
 				// same shared count of queued depth changes.
-				if (e.Instrument.MarketDepth.Bids[0].Price != xC0I1acE6n)
+				if (e.Instrument.MarketDepth.Bids[0].Price != bestBidPrice)
 				{
-					iVal = System.Threading.Interlocked.CompareExchange(ref JRXI3HvTNg, 2, 2);
+					iVal = System.Threading.Interlocked.CompareExchange(ref DepthQueueCounter, 2, 2);
 					
 					if (iVal <= 2)
 					{
-						F8rIsBRgsm.Enqueue(e);
-						System.Threading.Interlocked.Increment(ref JRXI3HvTNg);
+						dayTradrMessageFQ.Enqueue(e);
+						System.Threading.Interlocked.Increment(ref DepthQueueCounter);
 					}
 					
-					xC0I1acE6n = e.Instrument.MarketDepth.Bids[0].Price;
+					bestBidPrice = e.Instrument.MarketDepth.Bids[0].Price;
 				}
 			}
 
@@ -306,7 +307,24 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			Log("OnStateChange Called for: " + State, LogLevel.Information);
 
-			if (State == State.Configure)
+			if (State == State.SetDefaults)
+			{
+				Description									= @"Enter the description for your new custom Indicator here.";
+				Name										= "Jigsaw Trader";
+				Calculate									= Calculate.OnEachTick;
+				IsOverlay									= true;
+				DisplayInDataBox							= false;
+				DrawOnPricePanel							= false;
+				DrawHorizontalGridLines						= false;
+				DrawVerticalGridLines						= false;
+				PaintPriceMarkers							= false;
+				ScaleJustification							= NinjaTrader.Gui.Chart.ScaleJustification.Right;
+				//Disable this property if your indicator requires custom values that cumulate with each new market data event.
+				//See Help Guide for additional information.
+				IsSuspendedWhileInactive					= false;
+			}
+
+			else if (State == State.Configure)
 			{
 				try
 				{
@@ -327,9 +345,42 @@ namespace NinjaTrader.NinjaScript.Indicators
 				}
 			}
 
+			else if (State == State.DataLoaded)
+			{
+				try
+				{
+					// Registers the instrument, first account and chart owner with the companion
+					// application once data is loaded, over the link made first; an empty account
+					// name is passed when no account exists, and an empty chart id when there is no
+					// chart.
+					Connect();
+					Readys.Initialize(Instrument.MasterInstrument.Name, Instrument.FullName, Instrument.MasterInstrument.Description, Instrument.MasterInstrument.InstrumentType.ToString(),
+						Instrument.MasterInstrument.Currency.ToString(), Instrument.MasterInstrument.ExchangeName, Instrument.MasterInstrument.TickSize, Instrument.MasterInstrument.PointValue,
+						Instrument.Exchange.ToString(), Account.All.Count > 0, Account.All.Count > 0 ? Account.All[0].Name : "", ChartControl != null ? ChartControl.Owner.GuidId : "", GetType().AssemblyQualifiedName, NinjaTrader.Cbi.License.IsDirect == true ? 6 : 19, Environment.UserName);
+				}
+				catch (Exception ex)
+				{
+					Log("ZendeRen registration: " + ex.Message, LogLevel.Error);
+				}
+			}
+
 			else if (State == State.Terminated)
 			{
-				// Nothing is released on Terminated; cleanup happens in the Finalized branch.
+				// Terminated releases the account process and the bar history request; the queues,
+				// timers and the link are shut down in the Finalized branch.
+				if (accountProcess != null)
+				{
+					accountProcess.Dispose();
+					accountProcess = null;
+				}
+				// barHistory is disposed under its lock so no other holder of barHistoryLocker can
+				// use it mid-dispose; it is nulled so a second Terminated pass skips it.
+				lock (barHistoryLocker)
+					if (barHistory != null)
+					{
+						barHistory.Dispose();
+						barHistory = null;
+					}
 				return;
 			}
 
@@ -371,7 +422,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				try
 				{
 					//shutdown md message buffer
-					lHpINWpOpC.Stop();
+					lastDReadMessageFQ.Stop();
 				}
 				catch
 				{
@@ -381,7 +432,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				try
 				{
 					//shutdown observable book
-					mmVIGkOYbQ.Stop();
+					depthFQ.Stop();
 				}
 				catch
 				{
@@ -391,7 +442,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				try
 				{
 					// Stop the buffer thread
-					F8rIsBRgsm.Stop();
+					dayTradrMessageFQ.Stop();
 				}
 				catch
 				{
@@ -400,7 +451,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 				try
 				{
-					FUIwvngdDn();
+					Disconnect();
 				}
 				catch (Exception)
 				{

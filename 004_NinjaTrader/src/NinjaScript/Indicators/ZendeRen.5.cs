@@ -22,15 +22,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			// Types other than these two are ignored without error.
 			if (e is MarketDataEventArgs)
-				ProcessMarketData((MarketDataEventArgs)e);
+				OnRealTimeData((MarketDataEventArgs)e);
 			else if (e is MarketDepthEventArgs)
-				ProcessMarketDepth();
+				PublishMarketDepth();
 		}
 
 		private void timer_Elapsed(object p_o, ElapsedEventArgs p_e)
 		{
 			// A timer callback that throws can have the exception swallowed.
-			InvokeTimerAction(GetTimerActionArgument());
+			SetConnectionStatus(GetTimerActionArgument());
 		}//end method timer_Elapsed
 
 
@@ -39,8 +39,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 			// Runs on a thread-pool thread, so the queue is shared with the feed handlers; the
 			// empty MarketDepthEventArgs only marks that a depth refresh is due and carries no
 			// data.
-			if(R5VIk5nJfq == true)
-				F8rIsBRgsm.Enqueue(new MarketDepthEventArgs());
+			if(IsOnDepthChanged == true)
+				dayTradrMessageFQ.Enqueue(new MarketDepthEventArgs());
 		}//end method timer_Elapsed2
 	}
 

@@ -72,7 +72,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                                         if (marketAsks[i].Price == bestAskPrice)
                                             bestPriceVolume += (int)marketAsks[i].Volume;
                                     }
-                                    OnBestAskChanged(e);
+                                    AskDepthStacker(e);
                                 }
                                 if (askRebuildPending)
                                 {
@@ -129,7 +129,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                                         if (marketBids[i].Price == bestBidPrice)
                                             bestPriceVolume += (int)marketBids[i].Volume;
                                     }
-                                    OnBestBidChanged(e);
+                                    BidDepthStacker(e);
                                 }
                                 if (bidRebuildPending)
                                 {
@@ -608,7 +608,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     bidChanged = false;
                     lock (syncRoot)
                     {
-                        RefreshDepth();
+                        PublishMarketDepth();
                     }
                 }
 
@@ -619,7 +619,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     askChanged = false;
                     lock (syncRoot)
                     {
-                        RefreshDepth();
+                        PublishMarketDepth();
                     }
                 }
 
@@ -633,7 +633,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     lock (syncRoot)
                     {
-                        RefreshDepth();
+                        PublishMarketDepth();
                     }
                     if (throttleRefresh)
                         askBookIncomplete = false;
@@ -643,7 +643,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     lock (syncRoot)
                     {
-                        RefreshDepth();
+                        PublishMarketDepth();
                     }
                     if (throttleRefresh)
                         bidBookIncomplete = false;

@@ -33,70 +33,70 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
-				lock (j1mInQrQga)
+				lock (lastBidList)
 				{
-					// When bkUIQ5UTM3 is set, the merged rows are skipped and GM4IZsKhJ1 is
+					// When IsDisconnected is set, the merged rows are skipped and lastBidListLite is
 					// returned instead.
-					if (!bkUIQ5UTM3)
+					if (!IsDisconnected)
 					{
 						Dictionary<double, JTDepthRow> onlyOneInstOuch = new Dictionary<double, JTDepthRow>();
 						// If the stored bid list is empty, indexing it throws. The catch then
 						// returns that same stored list.
-						double goodestBid = j1mInQrQga[0].Price;
+						double goodestBid = lastBidList[0].Price;
 
-							if (qlDwKsRkiI != null && qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+							if (_currentAccount != null && _currentAccount != null && _currentAccount.Name == AlertMessage)
 						{
-								if (onlyOneInstOuch.ContainsKey(j1mInQrQga[0].Price))
+								if (onlyOneInstOuch.ContainsKey(lastBidList[0].Price))
 								{
-									onlyOneInstOuch[j1mInQrQga[0].Price] = new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume);
+									onlyOneInstOuch[lastBidList[0].Price] = new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume);
 								}
 								else
 								{
-									onlyOneInstOuch.Add(j1mInQrQga[0].Price, new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume));
+									onlyOneInstOuch.Add(lastBidList[0].Price, new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume));
 								}
 						}
 						else
 						{
-								if (onlyOneInstOuch.ContainsKey(j1mInQrQga[0].Price))
+								if (onlyOneInstOuch.ContainsKey(lastBidList[0].Price))
 								{
-									onlyOneInstOuch[j1mInQrQga[0].Price] = new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume);
+									onlyOneInstOuch[lastBidList[0].Price] = new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume);
 								}
 								else
 								{
-									onlyOneInstOuch.Add(j1mInQrQga[0].Price, new JTDepthRow(j1mInQrQga[0].Price, j1mInQrQga[0].Volume));
+									onlyOneInstOuch.Add(lastBidList[0].Price, new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume));
 								}
 						}
 
-						if (j1mInQrQga.Count > 1)
+						if (lastBidList.Count > 1)
 						{
-							for (int i = 1; i < j1mInQrQga.Count; i++)
+							for (int i = 1; i < lastBidList.Count; i++)
 							{
 								// Only levels priced strictly below every earlier level are kept.
 								// Levels are walked in list order, so a level that is equal to or
 								// above the running lowest bid is dropped.
-								if (j1mInQrQga[i].Price < goodestBid)
+								if (lastBidList[i].Price < goodestBid)
 								{
-									goodestBid = j1mInQrQga[i].Price;
-									if(qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+									goodestBid = lastBidList[i].Price;
+									if(_currentAccount != null && _currentAccount.Name == AlertMessage)
 									{
-											if (onlyOneInstOuch.ContainsKey(j1mInQrQga[i].Price))
+											if (onlyOneInstOuch.ContainsKey(lastBidList[i].Price))
 											{
-												onlyOneInstOuch[j1mInQrQga[i].Price] = new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume);
+												onlyOneInstOuch[lastBidList[i].Price] = new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume);
 											}
 											else
 											{
-												onlyOneInstOuch.Add(j1mInQrQga[i].Price, new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume));
+												onlyOneInstOuch.Add(lastBidList[i].Price, new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume));
 											}
 									}
 									else
 									{
-											if (onlyOneInstOuch.ContainsKey(j1mInQrQga[i].Price))
+											if (onlyOneInstOuch.ContainsKey(lastBidList[i].Price))
 											{
-												onlyOneInstOuch[j1mInQrQga[i].Price] = new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume);
+												onlyOneInstOuch[lastBidList[i].Price] = new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume);
 											}
 											else
 											{
-												onlyOneInstOuch.Add(j1mInQrQga[i].Price, new JTDepthRow(j1mInQrQga[i].Price, j1mInQrQga[i].Volume));
+												onlyOneInstOuch.Add(lastBidList[i].Price, new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume));
 											}
 									}
 									
@@ -111,7 +111,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 					else
 					{
-						return GM4IZsKhJ1;
+						return lastBidListLite;
 					}
 				}
 				
@@ -119,7 +119,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			catch(Exception eh)
 			{
-				return j1mInQrQga;
+				return lastBidList;
 			}
 			
 		}
@@ -127,70 +127,70 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
-				lock (Mb9IUsK43q)
+				lock (lastAskList)
 				{
-					// When uADI9ClQK0 is set, the merged rows are skipped and XcVIMuRsu4 is
+					// When HandleFirstConnection is set, the merged rows are skipped and lastAskListLite is
 					// returned instead.
-					if (!uADI9ClQK0)
+					if (!HandleFirstConnection)
 					{
 						Dictionary<double, JTDepthRow> one2 = new Dictionary<double, JTDepthRow>();
 						// If the stored ask list is empty, indexing it throws, and the catch
-						// returns XcVIMuRsu4.
-						double gut = Mb9IUsK43q[0].Price;
+						// returns lastAskListLite.
+						double gut = lastAskList[0].Price;
 						
-						if (qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+						if (_currentAccount != null && _currentAccount.Name == AlertMessage)
 						{
-							if (one2.ContainsKey(Mb9IUsK43q[0].Price))
+							if (one2.ContainsKey(lastAskList[0].Price))
 							{
-								one2[Mb9IUsK43q[0].Price] = new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume);
+								one2[lastAskList[0].Price] = new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume);
 							}
 							else
 							{
-								one2.Add(Mb9IUsK43q[0].Price, new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume));
+								one2.Add(lastAskList[0].Price, new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume));
 							}
 						
 						}
 						else
 						{
-							if (one2.ContainsKey(Mb9IUsK43q[0].Price))
+							if (one2.ContainsKey(lastAskList[0].Price))
 							{
-								one2[Mb9IUsK43q[0].Price] = new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume);
+								one2[lastAskList[0].Price] = new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume);
 							}
 							else
 							{
-								one2.Add(Mb9IUsK43q[0].Price, new JTDepthRow(Mb9IUsK43q[0].Price, Mb9IUsK43q[0].Volume));
+								one2.Add(lastAskList[0].Price, new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume));
 							}
 						}
-						if (Mb9IUsK43q.Count > 1)
+						if (lastAskList.Count > 1)
 						{
-							for (int i = 1; i < Mb9IUsK43q.Count; i++)
+							for (int i = 1; i < lastAskList.Count; i++)
 							{
 								// This mirrors the bid side: only asks priced strictly above every
 								// earlier ask are kept.
-								if (Mb9IUsK43q[i].Price > gut)
+								if (lastAskList[i].Price > gut)
 								{
-									gut = Mb9IUsK43q[i].Price;
+									gut = lastAskList[i].Price;
 								
-									if (qlDwKsRkiI != null && qlDwKsRkiI.Name == XbUw0CYr96)
+									if (_currentAccount != null && _currentAccount.Name == AlertMessage)
 									{
-											if (one2.ContainsKey(Mb9IUsK43q[i].Price))
+											if (one2.ContainsKey(lastAskList[i].Price))
 											{
-												one2[Mb9IUsK43q[i].Price] = new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume);
+												one2[lastAskList[i].Price] = new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume);
 											}
 											else
 											{
-												one2.Add(Mb9IUsK43q[i].Price, new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume));
+												one2.Add(lastAskList[i].Price, new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume));
 											}
 									}
 									else
 									{
-											if (one2.ContainsKey(Mb9IUsK43q[i].Price))
+											if (one2.ContainsKey(lastAskList[i].Price))
 											{
-												one2[Mb9IUsK43q[i].Price] = new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume);
+												one2[lastAskList[i].Price] = new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume);
 											}
 											else
 											{
-												one2.Add(Mb9IUsK43q[i].Price, new JTDepthRow(Mb9IUsK43q[i].Price, Mb9IUsK43q[i].Volume));
+												one2.Add(lastAskList[i].Price, new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume));
 											}
 									}
 
@@ -202,7 +202,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					}
 					else
 					{
-						return XcVIMuRsu4;
+						return lastAskListLite;
 					}
 				}
 				
@@ -210,7 +210,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			catch(Exception eh)
 			{
-				return XcVIMuRsu4;
+				return lastAskListLite;
 			}
 			
 		}
@@ -245,16 +245,16 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 
 			// Each update replaces the whole bid list with the newly built one, under the lock.
-			lock (j1mInQrQga)
+			lock (lastBidList)
 			{
-				if (j1mInQrQga == null)
+				if (lastBidList == null)
 				{
-					j1mInQrQga = Unstacker;
+					lastBidList = Unstacker;
 				}
 				else
 				{
 
-					j1mInQrQga = Unstacker;
+					lastBidList = Unstacker;
 				}
 			}
 
@@ -284,15 +284,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 
 			// Each update replaces the whole ask list with the newly built one, under the lock.
-			lock (Mb9IUsK43q)
+			lock (lastAskList)
 			{
-				if (Mb9IUsK43q == null)
+				if (lastAskList == null)
 				{
-					Mb9IUsK43q = Unstacker;
+					lastAskList = Unstacker;
 				}
 				else
 				{
-					Mb9IUsK43q = Unstacker;
+					lastAskList = Unstacker;
 				}
 
 			}
@@ -339,6 +339,12 @@ namespace NinjaTrader.NinjaScript.Indicators
 					{
 						BarsPeriodType = BarsPeriodType.Tick, Value = 1
 					};
+					// Sends the bars after fromTime to the hub, in parts of at most 4001.
+					digOmtI3jxqp3HnqFwv level1Sender = new digOmtI3jxqp3HnqFwv
+					{
+						whMpSD8Cv2 = new Level1HistoryParts { FLipDuJDDG = routInfo, WvMpiUFWaK = this },
+						O2dpK4D7eD = fromTime
+					};
 					try
 					{
 						Action<BarsRequest, ErrorCode, string> callback = null;
@@ -365,6 +371,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 								}
 								IList<IBar> bars = null;
 								Instrument instr = null;
+								int levels = 0;
 								bars = (IList<IBar>)br.Bars;
 								instr = br.Bars.Instrument;
 
@@ -386,37 +393,24 @@ namespace NinjaTrader.NinjaScript.Indicators
 										hist.Volumes = new List<decimal>();
 									}
 
-									idx = 0;
 									// The price is stored as a whole number of ticks: it is
 									// rounded to the tick size and then divided by it. Example:
 									// with a tick size of 0.25, an open of 100.30 rounds to 100.25
 									// and is stored as 401.
 									priceNow = (decimal)instr.MasterInstrument.RoundToTickSize(bar.Open) / (decimal)instr.MasterInstrument.TickSize;
-									// Each bar's volume goes to the first slot whose stored tick
-									// price matches. If there is no match, the slot at position
-									// idx is overwritten. Only the first 4000 of the 4001 slots
-									// are ever visited.
-									while (idx < 4000)
-									{
-										for (int j = 0; j < hist.Prices.Length - 1; j++)
-										{
-											if (j != idx)
-											{
-												if (hist.Prices[j] == priceNow)
-												{
-													hist.Volume[j] = hist.Volume[j] + bar.Volume;
-													break;
-												}
-											}
-											else
-											{
-												hist.Prices[idx] = priceNow;
-												hist.Volume[idx] = bar.Volume;
-												break;
-											}
-										}
-
+									// Each bar's volume goes to the slot whose stored tick price
+									// matches; a price not seen yet takes the next free slot. Only
+									// the first 4000 of the 4001 slots are ever used.
+									idx = 0;
+									while (idx < levels && hist.Prices[idx] != priceNow)
 										idx++;
+									if (idx < levels)
+										hist.Volume[idx] = hist.Volume[idx] + bar.Volume;
+									else if (levels < 4000)
+									{
+										hist.Prices[levels] = priceNow;
+										hist.Volume[levels] = bar.Volume;
+										levels++;
 									}
 									// Times, Volumes and TickCountsAtEachBin each get one entry
 									// per recorded bar, so the three lists stay the same length.
@@ -435,7 +429,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 									hist.LastTime = this.ToUnixMilliseconds(bars[bars.Count - 1].Time);
 
 								}
-								// The returned bar list is cleared once it has been read.
+								// The bars go to the hub before the returned bar list is cleared.
+								level1Sender.uCtpe2vAVt(br, error, msg);
 								bars.Clear();
 							
 						};
@@ -471,6 +466,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 					// This request uses the indicator's own trading hours template.
 					// GetLevel1History leaves the default.
 					request.TradingHours = TradingHours.Get(TradingHours.Name);
+					// Sums the bars after fromTime into one bar for the hub; the request is kept
+					// so that Terminated can release it.
+					xaTjCqIsTBIjAZSD8cI barSender = new xaTjCqIsTBIjAZSD8cI
+					{
+						dQuYh9HSjA = new JEOMd0IdhRHFVnE8Y3G { jGBpzAd8Bp = this, bvXYv2TP4E = routInfo },
+						Un0YLbyGDH = fromTime
+					};
+					lock (barHistoryLocker)
+						barHistory = request;
 
 					try
 					{
@@ -492,6 +496,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 										return;
 									}
 								}
+								barSender.OnHistoryBarsReceived(br, error, msg);
 							};
 						request.Request(callback);
 					}
@@ -511,6 +516,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnHandleTerminate(HandleTerminateEventArgs a)
 		{
+			// The hub's termination ends this chart's link to it.
+			Disconnect();
 		}
 
 		public static DateTime UnixTimeStampToDateTime( double unixTimeStamp )

@@ -30,9 +30,8 @@ namespace NinjaTrader.NinjaScript.Indicators
         private void SetConnectionStatus(string connectionName)
         {
             // Returns early when the account already held has this name, so a repeated call with
-            // the same name skips the scan. The field must be non-null before the first call, or
-            // this line throws.
-            if (qlDwKsRkiI.Name == connectionName)
+            // the same name skips the scan; with no account held yet, the scan picks the first.
+            if (_currentAccount != null && _currentAccount.Name == connectionName)
                 return;
 
             // Only an account that is connected at call time can be picked. If no connected
@@ -45,7 +44,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     {
                         // The first connected match in Account.All wins; later accounts with the
                         // same name are never looked at.
-                        qlDwKsRkiI = Account.All[i];
+                        _currentAccount = Account.All[i];
                         break;
                     }
                 }
@@ -61,59 +60,59 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         [Display(Name = "RemoteName", Description = "Remote Name", GroupName = "MainConfig")]
         [XmlIgnore]
-        public string RemoteName { get => gxsw7tnhqd; set { gxsw7tnhqd = value; } }
+        public string RemoteName { get => PrimaryUrl; set { PrimaryUrl = value; } }
 
         [XmlIgnore]
         [Display(Name = "RemotePort", Description = "Remote Port", GroupName = "MainConfig")]
-        public int RemotePort { get => Co0w2yo75b; set { Co0w2yo75b = value; } }
+        public int RemotePort { get => PrimaryPort; set { PrimaryPort = value; } }
 
         [XmlIgnore]
         [Display(Name = "Level2Timer", Description = "Level 2 Timer in ms", GroupName = "MainConfig")]
-        public int Level2Timer { get => V1Fwougb04; set { V1Fwougb04 = value; } }
+        public int Level2Timer { get => DaytradrVersion; set { DaytradrVersion = value; } }
 
         public ZendeRen()
         {
             Level2Timer = 100;
-            gxsw7tnhqd = "127.0.0.1";
-            Co0w2yo75b = 5555;
+            PrimaryUrl = "127.0.0.1";
+            PrimaryPort = 5555;
             // The array has 7001 slots, so valid indexes run from 0 through 7000.
-            i6UwN2x1tq = new long[7001];
-            o1mw1bWc3Q = "http://127.0.0.1:500/History";
-            XbUw0CYr96 = "http://127.0.0.1:222/IsAlive";
-            firwe8bnUd = true;
-            FnXwScF1NY = true;
-            qbpw8wNPKS = "";
-            GjUwxq39Up = -1;
+            AlertArray = new long[7001];
+            JigsawServerPath = "http://127.0.0.1:500/History";
+            AlertMessage = "http://127.0.0.1:222/IsAlive";
+            LevelIsWorking = true;
+            IsPosition = true;
+            JigSawStategyID = "";
+            TrialRound = -1;
 
-            RPvwV12MtG = new List<string>();
-            cFnItxyK2L = "";
+            MessageBuffer = new List<string>();
+            LastMessage = "";
             // The four depth buffers start with room for 110 rows each, so they need not grow
             // until more rows arrive than that.
-            Mb9IUsK43q = new List<JTDepthRow>(110);
-            j1mInQrQga = new List<JTDepthRow>(110);
-            OqjIwvlwSF = new List<JTDepthRow>(110);
+            lastAskList = new List<JTDepthRow>(110);
+            lastBidList = new List<JTDepthRow>(110);
+            lastAskListFor2 = new List<JTDepthRow>(110);
 
-            DhpIIZG7Mp = new List<JTDepthRow>(110);
-            pysIdYCOPe = new List<JTLadderRow>();
-            sC7Ij5F2nW = new List<JTLadderRow>();
-            mDRICafG3p = new List<JTLadderRow>();
-            bkUIQ5UTM3 = true;
-            uADI9ClQK0 = true;
-            XcVIMuRsu4 = new List<JTDepthRow>();
-            GM4IZsKhJ1 = new List<JTDepthRow>();
-            mP2Ipds9QH = new List<JTDepthRow>();
-            p3uIYqRDlf = new List<JTDepthRow>();
-            sZBIBLb7iT = new List<JTDepthRow>();
-            FCCIJmVdbA = true;
-            wnJIfHKNBC = true;
-            PclIgNQbBK = true;
-            xWVIaV4JPj = true;
-            g7IIoLlmOB = true;
-            QtRI27u8xF = true;
+            lastBidListFor2 = new List<JTDepthRow>(110);
+            lastLadderList = new List<JTLadderRow>();
+            lastLadderListFor2 = new List<JTLadderRow>();
+            lastLadderListSort = new List<JTLadderRow>();
+            IsDisconnected = true;
+            HandleFirstConnection = true;
+            lastAskListLite = new List<JTDepthRow>();
+            lastBidListLite = new List<JTDepthRow>();
+            lastAskListForBuffered = new List<JTDepthRow>();
+            lastBidListForBuffered = new List<JTDepthRow>();
+            lastAskListForLite = new List<JTDepthRow>();
+            IsOrdersUpdated = true;
+            IsDayTradrLoaded = true;
+            OnFastSnapShot = true;
+            IsSnapShotShot = true;
+            IsOrderCreationDone = true;
+            IsSnapShotRequest = true;
             // Two separate lock objects are created once per instance, so each one stays the same
             // for the indicator's whole life.
-            B2SIufTY1U = new object();
-            DBIIcj2kvq = new object();
+            DayTradrLastDReadLock = new object();
+            DepthLock = new object();
 
             this.OrderId = "Order_Id";
             this.JigSawId = "JigSaw_Id";
@@ -121,9 +120,9 @@ namespace NinjaTrader.NinjaScript.Indicators
             // "NT8BC_Mar-05-2024_A", and it does not change if the indicator runs past midnight.
             this.StrategyID = "NT8BC_" + DateTime.Now.ToString("MMM-dd-yyyy") + "_A";
 
-            VuXIR24xUn = null;
+            lastDOMChangedTime = null;
 
-            jU5IHjS23u = 30;
+            SnapShotBorderLevel = 30;
             cu8I6LaYG8 = 100;
             nVUImtNkG8 = 30;
         }

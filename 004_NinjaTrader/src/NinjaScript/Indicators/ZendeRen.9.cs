@@ -11,7 +11,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
             /// <summary>
             /// Callback for a completed bars request. Receives the bars, filters them into the
-            /// shared lists, then flushes them to NQMwd4ghTo in chunks of at most 4001, flagging
+            /// shared lists, then flushes them to UpdateMarketData in chunks of at most 4001, flagging
             /// the final chunk.
             /// </summary>
             public void uCtpe2vAVt(global::NinjaTrader.Data.BarsRequest myBars, global::NinjaTrader.Cbi.ErrorCode errorCode, string errorMessage)
@@ -43,7 +43,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                                 // The three lists are appended together, so equal indexes describe
                                 // the same bar. The flush loop depends on this alignment.
                                 whMpSD8Cv2.CrfpH0kQF4.Add(global::System.Convert.ToDecimal(myBars.Bars.GetClose(i)));
-                                whMpSD8Cv2.nL0pmeHe6m.Add(whMpSD8Cv2.WvMpiUFWaK.OivwbnB2QK(time));
+                                whMpSD8Cv2.nL0pmeHe6m.Add(whMpSD8Cv2.WvMpiUFWaK.ToUnixMilliseconds(time));
                                 whMpSD8Cv2.MaCp6TE3tk.Add(myBars.Bars.GetVolume(i));
                             }
                         }
@@ -79,7 +79,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         if (n % 4001 == 0 || n == whMpSD8Cv2.MaCp6TE3tk.Count)
                         {
                             bool last = n == whMpSD8Cv2.MaCp6TE3tk.Count;
-                            whMpSD8Cv2.WvMpiUFWaK.NQMwd4ghTo(whMpSD8Cv2.FLipDuJDDG, whMpSD8Cv2.AFCp3JqBMj, whMpSD8Cv2.L9CpqiFyQs, whMpSD8Cv2.usmpPotkcJ, last);
+                            whMpSD8Cv2.WvMpiUFWaK.UpdateMarketData(whMpSD8Cv2.FLipDuJDDG, whMpSD8Cv2.AFCp3JqBMj, whMpSD8Cv2.L9CpqiFyQs, whMpSD8Cv2.usmpPotkcJ, last);
                             // Fresh arrays follow each flush instead of cleared ones, so the
                             // arrays just handed over are not overwritten. A short final chunk
                             // still arrives in full-length arrays whose unused tail is zero.
@@ -94,7 +94,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // still made to end the sequence.
                     if (whMpSD8Cv2.MaCp6TE3tk.Count == 0)
                     {
-                        whMpSD8Cv2.WvMpiUFWaK.NQMwd4ghTo(whMpSD8Cv2.FLipDuJDDG, whMpSD8Cv2.AFCp3JqBMj, whMpSD8Cv2.L9CpqiFyQs, whMpSD8Cv2.usmpPotkcJ, true);
+                        whMpSD8Cv2.WvMpiUFWaK.UpdateMarketData(whMpSD8Cv2.FLipDuJDDG, whMpSD8Cv2.AFCp3JqBMj, whMpSD8Cv2.L9CpqiFyQs, whMpSD8Cv2.usmpPotkcJ, true);
                     }
 
                     // The range summary needs a first and last time, so it is written only when

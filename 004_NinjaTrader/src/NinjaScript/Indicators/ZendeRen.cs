@@ -45,8 +45,8 @@ namespace NinjaTrader.NinjaScript.Indicators
         private MarketDepth BidLie;
         private bool IsBid;
         private bool IsAsk;
-        private Account _currentAccount;
-        private Account _currentModelAccount;
+        private NinjaTrader.Cbi.Account _currentAccount;
+        private NinjaTrader.Cbi.Account _currentModelAccount;
         private bool IsModelMode;
         private string JigSawStategyID;
         private int TrialRound;
@@ -128,10 +128,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 
             // Each handler is removed before it is added, so calling Connect again leaves exactly
             // one subscription per handler instead of stacking duplicates on the shared manager.
-            Readys.Level1HistoryComing -= new JTCommunicationManager.Level1HistoryHandler(OnLevel1HistoryComing);
-            Readys.Level1HistoryComing += new JTCommunicationManager.Level1HistoryHandler(OnLevel1HistoryComing);
-            Readys.BarHistoryComing -= new JTCommunicationManager.BarHistoryHandler(OnBarHistoryComing);
-            Readys.BarHistoryComing += new JTCommunicationManager.BarHistoryHandler(OnBarHistoryComing);
+            Readys.Level1HistoryComing -= new JTCommunicationManager.Level1HistoryHandler(OnAddLevel2History);
+            Readys.Level1HistoryComing += new JTCommunicationManager.Level1HistoryHandler(OnAddLevel2History);
+            Readys.BarHistoryComing -= new JTCommunicationManager.BarHistoryHandler(OnAddHistoryData);
+            Readys.BarHistoryComing += new JTCommunicationManager.BarHistoryHandler(OnAddHistoryData);
 
             Readys.Initialization -= new JTCommunicationManager.InitializationHandler(OnInitialization);
             Readys.RequestL1DataHandler -= new JTCommunicationManager.RequestL1Handler(OnRequestL1Data);
@@ -140,7 +140,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             Readys.OnOrderUpdateHandler -= new JTCommunicationManager.OrderUpdateHandler(OrderUpdate);
             Readys.OnOrderCreateHandler -= new JTCommunicationManager.OrderCreateHandler(OrderCreate);
             Readys.OrderCreateOCOHandler -= new JTCommunicationManager.OrderCreateOCOHandler(OrderCreateOCO);
-            Readys.Termination -= new JTCommunicationManager.TerminationHandler(OnTermination);
+            Readys.Termination -= new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
 
             Readys.Initialization += new JTCommunicationManager.InitializationHandler(OnInitialization);
             Readys.RequestL1DataHandler += new JTCommunicationManager.RequestL1Handler(OnRequestL1Data);
@@ -149,7 +149,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             Readys.OnOrderUpdateHandler += new JTCommunicationManager.OrderUpdateHandler(OrderUpdate);
             Readys.OnOrderCreateHandler += new JTCommunicationManager.OrderCreateHandler(OrderCreate);
             Readys.OrderCreateOCOHandler += new JTCommunicationManager.OrderCreateOCOHandler(OrderCreateOCO);
-            Readys.Termination += new JTCommunicationManager.TerminationHandler(OnTermination);
+            Readys.Termination += new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
 
             // Critical Section
             try
@@ -183,8 +183,8 @@ namespace NinjaTrader.NinjaScript.Indicators
                 Readys.Terminate("Daytrdr", "", "", "", Instrument.FullName, TickSize, TickSize * Instrument.MasterInstrument.PointValue);
                 // Initialization and Termination stay subscribed here, so those events still reach
                 // this instance after it disconnects.
-                Readys.Level1HistoryComing -= OnLevel1HistoryComing;
-                Readys.BarHistoryComing -= OnBarHistoryComing;
+                Readys.Level1HistoryComing -= OnAddLevel2History;
+                Readys.BarHistoryComing -= OnAddHistoryData;
                 Readys.RequestL1DataHandler -= OnRequestL1Data;
                 Readys.RequestL2DataHandler -= OnRequestL2Data;
                 Readys.OnOrderCancelHandler -= OrderCancel;
@@ -197,7 +197,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         private void OnInitialization(HandleInitializeEventArgs a)
         {
             Log(string.Concat("", Instrument.FullName), LogLevel.Warning);
-            InitializeDaytradr();
+            FillInitialData();
         }
 
         private void OnRequestL2Data(HandleL2EventDataEventArgs a)
@@ -250,7 +250,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 var o = new List<NinjaTrader.Cbi.Order>();
                 // The account comes from the first order in the group only; an empty args list
                 // throws here.
-                SelectAccount(args[0].AccountNumber);
+                SetConnectionStatus(args[0].AccountNumber);
                 foreach (HandleOrderDataEventArgs a in args)
                 {
                     // The first order for another symbol ends the whole call, so nothing in the
@@ -323,3 +323,29 @@ namespace NinjaTrader.NinjaScript.Indicators
 
     }
 }
+
+#region NinjaScript generated code. Neither change nor remove.
+
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
+	{
+		/// <summary>
+		/// One ZendeRen per input series: made on the first call for a series, then reused.
+		/// </summary>
+		private NinjaTrader.NinjaScript.Indicators.ZendeRen[] cacheZendeRen;
+
+		public NinjaTrader.NinjaScript.Indicators.ZendeRen ZendeRen(ISeries<double> input)
+		{
+			if (cacheZendeRen != null)
+				foreach (NinjaTrader.NinjaScript.Indicators.ZendeRen cached in cacheZendeRen)
+					if (cached.Input == input)
+						return cached;
+			NinjaTrader.NinjaScript.Indicators.ZendeRen indicator = CreateIndicator(new NinjaTrader.NinjaScript.Indicators.ZendeRen(), input);
+			cacheZendeRen = (cacheZendeRen ?? new NinjaTrader.NinjaScript.Indicators.ZendeRen[0]).Concat(new[] { indicator }).ToArray();
+			return indicator;
+		}
+	}
+}
+
+#endregion
