@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using ExampleHost;
 using NinjaTrader.Cbi;
 using Xunit;
@@ -17,10 +18,18 @@ namespace Tests
 
         public DallanixTests()
         {
-            host.Setup("instrument Future Globex 0.25 20 UsDollar 2026-12-18 " + instrument);
-            host.Setup("account " + account + " 50000");
-            host.Start();
-            app.Expect("Hello");
+            try
+            {
+                host.Setup("instrument Future Globex 0.25 20 UsDollar 2026-12-18 " + instrument);
+                host.Setup("account " + account + " 50000");
+                host.Start();
+                app.Expect("Hello");
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public void Dispose()
@@ -126,6 +135,8 @@ namespace Tests
             app.Send("InstrumentClosed");
             app.Expect("Goodbye");
             Assert.True(app.Closed());
+            // The indicator forgets its socket right after closing it; Terminated comes after.
+            Thread.Sleep(200);
         }
 
         [Fact]

@@ -59,9 +59,15 @@ namespace ExampleHost
                 master.ExchangeName = w[2];
                 Instrument = new Instrument(fullName, master, (Exchange)Enum.Parse(typeof(Exchange), w[2]), DateTime.Parse(w[6], CultureInfo.InvariantCulture));
             }
-            else if (w[0] == "account" && !Account.All.Any(a => a.Name == w[1]))
+            else if (w[0] == "account")
             {
-                Account.All.Add(new Account(w[1], Number(w[2])));
+                lock (Account.All)
+                {
+                    if (!Account.All.Any(a => a.Name == w[1]))
+                    {
+                        Account.All.Add(new Account(w[1], Number(w[2])));
+                    }
+                }
             }
         }
 
