@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using ExampleHost;
 using NinjaTrader.Cbi;
 using Xunit;
@@ -135,8 +134,6 @@ namespace Tests
             app.Send("InstrumentClosed");
             app.Expect("Goodbye");
             Assert.True(app.Closed());
-            // The indicator forgets its socket right after closing it; Terminated comes after.
-            Thread.Sleep(200);
         }
 
         [Fact]

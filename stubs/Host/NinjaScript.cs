@@ -154,25 +154,38 @@ namespace NinjaTrader.NinjaScript
         public void SetState(State state)
         {
             State = state;
-            OnStateChange();
+            Call(OnStateChange, "OnStateChange");
         }
 
         /// <summary>The host's market data path: the instrument's quotes first, then the script.</summary>
         public void MarketDataUpdate(MarketDataEventArgs e)
         {
             Instrument.Update(e);
-            OnMarketData(e);
+            Call(() => OnMarketData(e), "OnMarketData");
         }
 
         public void MarketDepthUpdate(MarketDepthEventArgs e)
         {
             Instrument.MarketDepth.Update(e);
-            OnMarketDepth(e);
+            Call(() => OnMarketDepth(e), "OnMarketDepth");
         }
 
         public void ConnectionStatusUpdate(ConnectionStatusEventArgs e)
         {
-            OnConnectionStatusUpdate(e);
+            Call(() => OnConnectionStatusUpdate(e), "OnConnectionStatusUpdate");
+        }
+
+        /// <summary>As the host does, an exception from a script's callback is logged, not passed on.</summary>
+        private void Call(Action callback, string name)
+        {
+            try
+            {
+                callback();
+            }
+            catch (Exception e)
+            {
+                Log("Error on calling '" + name + "' method of '" + GetType().Name + "': " + e.Message, LogLevel.Error);
+            }
         }
 
         public void Print(object value)

@@ -198,8 +198,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 			PingTimer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
 			AlertTimer.Elapsed += new ElapsedEventHandler(timer_Elapsed2);
 			// The account processor is started after the account handlers are attached and before
-			// the timers start.
-			JTAccountProcess.Instance.Start();
+			// the timers start; Terminated releases it.
+			accountProcess = JTAccountProcess.Instance;
+			accountProcess.Start();
 			PingTimer.AutoReset = true;
 			AlertTimer.AutoReset = true;
 			PingTimer.Enabled = true;
