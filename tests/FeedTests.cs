@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -67,12 +68,10 @@ namespace Tests
 
         private string Expect(string text)
         {
-            string line;
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (records.TryTake(out line, Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)))
-                if (line.Contains(text))
-                    return line;
-            throw new Xunit.Sdk.XunitException("no record with " + text);
+            List<string> seen = Peer.Take(records, line => line.Contains(text), 10000);
+            if (seen == null)
+                throw new Xunit.Sdk.XunitException("no record with " + text);
+            return seen.Last();
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -49,41 +51,18 @@ namespace Tests
         /// <summary>The next line that starts with the prefix; fails after 10 seconds or at the end.</summary>
         public string Expect(string prefix)
         {
-            if (Sees(prefix, 10000))
+            List<string> seen = Peer.Take(lines, line => line != null && line.StartsWith(prefix), 10000);
+            if (seen == null)
             {
-                return last;
+                throw new Xunit.Sdk.XunitException("no line starts with " + prefix);
             }
-            throw new Xunit.Sdk.XunitException("no line starts with " + prefix);
-        }
-
-        private string last;
-
-        /// <summary>Whether a line with the prefix comes within the time.</summary>
-        public bool Sees(string prefix, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (lines.TryTake(out last, Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)) && last != null)
-            {
-                if (last.StartsWith(prefix))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return seen.Last();
         }
 
         /// <summary>Whether the client closed its side within 10 seconds.</summary>
         public bool Closed()
         {
-            string line;
-            while (lines.TryTake(out line, 10000))
-            {
-                if (line == null)
-                {
-                    return true;
-                }
-            }
-            return false;
+            return Peer.Take(lines, line => line == null, 10000) != null;
         }
 
         public void Dispose()

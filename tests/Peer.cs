@@ -45,18 +45,36 @@ namespace Tests
         /// <summary>The output lines up to the next one that contains the text.</summary>
         public List<string> Until(string text, int milliseconds = 20000)
         {
+            List<string> seen = Take(lines, line => line.Contains(text), milliseconds);
+            if (seen == null)
+            {
+                throw new Xunit.Sdk.XunitException("no output line contains " + text);
+            }
+            return seen;
+        }
+
+        /// <summary>
+        /// The lines taken up to and including the first that matches; null when none comes within
+        /// the time or the stream ends (a null line) first.
+        /// </summary>
+        public static List<string> Take(BlockingCollection<string> lines, Func<string, bool> match, int milliseconds)
+        {
             List<string> seen = new List<string>();
             string line;
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (lines.TryTake(out line, Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)))
             {
                 seen.Add(line);
-                if (line.Contains(text))
+                if (match(line))
                 {
                     return seen;
                 }
+                if (line == null)
+                {
+                    return null;
+                }
             }
-            throw new Xunit.Sdk.XunitException("no output line contains " + text);
+            return null;
         }
 
         public static int FreePort()
