@@ -81,15 +81,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				if (_currentAccount == null)
 					return;
 
-				NinjaTrader.Cbi.OrderType type = NinjaTrader.Cbi.OrderType.Limit;
-				if (args.OrderType == SharedObjects.OrderType.Market)
-					type = NinjaTrader.Cbi.OrderType.Market;
-				else if (args.OrderType == SharedObjects.OrderType.Stop)
-					type = NinjaTrader.Cbi.OrderType.StopMarket;
-				else if (args.OrderType == SharedObjects.OrderType.StopLimit)
-					type = NinjaTrader.Cbi.OrderType.StopLimit;
-
-				var order = _currentAccount.CreateOrder(Instrument, args.Long ? OrderAction.Buy : OrderAction.Sell, type,
+				var order = _currentAccount.CreateOrder(Instrument, args.Long ? OrderAction.Buy : OrderAction.Sell, ToCbiOrderType(args.OrderType),
 					args.TIF == SharedObjects.TimeInForce.GTC ? NinjaTrader.Cbi.TimeInForce.Gtc : NinjaTrader.Cbi.TimeInForce.Day,
 					(int)args.Qty, (double)args.LimitPrice, (double)args.StopPrice, "", "", null);
 				// The Jigsaw id in UserData links the platform order back to its front-end order.

@@ -275,24 +275,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         tif = NinjaTrader.Cbi.TimeInForce.Gtc;
                     }
 
-                    // Limit is the default, so an order type not listed below is placed as a limit
-                    // order.
-                    NinjaTrader.Cbi.OrderType type = NinjaTrader.Cbi.OrderType.Limit;
-                    switch (a.OrderType)
-                    {
-                        case SharedObjects.OrderType.Limit:
-                            type = NinjaTrader.Cbi.OrderType.Limit;
-                            break;
-                        case SharedObjects.OrderType.Market:
-                            type = NinjaTrader.Cbi.OrderType.Market;
-                            break;
-                        case SharedObjects.OrderType.Stop:
-                            type = NinjaTrader.Cbi.OrderType.StopMarket;
-                            break;
-                        case SharedObjects.OrderType.StopLimit:
-                            type = NinjaTrader.Cbi.OrderType.StopLimit;
-                            break;
-                    }
+                    NinjaTrader.Cbi.OrderType type = ToCbiOrderType(a.OrderType);
 
                     // With no current account, no order is built for this entry, but the loop
                     // still goes on.
@@ -319,6 +302,30 @@ namespace NinjaTrader.NinjaScript.Indicators
                     Time = DateTime.Now
                 });
             }
+        }
+
+        /// <summary>The platform's order type for the tool's.</summary>
+        private static NinjaTrader.Cbi.OrderType ToCbiOrderType(SharedObjects.OrderType orderType)
+        {
+            // Limit is the default, so an order type not listed below is placed as a limit
+            // order.
+            NinjaTrader.Cbi.OrderType type = NinjaTrader.Cbi.OrderType.Limit;
+            switch (orderType)
+            {
+                case SharedObjects.OrderType.Limit:
+                    type = NinjaTrader.Cbi.OrderType.Limit;
+                    break;
+                case SharedObjects.OrderType.Market:
+                    type = NinjaTrader.Cbi.OrderType.Market;
+                    break;
+                case SharedObjects.OrderType.Stop:
+                    type = NinjaTrader.Cbi.OrderType.StopMarket;
+                    break;
+                case SharedObjects.OrderType.StopLimit:
+                    type = NinjaTrader.Cbi.OrderType.StopLimit;
+                    break;
+            }
+            return type;
         }
 
     }
