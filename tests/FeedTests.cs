@@ -59,7 +59,7 @@ namespace Tests
                         foreach (string line in record.Split(new[] { Environment.NewLine }, StringSplitOptions.None))
                             records.Add(line);
                 }
-                catch (IOException)
+                catch (Exception)
                 {
                 }
             }) { IsBackground = true }.Start();
