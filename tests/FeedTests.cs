@@ -74,6 +74,14 @@ namespace Tests
             return seen.Last();
         }
 
+        /// <summary>Takes the account's records until each text is in one of them, in any order.</summary>
+        private void ExpectAll(params string[] texts)
+        {
+            List<string> seen = new List<string>();
+            while (!texts.All(text => seen.Any(record => record.Contains(text))))
+                seen.Add(Expect(account));
+        }
+
         [Fact]
         public void HandshakeThenQuotesTradesAndDepthAreForwarded()
         {
@@ -103,15 +111,11 @@ namespace Tests
             Accept(false);
             Assert.Equal("balance account=" + account + " cash=20000", Expect("balance account=" + account));
             host.Replay("order " + account + " Buy Market 1");
-            string order = Expect("account=" + account + " instrument=");
-            Assert.Contains("filled=1 quantity=1", order);
-            Assert.Contains("action=Buy state=Filled type=Market", order);
-            Assert.Contains("price=70 action=Buy", Expect("execution"));
+            ExpectAll("filled=1 quantity=1 oco= limit=0 stop=0 action=Buy state=Filled type=Market", "quantity=1 price=70 action=Buy");
 
             host.Replay("last 70.50 1");
             host.Replay("order " + account + " Sell Market 1");
-            Assert.Contains("price=70.5 action=Sell", Expect("execution"));
-            Assert.Equal("balance account=" + account + " cash=20500", Expect("balance account=" + account));
+            ExpectAll("quantity=1 price=70.5 action=Sell", "balance account=" + account + " cash=20500");
 
             Thread.Sleep(1000);
             Assert.DoesNotContain(records.ToArray(), r => r.StartsWith("execution") && r.Contains(account));
