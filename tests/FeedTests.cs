@@ -75,11 +75,12 @@ namespace Tests
         }
 
         /// <summary>Takes the account's records until each text is in one of them, in any order.</summary>
-        private void ExpectAll(params string[] texts)
+        private List<string> ExpectAll(params string[] texts)
         {
             List<string> seen = new List<string>();
             while (!texts.All(text => seen.Any(record => record.Contains(text))))
                 seen.Add(Expect(account));
+            return seen;
         }
 
         [Fact]
@@ -115,7 +116,8 @@ namespace Tests
 
             host.Replay("last 70.50 1");
             host.Replay("order " + account + " Sell Market 1");
-            ExpectAll("quantity=1 price=70.5 action=Sell", "balance account=" + account + " cash=20500");
+            string balance = "balance account=" + account + " cash=20500";
+            Assert.Contains(balance, ExpectAll("quantity=1 price=70.5 action=Sell", balance));
 
             Thread.Sleep(1000);
             Assert.DoesNotContain(records.ToArray(), r => r.StartsWith("execution") && r.Contains(account));
