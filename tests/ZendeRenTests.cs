@@ -118,7 +118,8 @@ namespace Tests
             host.Replay("order " + account + " Buy Market 2");
             hub.Send("init ChartSymbol=" + hubSymbol);
             List<string> lines = hub.Until("raised init");
-            Assert.Contains(lines, l => l.StartsWith("Initialize {") && l.Contains("ExchangeID=YM-12-2026") && l.Contains("Sender=" + symbol + " "));
+            Assert.Contains(lines, l => l.StartsWith("Initialize {PlatformID=NT8 ") && l.Contains("ChartSymbol=" + symbol + " ")
+                && l.Contains("ExchangeID=YM-12-2026 TickSize=1 TickValue=5 ") && l.Contains("Currency=USD "));
             string snapshot = lines.Last(l => l.StartsWith("SendAccountUpdate {PlatformID=NT8 PlatformName=Ninjatrader 8 Sender=NT8 Action=Add"));
             Assert.Contains("AccountNumber=" + account + " AccountName=" + account + " OCOPolicy=ClientSide Balances=[{Currency=USD Balance=30000}]", snapshot);
             Assert.Matches(@"AccountNumber=" + account + @" OrderID=\w+ OrderType=Market Long=True OrderStatus=Filled Filles=\[\{fillDateTime=[^}]+ fillPrice=35000 fillQty=2 Long=True\}\] FilledQty=2 Qty=2", snapshot);

@@ -105,6 +105,17 @@ namespace JigsawCommunication
 			});
 		}
 
+		/// <summary>
+		/// Answers the hub's initialization request with the chart instrument's details, each value in
+		/// its own field; the tick value is sent as given.
+		/// </summary>
+		public void SendSnapHistoryBarDataEx2(string platformID, string sender, string chartSymbol, string description, string exchangeSymbol, string exchangeID,
+			double tickSize, double tickValue, string mmyy, bool isThirtyTwos, string priceFormat, string instrumentType, string currency, decimal strickPrice, string baseSymbol)
+		{
+			wrapper.CommunicationManager.Initialize(new HandleInitializeEventArgs(platformID, null, null, chartSymbol, description, exchangeSymbol, exchangeID,
+				tickSize, tickValue, mmyy, isThirtyTwos, priceFormat, instrumentType, currency, strickPrice) { Sender = sender, BaseSymbol = baseSymbol });
+		}
+
 		public void SendL1Message(L1MessageEventArgs message)
 		{
 			wrapper.CommunicationManager.SendL1Message(message);

@@ -171,7 +171,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				// Tick value is tick size times point value, e.g. 0.25 × 50 gives 12.5.
 				decimal tickValue = (decimal)(TickSize * Instrument.MasterInstrument.PointValue);
 				JTAccountProcess.Instance.SetInstrumentInfo(tickValue, (decimal)TickSize, out gEuwFwvSb6, out VoYwa1Mt2b);
-				Readys.Initialize(JTAccountProcess.PlatformID, provider, symbol, Instrument.MasterInstrument.Description, this.Instrument.FullName, expiry, TickSize, TickSize * Instrument.MasterInstrument.PointValue, exchangeTime, gEuwFwvSb6, VoYwa1Mt2b, sessionID, currency, instrumentTickSize, Instrument.MasterInstrument.Description);
+				Readys.SendSnapHistoryBarDataEx2(JTAccountProcess.PlatformID, provider, symbol, Instrument.MasterInstrument.Description, this.Instrument.FullName, expiry, TickSize, TickSize * Instrument.MasterInstrument.PointValue, exchangeTime, gEuwFwvSb6, VoYwa1Mt2b, sessionID, currency, instrumentTickSize, Instrument.MasterInstrument.Description);
 				MasterTickSize = (decimal)TickSize;
 			}
 			catch (Exception ex)
