@@ -202,11 +202,15 @@ namespace SharedObjects
         protected abstract void ConfigureCommChannelCore(string RemoteObjectURL, string Platform);
 
 
+        /// <summary>
+        /// Creates the channel and attaches the handlers; false when the handlers could not be
+        /// attached, e.g. while the service is unreachable.
+        /// </summary>
         public bool CreateCommChannel()
         {
+            isConnected = true;
             CommunicationManager = CreateCommChannelCore();
             ResetCommunicationManager();
-            isConnected = true;
 
             return isConnected;
         }
@@ -230,9 +234,34 @@ namespace SharedObjects
 
         protected abstract void ResetCommunicationManagerCore(IJTCommunicationOutboundEvents outBoundEvent);
 
+        /// <summary>
+        /// Detaches this wrapper's handlers from the service, so that it stops calling back into
+        /// the disposed wrapper, and drops the channel.
+        /// </summary>
         public void Dispose()
         {
             IsConnected = false;
+            IJTCommunicationOutboundEvents outBoundEvent = m_CommunicationManager as IJTCommunicationOutboundEvents;
+            if (outBoundEvent != null)
+            {
+                try
+                {
+                    outBoundEvent.RequestInitialization -= CommunicationManager_RequestInitializtionLocally;
+                    outBoundEvent.RequestTermination -= CommunicationManager_RequestTerminationLocally;
+                    outBoundEvent.OnRequsetLevel1History -= CommunicationManager_RequestLevel1HistoryLocally;
+                    outBoundEvent.OnRequestBarHistory -= CommunicationManager_RequestBarHistoryLocally;
+                    outBoundEvent.RequestL1Data -= CommunicationManager_RequestL1DataLocally;
+                    outBoundEvent.RequestL2Data -= CommunicationManager_RequestL2DataLocally;
+                    outBoundEvent.OnOrderCancel -= CommunicationManager_OnOrderCancel;
+                    outBoundEvent.OnOrderUpdate -= CommunicationManager_OnOrderUpdate;
+                    outBoundEvent.OnOrderCreate -= CommunicationManager_OnOrderCreate;
+                    outBoundEvent.OnOrderCreateOCO -= CommunicationManager_OnOrderCreateOCO;
+                }
+                catch
+                {
+                    // The service has gone already, and with it the handlers.
+                }
+            }
             CommunicationManager = null;
 
         }

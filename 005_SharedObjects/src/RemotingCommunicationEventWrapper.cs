@@ -147,7 +147,9 @@ namespace SharedObjects
             }
             catch
             {
-
+                // The service's requests can't reach this wrapper, so CreateCommChannel reports
+                // no connection.
+                IsConnected = false;
             }
         }
 

@@ -1,6 +1,7 @@
 using ProtoBuf;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
 
 namespace SharedObjects
@@ -535,6 +536,17 @@ namespace SharedObjects
             Low = null;
             Close = 0.00M;
             TotalVolume = 0;
+            // One bar over the prices and volumes given: the first and last price open and close
+            // it, the highest and lowest bound it, and the volumes add up.
+            if (prices != null && prices.Length > 0)
+            {
+                Open = (decimal)prices[0];
+                High = (decimal)prices.Max();
+                Low = (decimal)prices.Min();
+                Close = (decimal)prices[prices.Length - 1];
+            }
+            if (volumes != null)
+                TotalVolume = (int)volumes.Sum();
         }
     }
 
