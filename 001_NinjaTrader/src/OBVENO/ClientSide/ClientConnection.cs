@@ -184,9 +184,6 @@ namespace OBVENO.ClientSide
 			{
 				try
 				{
-					// Any write failure marks the connection down, which lets the polling thread
-					// reconnect within about 5 s.
-					this.IsConnected = false;					
 					_swSender.Close();
 					_srReceiver.Close();
 					_tcpClient.Close();
@@ -195,6 +192,10 @@ namespace OBVENO.ClientSide
 				{
 
 				}
+				// Any write failure marks the connection down, which lets the polling thread
+				// reconnect within about 5 s; only once this connection is closed, so that a
+				// reconnect can't make these lines close the new one.
+				this.IsConnected = false;
 			}
 		}
 

@@ -192,8 +192,9 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     //Unicode Encode Covering all characterset
                     byte[] byteContents = System.Text.Encoding.Unicode.GetBytes(strText);
-                    System.Security.Cryptography.SHA256 hash = new System.Security.Cryptography.SHA256CryptoServiceProvider();
-                    byte[] hashText = hash.ComputeHash(byteContents);
+                    byte[] hashText;
+                    using (System.Security.Cryptography.SHA256 hash = new System.Security.Cryptography.SHA256CryptoServiceProvider())
+                        hashText = hash.ComputeHash(byteContents);
 
                     Int64 hashCodeStart = BitConverter.ToInt64(hashText, 0);
                     Int64 hashCodeMedium = BitConverter.ToInt64(hashText, 8);
@@ -257,10 +258,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                 if (!_balances.ContainsKey(accountName))
                 {
-                    _balances.Add(accountName, 0);
+                    _balances.Add(accountName, double.NaN);
                 }
 
-                // A new account starts at 0 in the cache, so a zero cash balance is never sent.
+                // A new account starts at NaN in the cache, which differs from every balance, so
+                // its first balance is always sent, zero included.
                 if (_balances[accountName] != balance)
                 {
                     _balances[accountName] = balance;
@@ -693,7 +695,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                             {
 
                                 // Clearing the cache makes CheckAccountBalances resend every
-                                // nonzero balance after a reconnect.
+                                // balance after a reconnect.
                                 _balances.Clear();
 
 
