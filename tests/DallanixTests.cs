@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ExampleHost;
 using NinjaTrader.Cbi;
@@ -74,8 +75,10 @@ namespace Tests
             host.Replay("last 100 1");
             host.Replay("order " + account + " Buy Market 2");
             host.Replay("last 101 1");
+            host.Replay("order " + account + " Sell Limit 1 105");
             app.Send("SelectedAccount," + account);
             Assert.Equal("OnPosition,40,2,100", app.Expect("OnPosition"));
+            Assert.Matches(@"^OnNewOrder,\d+,Host,Limit,Day,False,NaN,105,1,0$", app.Expect("OnNewOrder"));
             Assert.Equal("OnBalance,50000,0,40,50040", app.Expect("OnBalance"));
         }
 
@@ -83,11 +86,13 @@ namespace Tests
         public void OrdersAreSentModifiedAndCancelled()
         {
             app.Send("SelectedAccount," + account);
+            app.Send("SelectedAccount," + account);
             app.Send("SendOrder,c1,NaN,99.5,SELL,2,GTC");
-            string newOrder = app.Expect("OnNewOrder");
+            List<string> lines = app.Until("OnOrderUpdate");
+            string newOrder = Assert.Single(lines, l => l.StartsWith("OnNewOrder"));
             Assert.Matches(@"^OnNewOrder,\d+,c1,StopMarket,Gtc,False,99.5,NaN,2,0$", newOrder);
             string id = newOrder.Split(',')[1];
-            Assert.Equal("OnOrderUpdate," + id + ",99.5,NaN,2", app.Expect("OnOrderUpdate"));
+            Assert.Equal("OnOrderUpdate," + id + ",99.5,NaN,2", lines.Last());
 
             app.Send("ModifyOrderPrice," + id + ",99.25,NaN");
             app.Expect("OnOrderUpdate," + id + ",99.25,NaN,2");

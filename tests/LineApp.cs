@@ -51,12 +51,18 @@ namespace Tests
         /// <summary>The next line that starts with the prefix; fails after 10 seconds or at the end.</summary>
         public string Expect(string prefix)
         {
+            return Until(prefix).Last();
+        }
+
+        /// <summary>The lines up to the next one that starts with the prefix.</summary>
+        public List<string> Until(string prefix)
+        {
             List<string> seen = Peer.Take(lines, line => line != null && line.StartsWith(prefix), 10000);
             if (seen == null)
             {
                 throw new Xunit.Sdk.XunitException("no line starts with " + prefix);
             }
-            return seen.Last();
+            return seen;
         }
 
         /// <summary>Whether the client closed its side within 10 seconds.</summary>

@@ -42,6 +42,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         private double lastBidPrice = double.NaN;
         private double lastAskPrice = double.NaN;
         private Socket sender;
+        private readonly object sendLock = new object();
         private Account account;
         private Timer sendPositionAndBalanceTimer;
 
@@ -151,6 +152,15 @@ namespace NinjaTrader.NinjaScript.Indicators
                                     case "SelectedAccount":
                                         string selectedAccountName = parts[1];
                                         bool accountFound = false;
+                                        // The account selected before stops reporting, so a new
+                                        // selection, or the same one again, leaves one set of
+                                        // handlers.
+                                        if (this.account != null)
+                                        {
+                                            this.account.OrderUpdate -= OrderUpdateCallback;
+                                            this.account.ExecutionUpdate -= ExecutionUpdateCallback;
+                                            this.account.PositionUpdate -= PositionUpdateCallback;
+                                        }
                                         // The loop variable hides the account field, so the field
                                         // is set through "this.account".
                                         foreach (Account account in Account.All)
@@ -164,14 +174,15 @@ namespace NinjaTrader.NinjaScript.Indicators
                                                 NinjaScript.Log($"[BM] Account selected for {this.Instrument.FullName}: {selectedAccountName}", LogLevel.Information);
                                                 ReportPosition();
 
-                                                // Orders already working on this instrument are
+                                                // Orders already resting on this instrument are
                                                 // reported as Initialized. That makes the app
                                                 // receive OnNewOrder for orders it has not seen yet.
                                                 foreach (Order order in account.Orders)
                                                 {
                                                     if (order.Instrument.FullName == this.Instrument.FullName)
                                                     {
-                                                        if (order.OrderState == OrderState.Submitted || order.OrderState == OrderState.ChangePending)
+                                                        if (order.OrderState == OrderState.Submitted || order.OrderState == OrderState.ChangePending
+                                                            || order.OrderState == OrderState.Accepted || order.OrderState == OrderState.Working)
                                                         {
                                                             ReportOrder(order, OrderState.Initialized, null, null);
                                                         }
@@ -369,14 +380,21 @@ namespace NinjaTrader.NinjaScript.Indicators
                 sendPositionAndBalanceTimer.Dispose();
                 sendPositionAndBalanceTimer = null;
             }
-            // Goodbye must be sent before shutdown, while the socket still reports Connected.
-            Send("Goodbye");
-            if (sender != null)
+            // Goodbye must be sent before shutdown, while the socket still reports Connected. The
+            // lock keeps a send on another thread from using the socket as it is closed.
+            lock (sendLock)
             {
-                sender.Shutdown(SocketShutdown.Both);
-                sender.Close();
+                Send("Goodbye");
+                if (sender != null)
+                {
+                    // A socket that never connected, or lost its connection, has nothing to shut
+                    // down, but is still closed.
+                    if (sender.Connected)
+                        sender.Shutdown(SocketShutdown.Both);
+                    sender.Close();
+                }
+                sender = null;
             }
-            sender = null;
         }
 
         private void OrderUpdateCallback(object o, OrderEventArgs e)
@@ -831,9 +849,12 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// </summary>
         private void Send(params string[] row)
         {
-            if (this.sender != null && (this.sender.Connected))
+            lock (sendLock)
             {
-                this.sender.Send(Encoding.ASCII.GetBytes(String.Join(",", row) + "\n"));
+                if (this.sender != null && (this.sender.Connected))
+                {
+                    this.sender.Send(Encoding.ASCII.GetBytes(String.Join(",", row) + "\n"));
+                }
             }
         }
 
