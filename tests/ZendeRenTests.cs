@@ -166,6 +166,8 @@ namespace Tests
         public void OcoPairIsPlacedOnceAndAFillMovesThePosition()
         {
             host.Replay("last 35000 1");
+            hub.Send("oco N" + run + " ChartSymbol=" + hubSymbol + " AccountNumber=NoSuch OrderType=Limit Long=false Qty=1 LimitPrice=36000 JigsawID=N" + run);
+            Assert.DoesNotContain(hub.Until("raised oco"), l => l.StartsWith("platform error"));
             string oco = "oco G" + run + " ChartSymbol=" + hubSymbol + " AccountNumber=" + account + " OrderType=Limit Long=false Qty=1 LimitPrice=36000 JigsawID=A" + run
                 + " | ChartSymbol=" + hubSymbol + " AccountNumber=" + account + " OrderType=Stop Long=false Qty=1 StopPrice=34000 JigsawID=B" + run;
             hub.Send(oco);
@@ -204,6 +206,30 @@ namespace Tests
         {
             hub.Send("terminate ChartSymbol=" + hubSymbol);
             hub.Expect("CommunicationChanged Daytrdr False");
+        }
+    }
+
+    public class JTMessageQueueTests
+    {
+        [Fact]
+        public void AFullQueueDropsInsteadOfBlockingTheProducer()
+        {
+            ManualResetEventSlim gate = new ManualResetEventSlim();
+            JTMessageQueue<object> queue = new JTMessageQueue<object>(item => gate.Wait());
+            System.Threading.Tasks.Task producer = System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 5002; i++)
+                    queue.Enqueue(i);
+            });
+            try
+            {
+                Assert.True(producer.Wait(10000));
+            }
+            finally
+            {
+                gate.Set();
+                queue.Stop();
+            }
         }
     }
 

@@ -12,12 +12,12 @@ namespace NinjaTrader.Custom
         {
             try
             {
-                // Any exception from starting the connection is caught and discarded, so callers
-                // get no signal that the link failed to start.
                 Jigsaw.DataEntities.OutgoingMessageQueue.ConnectToServerStart();
             }
             catch (Exception e)
             {
+                // Callers learn that the link failed to start.
+                throw new ConnectionLostException();
             }
         }
 

@@ -93,10 +93,9 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			NinjaTrader.Gui.Chart.ChartPanel chartPanel = chartControl.ChartPanels[PanelIndex];
 			System.Windows.Point endPoint				= EndAnchor.GetPoint(chartControl, chartPanel, chartScale, true);
 			System.Windows.Point startPoint				= StartAnchor.GetPoint(chartControl, chartPanel, chartScale, true);
-			// Absolute span means a level always extends to the right of the start anchor, even
-			// when the end anchor lies left of it; the visibility check uses the signed span
-			// instead.
-			double span									= Math.Abs(endPoint.X - startPoint.X);
+			// The signed span puts a level on the end anchor's side of the start anchor, where
+			// OnRender draws it.
+			double span									= endPoint.X - startPoint.X;
 			double zone									= item.Value / 100;
 			// Worked example: start at x=100, end at x=300, level 61.8 gives 100 + 0.618 * 200 =
 			// 223.6 pixels.

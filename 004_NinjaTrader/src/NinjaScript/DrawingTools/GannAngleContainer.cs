@@ -45,12 +45,13 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				catch (ArgumentException)
 				{
 					// Fallback clone; the stroke is replaced with a fresh one and copied into, so
-					// the copy never shares a Stroke instance with the source angle.
+					// the copy never shares a Stroke instance with the source angle. An angle
+					// without a stroke keeps none.
 					object val = angle.Clone();
 					if (val == null)
 						continue;
 					IStrokeProvider strokeProvider = val as IStrokeProvider;
-					if (strokeProvider != null)
+					if (strokeProvider != null && strokeProvider.Stroke != null)
 					{
 						var stroke = strokeProvider.Stroke;
 						strokeProvider.Stroke = new NinjaTrader.Gui.Stroke();

@@ -55,8 +55,8 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 					continue;
 
 				// Stroke gets a fresh instance so the clone does not share a stroke with this
-				// angle.
-				if (objProperty.PropertyType == typeof(Stroke))
+				// angle; a null stroke is copied as it is.
+				if (objProperty.PropertyType == typeof(Stroke) && Stroke != null)
 				{
 					Stroke s = new Stroke();
 					Stroke.CopyTo(s);

@@ -169,6 +169,16 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				if (dispatcherTimer == null)
 					dispatcherTimer = new DispatcherTimer(TimeSpan.FromMilliseconds(System.Windows.Forms.SystemInformation.DoubleClickTime), DispatcherPriority.Background, new EventHandler(DispatcherTimer_Tick), Dispatcher.CurrentDispatcher);
 			}
+			else if (State == State.Terminated)
+			{
+				// The removed tool releases its timer and the cached arrow cap geometry.
+				if (dispatcherTimer != null)
+					dispatcherTimer.Stop();
+				dispatcherTimer = null;
+				if (arrowPathGeometry != null)
+					arrowPathGeometry.Dispose();
+				arrowPathGeometry = null;
+			}
 		}
 
 		public override bool SupportsAlerts 
@@ -233,9 +243,9 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				}
 				else
 				{
-					// The last anchor is also tested against the first one, along the line from
-					// the first anchor to the last.
-					Point t = ChartAnchors[0].GetPoint(chartControl, chartPanel, chartScale, true);
+					// The path is open, so the last anchor is tested along the segment that ends at
+					// it, not along a line back to the first anchor, which is never drawn.
+					Point t = ChartAnchors[Math.Max(0, i - 1)].GetPoint(chartControl, chartPanel, chartScale, true);
 
 					if (MathHelper.IsPointAlongVector(point, t, p - t, 15))
 						return IsLocked ? Cursors.Arrow : Cursors.SizeAll;

@@ -53,9 +53,9 @@ namespace NinjaTrader.NinjaScript.DrawingTools
                     if (levelClone == null)
                         continue;
                     // Any stroke is replaced by a new copy, so the clone holds its own Stroke
-                    // instance.
+                    // instance; a level without a stroke keeps none.
                     var strokeProvider = levelClone as IStrokeProvider;
-                    if (strokeProvider != null)
+                    if (strokeProvider != null && strokeProvider.Stroke != null)
                     {
                         Stroke oldStroke = strokeProvider.Stroke;
                         strokeProvider.Stroke = new Stroke();

@@ -103,6 +103,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
             set
             {
                 areaBrush = value;
+                areaBrushDevice.Brush = null;
                 if (areaBrush == null)
                     return;
 
@@ -113,7 +114,6 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 
                 areaBrush.Opacity = areaOpacity / 100.0;
                 areaBrush.Freeze();
-                areaBrushDevice.Brush = null;
             }
         }
 
@@ -399,7 +399,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
                 RenderTarget.FillGeometry( geometry, brushDX );		//	draws fill layer
 
             brushDX								= IsInHitTest ? chartControl.SelectionBrush : (OutlineStroke != null ? OutlineStroke.BrushDX : null);
-            if (brushDX != null)
+            if (brushDX != null && OutlineStroke != null)
                 RenderTarget.DrawGeometry( geometry, brushDX, OutlineStroke.Width );	//	draws stroke layer
 
             // The path geometry is created on every render and holds native Direct2D resources, so

@@ -546,9 +546,8 @@ namespace NinjaTrader.NinjaScript.DrawingTools
             double barX = chartControl.GetXByTime(values[0].Time);
             double barY = chartScale.GetYByValue(values[0].Value);
 
-            // A bar to the right of the line's end cannot trigger, but bars left of the line's
-            // start are not excluded here.
-            if (maxX < barX)
+            // A bar to the right of the line's end or left of its start cannot trigger.
+            if (maxX < barX || minX > barX)
                 return false;
 
             var pointV5 = new Point(minX, anchorY);
@@ -598,10 +597,11 @@ namespace NinjaTrader.NinjaScript.DrawingTools
         public override bool IsVisibleOnChart(ChartControl chartControl, ChartScale chartScale, DateTime firstTimeOnChart, DateTime lastTimeOnChart)
         {
             // While building, the tool must always report itself visible. Otherwise its anchors
-            // may have no times in range yet and it would not render under the mouse.
+            // may have no times in range yet and it would not render under the mouse. Built, it
+            // is visible when its lines, extended as set, overlap the visible times.
             if (DrawingState != DrawingState.Building)
-                return Anchors.Any(
-                    a => a.Time >= firstTimeOnChart && a.Time <= lastTimeOnChart);
+                return (IsExtendedLinesLeft || Anchors.Min(a => a.Time) <= lastTimeOnChart)
+                    && (IsExtendedLinesRight || Anchors.Max(a => a.Time) >= firstTimeOnChart);
 
             return true;
         }

@@ -266,11 +266,11 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				System.Windows.Media.SolidColorBrush deviceAreaBrush = areaBrushDevice.Brush as System.Windows.Media.SolidColorBrush;
 				System.Windows.Media.SolidColorBrush currentAreaBrush = AreaBrush as System.Windows.Media.SolidColorBrush;
 
-				// Copies the brush to the device only when the colour differs or the opacity moved
-				// by more than 0.1, so an unchanged fill is not rebuilt on every render. A
+				// Copies the brush to the device only when the colour differs or the device opacity
+				// is not AreaOpacity's, so an unchanged fill is not rebuilt on every render. A
 				// non-solid brush is copied every time.
 				if (currentAreaBrush == null || deviceAreaBrush == null || deviceAreaBrush.Color != currentAreaBrush.Color
-					|| Math.Abs(deviceAreaBrush.Opacity - currentAreaBrush.Opacity) > 0.1)
+					|| deviceAreaBrush.Opacity != areaOpacity / 100d)
 				{
 					System.Windows.Media.Brush areaBrushCopy = AreaBrush.Clone();
 					// The fill opacity comes from AreaOpacity on a clone, because AreaBrush is
@@ -668,8 +668,10 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 				return;
 
 			needsTextFormatRecreated = false;
-			// The old layout is dropped before the font check, so a null Font leaves no layout;
+			// The old layout is released before the font check, so a null Font leaves no layout;
 			// OnRender reads cachedTextLayout right after this call and would then throw.
+			if (cachedTextLayout != null)
+				cachedTextLayout.Dispose();
 			cachedTextLayout = null;
 
 			if (Font == null)

@@ -76,13 +76,14 @@ public abstract class TriangleBase : ChartMarker
                 geometrySink.EndFigure(FigureEnd.Closed);
                 geometrySink.Close();
                 // During hit tests both outline and fill use the selection brush, so the whole
-                // shape counts as the marker.
-                SharpDX.Direct2D1.Brush outlineBrush = IsInHitTest ? chartControl.SelectionBrush : outlineDeviceBrush.BrushDX;
-                if (outlineBrush != null)
-                    RenderTarget.DrawGeometry(pathGeometry, outlineBrush);
+                // shape counts as the marker. The fill goes first, so that it leaves the whole
+                // outline on top.
                 SharpDX.Direct2D1.Brush fillBrush = IsInHitTest ? chartControl.SelectionBrush : areaDeviceBrush.BrushDX;
                 if (fillBrush != null)
                     RenderTarget.FillGeometry(pathGeometry, fillBrush);
+                SharpDX.Direct2D1.Brush outlineBrush = IsInHitTest ? chartControl.SelectionBrush : outlineDeviceBrush.BrushDX;
+                if (outlineBrush != null)
+                    RenderTarget.DrawGeometry(pathGeometry, outlineBrush);
                 pathGeometry.Dispose();
                 RenderTarget.Transform = Matrix3x2.Identity;
 		}

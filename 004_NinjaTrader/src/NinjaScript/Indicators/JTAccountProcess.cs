@@ -30,6 +30,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         public string StrategyID = "StrategyID";                                                                        // StrategyID
         private Dictionary<string, Execution> PrevExecutionList = new Dictionary<string, Execution>();                  // used to maintain track of exisitng/commited Executions by NT, 
         private bool IsNinzaConnectionDown = false;                                                                     // true while the connection is down
+        private bool IsCheckAccountStopped = false;                                                                     // true while the account check is stopped
 
         public object OrderCreateSyncLock { get; private set; }                                                         // lock for Order Create       
         public object OrderOcoCreateSyncLock { get; private set; }                                                      // lock for Oco Create      
@@ -122,7 +123,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         {
             // The timer is disabled while the handler runs so a slow account check cannot overlap
             // the next Elapsed call on another thread pool thread; finally re-enables it even when
-            // the check throws.
+            // the check throws, unless the check was stopped meanwhile.
             CheckAccountTimer.Enabled = false;
             try
             {
@@ -140,7 +141,8 @@ namespace NinjaTrader.NinjaScript.Indicators
             }
             finally
             {
-                CheckAccountTimer.Enabled = true;
+                lock (CheckAccountTimer)
+                    CheckAccountTimer.Enabled = !IsCheckAccountStopped;
             }
         }
 
@@ -149,14 +151,18 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// </summary>
         public void StartStopCheckAccountime(bool startStop)
         {
-            switch (startStop)
+            lock (CheckAccountTimer)
             {
-                case (true):
-                    CheckAccountTimer.Start();
-                    break;
-                default:
-                    CheckAccountTimer.Stop();
-                    break;
+                IsCheckAccountStopped = !startStop;
+                switch (startStop)
+                {
+                    case (true):
+                        CheckAccountTimer.Start();
+                        break;
+                    default:
+                        CheckAccountTimer.Stop();
+                        break;
+                }
             }
         }
 
@@ -291,7 +297,10 @@ namespace NinjaTrader.NinjaScript.Indicators
                         NinjaTrader.NinjaScript.NinjaScript.Log("Closed accounts fire", NinjaTrader.Cbi.LogLevel.Information);
                     }
                 }
-                catch (Exception ) { } // Account is not open
+                catch (Exception ex) // Account is not open
+                {
+                    NinjaTrader.NinjaScript.NinjaScript.Log("Closed accounts fire failed with: " + ex.ToString(), NinjaTrader.Cbi.LogLevel.Error); // Normal terminal Log
+                }
 
                 //*************************
                 // 2. New accounts fire, or all accounts in the list when no new accounts are given
@@ -578,11 +587,13 @@ namespace NinjaTrader.NinjaScript.Indicators
                 case OrderState.CancelPending:
                 case OrderState.ChangePending:
                 case OrderState.Submitted:
-                case OrderState.Rejected:
                 case OrderState.CancelSubmitted:
                 case OrderState.ChangeSubmitted:
                 case OrderState.TriggerPending:
                     tIBOrderStatus = SharedObjects.OrderStatus.Pending;
+                    break;
+                case OrderState.Rejected:
+                    tIBOrderStatus = SharedObjects.OrderStatus.Rejected;
                     break;
                 default:
                     tIBOrderStatus = SharedObjects.OrderStatus.Undefined;
@@ -659,12 +670,12 @@ namespace NinjaTrader.NinjaScript.Indicators
             t1.TIF = tTIF;
             t1.OrderType = tOrderType;
             t1.OrderStatus = tIBOrderStatus;
-            // Requires at least one recorded order update, and line 628 requires UserData to be an
-            // XDocument with a root. Otherwise these lines throw, and the callers catch and log
-            // the exception.
+            // Requires at least one recorded order update, or this line throws and the callers
+            // catch and log the exception. An order without XML user data, placed by hand or by
+            // another tool, has no Jigsaw id.
             t1.PlacedDateTime = order.OrderUpdates[0].Time;
             t1.Instrument = ParseInstrument(order.Instrument);
-            t1.JigsawID = ((XDocument)order.UserData).Root.Value;
+            t1.JigsawID = (order.UserData as XDocument)?.Root?.Value;
             t1.Filles = new List<SharedObjects.Fill>();
 
             if (getFills)

@@ -21,12 +21,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private volatile bool mStopRequested = false;		// flag to stop our loop
 
 		private Action<T> mProcessMessageFunctional;  
+		private readonly object mStartLock = new object();	// one Start at a time
 
 		public JTMessageQueue(Action<T> processMessageFunctional)
 		{
 			mProcessMessageFunctional = processMessageFunctional;
-			// The bounded queue makes Add block once 5000 items are waiting; the count check in
-			// Enqueue is meant to drop first.
+			// The bounded queue would make Add block once 5000 items are waiting; the count check
+			// in Enqueue drops an item first.
 			mBlockingCollection = new BlockingCollection<T>(new ConcurrentQueue<T>(), mQueueCapacity);
 			
 			this.Reset();
@@ -44,6 +45,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
+				// One caller at a time, so producers that call Enqueue together start one loop.
+				lock (mStartLock)
 				if (!mIsStarted)
 				{
 					if (!mThread.IsAlive)
@@ -97,9 +100,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 		public void Enqueue(T inData)
 		{
 			try {
-				// Count above capacity never happens with a bounded collection, so at 5000 items
-				// Add blocks the caller instead of dropping.
-				if (mBlockingCollection.Count > this.mQueueCapacity)
+				// A full queue drops the item, so the caller is never blocked by Add.
+				if (mBlockingCollection.Count >= this.mQueueCapacity)
 					return;
 
 				mBlockingCollection.Add(inData);

@@ -69,10 +69,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 								NinjaTrader.NinjaScript.NinjaScript.Log(string.Concat(new object[] { dQuYh9HSjA.jGBpzAd8Bp.Instrument.FullName, " base:", dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA, " scale:", dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN, " tick:", dQuYh9HSjA.jGBpzAd8Bp.MasterTickSize }), LogLevel.Information);
 							}
 
-							// Convert.ToInt16 throws OverflowException when a close lies more than
-							// about 32767 ticks from base; the catch below then ends the run
-							// before any summary is sent.
-							int level = System.Convert.ToInt16((System.Convert.ToDecimal(bars.GetClose(p)) - dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA) * dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN);
+							// A close far from base gives a level out of range, which the filter
+							// below skips.
+							int level = System.Convert.ToInt32((System.Convert.ToDecimal(bars.GetClose(p)) - dQuYh9HSjA.jGBpzAd8Bp.MTHwRaq5oA) * dQuYh9HSjA.jGBpzAd8Bp.eefwsnLVjN);
 							if (level < 0 || level > 7001)
 								continue;
 

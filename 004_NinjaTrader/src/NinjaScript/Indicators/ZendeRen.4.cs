@@ -100,7 +100,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			JigSawStategyID = JigsawServerPath;
 
-			// Iterate through accounts
+			// Iterate through accounts; -1 stays when none has the name
+			TrialRound = -1;
 			for (iIdx=0; iIdx < Account.All.Count; iIdx++)
 			{
 				// Compare the name to ones found
@@ -113,7 +114,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 
 			// We found something
-			if (TrialRound > 0)
+			if (TrialRound >= 0)
 			{
 				// Grab the object
 				_currentAccount = Account.All[TrialRound];
@@ -162,6 +163,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			JigSawStategyID = JigsawServerPath;
 			
+			TrialRound = -1;
 			for (iIdx=0; iIdx < Account.All.Count; iIdx++)
 			{
 				// Compare the name to ones found
@@ -173,9 +175,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 				}
 			}
 
-			// The same first-entry rule applies here: an index of zero leaves no account watched
-			// and the flag stays false.
-			if (TrialRound > 0)
+			// The same rule applies here: any index found, the first included, is watched.
+			if (TrialRound >= 0)
 			{
 				// Refresh connection
 				_currentAccount = Account.All[TrialRound];
@@ -453,6 +454,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 				try
 				{
 					Disconnect();
+					// The finalized indicator leaves the shared manager's initialization and
+					// termination requests too.
+					if (Readys != null)
+					{
+						Readys.Initialization -= new JTCommunicationManager.InitializationHandler(OnInitialization);
+						Readys.Termination -= new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
+					}
 				}
 				catch (Exception)
 				{

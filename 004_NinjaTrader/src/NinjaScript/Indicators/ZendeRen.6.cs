@@ -41,13 +41,14 @@ namespace NinjaTrader.NinjaScript.Indicators
                     {
                         if (e.MarketDataType == MarketDataType.Ask)
                         {
+                            // BMT is refilled from the side ladder of this event before the
+                            // event is applied, so one list can serve both sides; an empty
+                            // ladder leaves it empty, with no rows of the other side. The ask
+                            // and bid ladders have to keep holding the last published state of
+                            // their side.
+                            BMT.Clear();
                             if (askLadder.Count > 0)
                             {
-                                // BMT is refilled from the side ladder of this event before the
-                                // event is applied, so one list can serve both sides. The ask and
-                                // bid ladders have to keep holding the last published state of
-                                // their side.
-                                BMT.Clear();
                                 for (int i = 0; i < askLadder.Count; ++i)
                                     BMT.Add(new JTLadderRow(askLadder[i].Price, askLadder[i].Volume, askLadder[i].MarketMaker));
                             }
@@ -107,9 +108,9 @@ namespace NinjaTrader.NinjaScript.Indicators
                         }
                         else if (e.MarketDataType == MarketDataType.Bid)
                         {
+                            BMT.Clear();
                             if (bidLadder.Count > 0)
                             {
-                                BMT.Clear();
                                 for (int i = 0; i < bidLadder.Count; ++i)
                                     BMT.Add(new JTLadderRow(bidLadder[i].Price, bidLadder[i].Volume, bidLadder[i].MarketMaker));
                             }

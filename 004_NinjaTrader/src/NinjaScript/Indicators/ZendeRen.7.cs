@@ -33,7 +33,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
-				lock (lastBidList)
+				lock (DepthLock)
 				{
 					// When IsDisconnected is set, the merged rows are skipped and lastBidListLite is
 					// returned instead.
@@ -127,7 +127,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
-				lock (lastAskList)
+				lock (DepthLock)
 				{
 					// When HandleFirstConnection is set, the merged rows are skipped and lastAskListLite is
 					// returned instead.
@@ -244,8 +244,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 			}
 
-			// Each update replaces the whole bid list with the newly built one, under the lock.
-			lock (lastBidList)
+			// Each update replaces the whole bid list with the newly built one, under the depth
+			// lock that the reader takes too.
+			lock (DepthLock)
 			{
 				if (lastBidList == null)
 				{
@@ -283,8 +284,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 			}
 
-			// Each update replaces the whole ask list with the newly built one, under the lock.
-			lock (lastAskList)
+			// Each update replaces the whole ask list with the newly built one, under the depth
+			// lock that the reader takes too.
+			lock (DepthLock)
 			{
 				if (lastAskList == null)
 				{
@@ -357,10 +359,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 									if (error != ErrorCode.InvalidRequest)
 									{
 										// AdjustToRequestLimits narrows the request after a limit
-										// error, and the request is then sent again with this same
-										// callback. An InvalidRequest error skips this step and
-										// falls through to read the bars.
-										while (br.AdjustToRequestLimits(error))
+										// error, and the request is then sent again, once, with
+										// this same callback. An InvalidRequest error skips this
+										// step and falls through to read the bars.
+										if (br.AdjustToRequestLimits(error))
 										{
 											br.Request(callback);
 										}
@@ -443,8 +445,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 				}
 
 				}
-				catch (Exception)
+				catch (Exception e)
 				{
+					Print(e);
 				}
 		}
 		public void GetBarHistory(String routInfo, DateTime fromTime, DateTime toTime)
@@ -486,7 +489,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 								{
 									if (error != ErrorCode.InvalidRequest)
 									{
-										while (br.AdjustToRequestLimits(error))
+										if (br.AdjustToRequestLimits(error))
 										{
 											br.Request(callback);
 										}
@@ -508,8 +511,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 
 			}
-			catch (Exception)
+			catch (Exception e)
 			{
+				Print(e);
 			}
 		}
 		

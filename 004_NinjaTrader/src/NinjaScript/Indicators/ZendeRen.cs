@@ -182,7 +182,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 // of 50 gives 12.5.
                 Readys.Terminate("Daytrdr", "", "", "", Instrument.FullName, TickSize, TickSize * Instrument.MasterInstrument.PointValue);
                 // Initialization and Termination stay subscribed here, so those events still reach
-                // this instance after it disconnects.
+                // this instance after it disconnects, until it is finalized.
                 Readys.Level1HistoryComing -= OnAddLevel2History;
                 Readys.BarHistoryComing -= OnAddHistoryData;
                 Readys.RequestL1DataHandler -= OnRequestL1Data;
@@ -290,6 +290,12 @@ namespace NinjaTrader.NinjaScript.Indicators
                         o.Add(order);
                     }
                     IsOrderCreationDone = true;
+                }
+
+                // With no current account nothing was built, so nothing is submitted or recorded.
+                if (_currentAccount == null)
+                {
+                    return;
                 }
 
                 // The whole group goes in one Submit call so the OCO orders reach the account
