@@ -49,8 +49,8 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			{
 				if (!property.CanWrite)
 					continue;
-				// The clone gets its own stroke.
-				if (property.PropertyType == typeof(Stroke))
+				// The clone gets its own stroke; a null stroke is copied as it is.
+				if (property.PropertyType == typeof(Stroke) && Stroke != null)
 				{
 					Stroke stroke = new Stroke();
 					Stroke.CopyTo(stroke);
