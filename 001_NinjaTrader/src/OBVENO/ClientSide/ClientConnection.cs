@@ -13,20 +13,20 @@ namespace OBVENO.ClientSide
 	public class ClientConnection
 	{
 		readonly EventWaitHandle _eventWaitHandle = new EventWaitHandle(false, EventResetMode.AutoReset);
-		readonly List<byte> _tempList = new List<byte>();
+		readonly List<byte> _sendQueue = new List<byte>();
 		public bool IsConnected;
 		private TcpClient _tcpClient;
 		private bool _connected;
 		private BinaryWriter _swSender;
 		private BinaryReader _srReceiver;
 
-		private Thread AlwaysSend;
+		private Thread _senderThread;
 
 		public void CloseConnection()
 		{
 			try
 			{
-				AlwaysSend.Abort();
+				_senderThread.Abort();
 
 			}
 			catch
@@ -70,9 +70,9 @@ namespace OBVENO.ClientSide
 		{
 			try
 			{
-				IPAddress _ipAddress = IPAddress.Parse("127.0.0.1");
+				IPAddress ipAddress = IPAddress.Parse("127.0.0.1");
 				_tcpClient = new TcpClient();
-				_tcpClient.Connect(_ipAddress, 61883);
+				_tcpClient.Connect(ipAddress, 61883);
 
 				_swSender = new BinaryWriter(_tcpClient.GetStream());
 				_srReceiver = new BinaryReader(_tcpClient.GetStream());
@@ -105,9 +105,9 @@ namespace OBVENO.ClientSide
 
                 // Sender thread starts only after a successful handshake; it owns all writes from
                 // then on.
-                AlwaysSend = new Thread(AlwaysSendBytes);
-				AlwaysSend.IsBackground = true;
-				AlwaysSend.Start();
+                _senderThread = new Thread(AlwaysSendBytes);
+				_senderThread.IsBackground = true;
+				_senderThread.Start();
 				return true;
 			}
 			catch
@@ -134,10 +134,10 @@ namespace OBVENO.ClientSide
 			List<byte> bytes = new List<byte>() { 44 };
 
 
-			var tradesbinary = Encoding.UTF8.GetBytes(acc);
+			var accountbinary = Encoding.UTF8.GetBytes(acc);
 
-			bytes.AddRange(BitConverter.GetBytes(tradesbinary.Count()));
-			bytes.AddRange(tradesbinary);
+			bytes.AddRange(BitConverter.GetBytes(accountbinary.Count()));
+			bytes.AddRange(accountbinary);
 			bytes.AddRange(BitConverter.GetBytes(balance));
 
 			SendBytes(bytes);
@@ -166,15 +166,15 @@ namespace OBVENO.ClientSide
 				{
 					_eventWaitHandle.WaitOne();
 					List<byte> send;
-					lock (_tempList)
+					lock (_sendQueue)
 					{
 						// An AutoReset signal can cover many SendBytes calls, so one wake can find
 						// the queue already emptied; continue just waits again.
-						if (_tempList.Count == 0) continue;
+						if (_sendQueue.Count == 0) continue;
 						// Takes the whole queue under the lock and writes outside it, so producers
 						// are not blocked by socket I/O.
-						send = _tempList.GetRange(0, _tempList.Count);
-						_tempList.Clear();
+						send = _sendQueue.GetRange(0, _sendQueue.Count);
+						_sendQueue.Clear();
 					}
 					_swSender.Write(send.ToArray());
 					_swSender.Flush();
@@ -205,8 +205,8 @@ namespace OBVENO.ClientSide
 		/// </summary>
 		public void SendBytes(List<byte> bytes)
 		{
-			lock (_tempList)
-				_tempList.AddRange(bytes);
+			lock (_sendQueue)
+				_sendQueue.AddRange(bytes);
 			_eventWaitHandle.Set();
 		}
 	}

@@ -27,19 +27,19 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         OBVENO.ClientSide.ClientConnection connection = new OBVENO.ClientSide.ClientConnection();
 
-        int i = 50;
+        int reconnectCounter = 50;
 
 
         Dictionary<string, string> ordersbyID = new Dictionary<string, string>();
         List<string> serializedtrades = new List<string>();
 
-        private class print
+        private class TradePrint
         {
             public MarketDataEventArgs data;
             public byte type = 0;
         }
 
-        byte typ = 0;
+        byte tradeSide = 0;
 
 
 
@@ -55,8 +55,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             // Seconds since 1970 with the date's Kind ignored, minus TimeDiff minutes; with
             // TimeDiff = 5, a time 600 s past the epoch gives 600 - 300 = 300. The int cast limits
             // the result to dates before 2038.
-            int r = (int)Convert.ToInt32(Math.Floor((date - unixEpoch).TotalSeconds)) - TimeDiff * 60;
-            return r;
+            return Convert.ToInt32(Math.Floor((date - unixEpoch).TotalSeconds)) - TimeDiff * 60;
         }
 
 
@@ -218,20 +217,20 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// </summary>
         void CheckTrades()
         {
-            string orders = "";
+            string trades = "";
             for (int i = 0; i <= Account.All.Count - 1; i += 1)
             {
                 Account account = Account.All[i];
                 for (int j = 0; j < account.Executions.Count; j += 1)
                 {
-                    Execution order = account.Executions[j];
+                    Execution execution = account.Executions[j];
 
                     // Every account's executions in one message; an empty result sends nothing.
                     lock (serializedtrades)
-                        if (!serializedtrades.Contains(order.ExecutionId))
+                        if (!serializedtrades.Contains(execution.ExecutionId))
                         {
-                            orders += Serialize(order) + ";";
-                            serializedtrades.Add(order.ExecutionId);
+                            trades += Serialize(execution) + ";";
+                            serializedtrades.Add(execution.ExecutionId);
                         }
                         else
                             continue;
@@ -239,8 +238,8 @@ namespace NinjaTrader.NinjaScript.Indicators
                 }
             }
 
-            if (orders != "")
-                connection.SendTrades(orders);
+            if (trades != "")
+                connection.SendTrades(trades);
         }
 
         void CheckAccountBalances()
@@ -288,24 +287,24 @@ namespace NinjaTrader.NinjaScript.Indicators
                 {
                     Order order = account.Orders[j];
 
-                    var ord = Serialize(order);
-                    bool ch = false;
+                    var serialized = Serialize(order);
+                    bool changed = false;
                     lock (ordersbyID)
                     {
                         if (!ordersbyID.ContainsKey(order.OrderId))
                         {
-                            ch = true;
-                            ordersbyID.Add(order.OrderId, ord);
+                            changed = true;
+                            ordersbyID.Add(order.OrderId, serialized);
                         }
-                        else if (ord != ordersbyID[order.OrderId])
+                        else if (serialized != ordersbyID[order.OrderId])
                         {
-                            ch = true;
-                            ordersbyID[order.OrderId] = ord;
+                            changed = true;
+                            ordersbyID[order.OrderId] = serialized;
                         }
                     }
-                    if (ch)
+                    if (changed)
                     {
-                        orders += ord + ";";
+                        orders += serialized + ";";
                     }
                 }
             }
@@ -322,30 +321,28 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// Eight '|'-separated fields, ending with the order id and the time from ConvertTime. A
         /// '|' or ';' inside a field would break the record.
         /// </summary>
-        string Serialize(Execution order)
+        string Serialize(Execution execution)
         {
-            string json = order.Order.OrderId;
-
             return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}",
-               order.ExecutionId,
-               order.Account.Name,
-               order.Instrument.FullName,
-               order.Quantity,
-               order.Price,
-               order.Order.OrderAction,
-               json,
-               ConvertTime(order.Time.ToUniversalTime())
+               execution.ExecutionId,
+               execution.Account.Name,
+               execution.Instrument.FullName,
+               execution.Quantity,
+               execution.Price,
+               execution.Order.OrderAction,
+               execution.Order.OrderId,
+               ConvertTime(execution.Time.ToUniversalTime())
                );
         }
 
         string Serialize(Order order)
         {
-            string json = order.UserData.ToString();
+            string userData = order.UserData.ToString();
 
             // The empty-element UserData value is replaced by the order's numeric Id, so field 14
             // always carries an identifier.
-            if (json == "<NinjaTrader />")
-                json = order.Id.ToString();
+            if (userData == "<NinjaTrader />")
+                userData = order.Id.ToString();
 
             return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}|{9}|{10}|{11}|{12}|{13}",
                order.OrderId,
@@ -361,7 +358,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                order.OrderType,
                ConvertTime(order.Time.ToUniversalTime()),
                order.TimeInForce,
-               json
+               userData
 
                );
         }
@@ -408,14 +405,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                         // Measured once per instance, on the first trade after a connection,
                         // against local time rather than UTC.
-                        var df = e.Time - DateTime.Now;
-                        var dif = (int)df.TotalMinutes;
+                        var difference = e.Time - DateTime.Now;
+                        var minutes = (int)difference.TotalMinutes;
 
                         // Only a gap of more than 3 whole minutes counts as a wrong clock;
                         // TotalMinutes is truncated, so 3.9 minutes becomes 3 and is ignored.
-                        if (Math.Abs(dif) > 3)//Проверяем расхождение с OBVENO
+                        if (Math.Abs(minutes) > 3)//Проверяем расхождение с OBVENO
                         {
-                            TimeDiff = dif;
+                            TimeDiff = minutes;
                             isWrongTime = true;
                         }
                         else
@@ -429,21 +426,20 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // Trade side code: 1 at or above the last ask, 2 at or below the last bid, 0
                     // between them or before both quotes are known. When the spread is crossed, 2
                     // is checked last and wins.
-                    typ = 0;
+                    tradeSide = 0;
                     if (bid != null && ask != null)
                     {
                         if (e.Price >= ask.Price)
                         {
-                            typ = 1;
+                            tradeSide = 1;
                         }
                         if (e.Price <= bid.Price)
                         {
-                            typ = 2;
+                            tradeSide = 2;
                         }
                     }
 
-                    var p = new print() { data = e, type = typ };
-                    SendTick(p);
+                    SendTick(new TradePrint() { data = e, type = tradeSide });
                 }
 
             }
@@ -480,13 +476,13 @@ namespace NinjaTrader.NinjaScript.Indicators
             connection.SendBytes(bytes);
 
         }
-        void SendTick(print e1)
+        void SendTick(TradePrint trade)
         {
             if (!connection.IsConnected)
             {
                 return;
             }
-            var e = e1.data;
+            var e = trade.data;
 
             // Record 20 has the same layout as record 11, but the last byte is the trade side code
             // instead of bid/ask.
@@ -495,7 +491,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 
             var tmsTicks = e.Time.Ticks;
-            byte type = e1.type;
+            byte type = trade.type;
             var price = e.Price;
 
             bytes.AddRange(BitConverter.GetBytes(tmsTicks));
@@ -520,27 +516,27 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                 // The book is kept even while disconnected, so it can be replayed in full once a
                 // connection is made.
-                Dictionary<double, MarketDepthEventArgs> dic = _bids;
+                Dictionary<double, MarketDepthEventArgs> book = _bids;
 
                 if (e.MarketDataType == MarketDataType.Ask)
                 {
-                    dic = _asks;
+                    book = _asks;
                 }
 
                 if (e.MarketDataType == MarketDataType.Bid || e.MarketDataType == MarketDataType.Ask)
                 {
-                    lock (dic)
+                    lock (book)
                     {
                         // Keyed by exact double price; one entry per level, replaced on every
                         // update, and never removed even when the volume drops to 0.
-                        if (!dic.ContainsKey(e.Price))
+                        if (!book.ContainsKey(e.Price))
                         {
 
-                            dic.Add(e.Price, e);
+                            book.Add(e.Price, e);
                         }
                         else
                         {
-                            dic[e.Price] = e;
+                            book[e.Price] = e;
                         }
                     }
                 }
@@ -612,7 +608,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     {
                         first = false;
 
-                        connectionThread = new System.Threading.Thread(checkconnection);
+                        connectionThread = new System.Threading.Thread(CheckConnection);
                         connectionThread.IsBackground = true;
                         connectionThread.Start();
                     }
@@ -624,7 +620,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             }
         }
 
-        void checkconnection()
+        void CheckConnection()
         {
             NinjaTrader.NinjaScript.NinjaScript.Log(_uid + ". Creating connection", NinjaTrader.Cbi.LogLevel.Information);
 
@@ -673,10 +669,10 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // The counter starts at 50, so the first pass tries to connect at once; after
                     // that a reconnect is tried every 50 passes of about 100 ms, roughly every 5
                     // s.
-                    i++;
-                    if (i >= 50)
+                    reconnectCounter++;
+                    if (reconnectCounter >= 50)
                     {
-                        i = 0;
+                        reconnectCounter = 0;
                         if (!connection.IsConnected)
                         {
                             // Cleared before each attempt so every order and execution is sent
