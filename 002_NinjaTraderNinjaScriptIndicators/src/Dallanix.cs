@@ -204,10 +204,10 @@ namespace NinjaTrader.NinjaScript.Indicators
                                         double stopPrice = double.Parse(parts[3], CultureInfo.InvariantCulture);
                                         // Any direction other than exactly "BUY" is treated as a
                                         // sell.
-                                        bool direction = parts[4] == "BUY";
+                                        bool isBuy = parts[4] == "BUY";
                                         int size = int.Parse(parts[5], CultureInfo.InvariantCulture);
                                         string duration = parts[6];
-                                        OnSendOrder(clientId, limitPrice, stopPrice, direction, size, duration);
+                                        OnSendOrder(clientId, limitPrice, stopPrice, isBuy, size, duration);
                                         break;
                                     case "SendOcoOrders":
                                         // Both legs share this name as their OCO id, so a fill on
@@ -217,18 +217,18 @@ namespace NinjaTrader.NinjaScript.Indicators
                                         string clientId1 = parts[2];
                                         double limitPrice1 = double.Parse(parts[3], CultureInfo.InvariantCulture);
                                         double stopPrice1 = double.Parse(parts[4], CultureInfo.InvariantCulture);
-                                        bool direction1 = parts[5] == "BUY";
+                                        bool isBuy1 = parts[5] == "BUY";
                                         int size1 = int.Parse(parts[6], CultureInfo.InvariantCulture);
                                         string duration1 = parts[7];
 
                                         string clientId2 = parts[8];
                                         double limitPrice2 = double.Parse(parts[9], CultureInfo.InvariantCulture);
                                         double stopPrice2 = double.Parse(parts[10], CultureInfo.InvariantCulture);
-                                        bool direction2 = parts[11] == "BUY";
+                                        bool isBuy2 = parts[11] == "BUY";
                                         int size2 = int.Parse(parts[12], CultureInfo.InvariantCulture);
                                         string duration2 = parts[13];
-                                        OnSendOcoOrder(ocoName, clientId1, limitPrice1, stopPrice1, direction1, size1, duration1,
-                                            clientId2, limitPrice2, stopPrice2, direction2, size2, duration2);
+                                        OnSendOcoOrder(ocoName, clientId1, limitPrice1, stopPrice1, isBuy1, size1, duration1,
+                                            clientId2, limitPrice2, stopPrice2, isBuy2, size2, duration2);
                                         break;
                                     case "ModifyOrderPrice":
                                         string orderId1 = parts[1];
@@ -584,7 +584,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             }
         }
 
-        private void PositionUpdateCallback(object sender, PositionEventArgs ea)
+        private void PositionUpdateCallback(object o, PositionEventArgs ea)
         {
             if (ea.Position.Instrument.FullName == this.Instrument.FullName)
             {
