@@ -40,7 +40,6 @@ namespace SharedObjects
                         try
                         {
 
-                            var dirPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                             string path = Environment.GetFolderPath(
                                                Environment.SpecialFolder.Personal);
                             path += @"\Sample Vendor";
@@ -82,7 +81,7 @@ namespace SharedObjects
 
             comm = (ICommunicationManager)JTRemotingHelper.GetObject("http://localhost:" + remotingUrl[1] + "/" + remotingUrl[0] + ".rem");
 
-            if (comm != null && comm != null)
+            if (comm != null)
             {
                 ResetCommunicationManagerCore(comm);
             }
@@ -165,61 +164,61 @@ namespace SharedObjects
             XmlNode rootnode = doc.CreateElement("configuration");
             doc.AppendChild(rootnode);
 
-            XmlNode node = doc.CreateElement("system.runtime.remoting");
+            XmlNode remotingNode = doc.CreateElement("system.runtime.remoting");
 
-            XmlNode node1 = doc.CreateElement("application");
+            XmlNode applicationNode = doc.CreateElement("application");
 
-            XmlNode node2 = doc.CreateElement("channels");
+            XmlNode channelsNode = doc.CreateElement("channels");
 
-            XmlNode node3 = doc.CreateElement("channel");
-            XmlAttribute nodeAttribute = doc.CreateAttribute("ref");
-            nodeAttribute.Value = "http";
-            node3.Attributes.Append(nodeAttribute);
+            XmlNode channelNode = doc.CreateElement("channel");
+            XmlAttribute refAttribute = doc.CreateAttribute("ref");
+            refAttribute.Value = "http";
+            channelNode.Attributes.Append(refAttribute);
 
-            XmlAttribute nodeAttribute1 = doc.CreateAttribute("port");
-            nodeAttribute1.Value = "0";
-            node3.Attributes.Append(nodeAttribute1);
+            XmlAttribute portAttribute = doc.CreateAttribute("port");
+            portAttribute.Value = "0";
+            channelNode.Attributes.Append(portAttribute);
 
 
-            XmlNode node4 = doc.CreateElement("clientProviders");
+            XmlNode clientProvidersNode = doc.CreateElement("clientProviders");
 
-            XmlNode node5 = doc.CreateElement("formatter");
-            XmlAttribute nodeAttribute2 = doc.CreateAttribute("ref");
-            nodeAttribute2.Value = "binary";
-            node5.Attributes.Append(nodeAttribute2);
+            XmlNode formatterNode = doc.CreateElement("formatter");
+            XmlAttribute formatterRefAttribute = doc.CreateAttribute("ref");
+            formatterRefAttribute.Value = "binary";
+            formatterNode.Attributes.Append(formatterRefAttribute);
 
-            node4.AppendChild(node5);
+            clientProvidersNode.AppendChild(formatterNode);
 
             XmlNode providerNode = doc.CreateElement("provider");
             XmlAttribute providerType = doc.CreateAttribute("type");
             providerType.Value = typeof(ResponseClosingSinkProvider).AssemblyQualifiedName;
             providerNode.Attributes.Append(providerType);
-            node4.AppendChild(providerNode);
-            node3.AppendChild(node4);
-            node2.AppendChild(node3);
+            clientProvidersNode.AppendChild(providerNode);
+            channelNode.AppendChild(clientProvidersNode);
+            channelsNode.AppendChild(channelNode);
 
 
 
 
 
 
-            XmlNode node6 = doc.CreateElement("client");
+            XmlNode clientNode = doc.CreateElement("client");
 
-            XmlNode node7 = doc.CreateElement("wellknown");
+            XmlNode wellknownNode = doc.CreateElement("wellknown");
             XmlAttribute typeAttribute = doc.CreateAttribute("type");
             typeAttribute.Value = "SharedObjects.I" + RemotingName + ", SharedObjects";
-            node7.Attributes.Append(typeAttribute);
+            wellknownNode.Attributes.Append(typeAttribute);
 
             XmlAttribute URLAttribute = doc.CreateAttribute("url");
             URLAttribute.Value = "http://localhost:" + RemotingPort + "/" + RemotingName + ".rem";
-            node7.Attributes.Append(URLAttribute);
+            wellknownNode.Attributes.Append(URLAttribute);
 
-            node6.AppendChild(node7);
+            clientNode.AppendChild(wellknownNode);
 
-            node1.AppendChild(node2);
-            node1.AppendChild(node6);
-            node.AppendChild(node1);
-            rootnode.AppendChild(node);
+            applicationNode.AppendChild(channelsNode);
+            applicationNode.AppendChild(clientNode);
+            remotingNode.AppendChild(applicationNode);
+            rootnode.AppendChild(remotingNode);
 
 
 
