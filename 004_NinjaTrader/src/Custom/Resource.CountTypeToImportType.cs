@@ -22,7 +22,7 @@ namespace NinjaTrader.Custom
                 // GetObject with a cast returns null when the key is missing in every culture. It
                 // throws InvalidCastException when the stored value is not a string, so callers
                 // must handle a null text.
-                return (string) ResourceManager.GetObject(DecodeString(2912), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(2912), resourceCulture);
             }
         }
 
@@ -34,7 +34,7 @@ namespace NinjaTrader.Custom
                 // GetString also returns null for a missing key, but it throws
                 // InvalidOperationException rather than InvalidCastException when the value is not
                 // a string. The two forms behave the same for string resources.
-                return ResourceManager.GetString(DecodeString(2948), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(2948), resourceCulture);
             }
         }
 
@@ -47,7 +47,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(2984), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(2984), resourceCulture);
             }
         }
 
@@ -56,7 +56,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3024), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3024), resourceCulture);
             }
         }
 
@@ -65,7 +65,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3062), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3062), resourceCulture);
             }
         }
 
@@ -74,7 +74,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3098), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3098), resourceCulture);
             }
         }
 
@@ -83,7 +83,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3136), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3136), resourceCulture);
             }
         }
 
@@ -92,7 +92,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3192), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3192), resourceCulture);
             }
         }
 
@@ -101,7 +101,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3250), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3250), resourceCulture);
             }
         }
 
@@ -110,7 +110,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3312), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3312), resourceCulture);
             }
         }
 
@@ -123,7 +123,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3360), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3360), resourceCulture);
             }
         }
 
@@ -136,7 +136,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3398), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3398), resourceCulture);
             }
         }
 
@@ -145,7 +145,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3432), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3432), resourceCulture);
             }
         }
 
@@ -154,7 +154,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3472), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3472), resourceCulture);
             }
         }
 
@@ -163,7 +163,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3510), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3510), resourceCulture);
             }
         }
 
@@ -172,7 +172,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3552), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3552), resourceCulture);
             }
         }
 
@@ -181,7 +181,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3608), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3608), resourceCulture);
             }
         }
 
@@ -190,7 +190,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3646), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3646), resourceCulture);
             }
         }
 
@@ -199,7 +199,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3684), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3684), resourceCulture);
             }
         }
 
@@ -208,7 +208,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3724), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3724), resourceCulture);
             }
         }
 
@@ -217,7 +217,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3760), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3760), resourceCulture);
             }
         }
 
@@ -226,7 +226,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3800), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3800), resourceCulture);
             }
         }
 
@@ -235,7 +235,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3836), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3836), resourceCulture);
             }
         }
 
@@ -244,7 +244,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3876), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3876), resourceCulture);
             }
         }
 
@@ -253,7 +253,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3912), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3912), resourceCulture);
             }
         }
 
@@ -266,7 +266,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(3952), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(3952), resourceCulture);
             }
         }
 
@@ -275,7 +275,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3962), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3962), resourceCulture);
             }
         }
 
@@ -284,7 +284,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(3974), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(3974), resourceCulture);
             }
         }
 
@@ -293,7 +293,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4004), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4004), resourceCulture);
             }
         }
 
@@ -302,7 +302,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4036), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4036), resourceCulture);
             }
         }
 
@@ -311,7 +311,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4058), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4058), resourceCulture);
             }
         }
 
@@ -320,7 +320,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4078), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4078), resourceCulture);
             }
         }
 
@@ -329,7 +329,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4120), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4120), resourceCulture);
             }
         }
 
@@ -338,7 +338,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4148), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4148), resourceCulture);
             }
         }
 
@@ -347,7 +347,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4214), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4214), resourceCulture);
             }
         }
 
@@ -356,7 +356,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4266), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4266), resourceCulture);
             }
         }
 
@@ -369,7 +369,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4288), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4288), resourceCulture);
             }
         }
 
@@ -378,7 +378,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4300), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4300), resourceCulture);
             }
         }
 
@@ -387,7 +387,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4312), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4312), resourceCulture);
             }
         }
 
@@ -396,7 +396,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4344), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4344), resourceCulture);
             }
         }
 
@@ -405,7 +405,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4384), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4384), resourceCulture);
             }
         }
 
@@ -414,7 +414,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4426), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4426), resourceCulture);
             }
         }
 
@@ -423,7 +423,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4464), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4464), resourceCulture);
             }
         }
 
@@ -432,7 +432,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4476), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4476), resourceCulture);
             }
         }
 
@@ -441,7 +441,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4498), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4498), resourceCulture);
             }
         }
 
@@ -455,7 +455,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4522), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4522), resourceCulture);
             }
         }
 
@@ -464,7 +464,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4594), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4594), resourceCulture);
             }
         }
 
@@ -473,7 +473,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4668), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4668), resourceCulture);
             }
         }
 
@@ -482,7 +482,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4726), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4726), resourceCulture);
             }
         }
 
@@ -491,7 +491,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4782), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4782), resourceCulture);
             }
         }
 
@@ -504,7 +504,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4842), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4842), resourceCulture);
             }
         }
 
@@ -513,7 +513,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4898), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4898), resourceCulture);
             }
         }
 
@@ -522,7 +522,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4944), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4944), resourceCulture);
             }
         }
 
@@ -531,7 +531,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4964), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4964), resourceCulture);
             }
         }
 
@@ -540,7 +540,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(4976), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(4976), resourceCulture);
             }
         }
 
@@ -549,7 +549,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(4996), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(4996), resourceCulture);
             }
         }
 
@@ -558,7 +558,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(5050), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(5050), resourceCulture);
             }
         }
 
@@ -567,7 +567,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5106), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5106), resourceCulture);
             }
         }
 
@@ -576,7 +576,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(5156), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(5156), resourceCulture);
             }
         }
 
@@ -585,7 +585,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5208), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5208), resourceCulture);
             }
         }
 
@@ -594,7 +594,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5236), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5236), resourceCulture);
             }
         }
 
@@ -603,7 +603,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5284), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5284), resourceCulture);
             }
         }
 
@@ -612,7 +612,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5308), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5308), resourceCulture);
             }
         }
 
@@ -621,7 +621,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5330), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5330), resourceCulture);
             }
         }
 
@@ -630,7 +630,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(5404), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(5404), resourceCulture);
             }
         }
 
@@ -639,7 +639,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(5476), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(5476), resourceCulture);
             }
         }
 
@@ -648,7 +648,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5542), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5542), resourceCulture);
             }
         }
 
@@ -657,7 +657,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5610), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5610), resourceCulture);
             }
         }
 
@@ -666,7 +666,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5678), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5678), resourceCulture);
             }
         }
 
@@ -679,7 +679,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5718), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5718), resourceCulture);
             }
         }
 
@@ -688,7 +688,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5800), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5800), resourceCulture);
             }
         }
 
@@ -697,7 +697,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(5860), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(5860), resourceCulture);
             }
         }
 
@@ -706,7 +706,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(5936), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(5936), resourceCulture);
             }
         }
 
@@ -715,7 +715,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(5998), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(5998), resourceCulture);
             }
         }
 
@@ -724,7 +724,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(6014), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(6014), resourceCulture);
             }
         }
 
@@ -738,7 +738,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(6088), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(6088), resourceCulture);
             }
         }
 
@@ -747,7 +747,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(6172), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(6172), resourceCulture);
             }
         }
 
@@ -760,7 +760,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(6234), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(6234), resourceCulture);
             }
         }
 
@@ -769,7 +769,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(6334), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(6334), resourceCulture);
             }
         }
 
@@ -778,7 +778,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(6402), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(6402), resourceCulture);
             }
         }
 
@@ -787,7 +787,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return (string) ResourceManager.GetObject(DecodeString(6492), CDFQcxrmh);
+                return (string) ResourceManager.GetObject(DecodeString(6492), resourceCulture);
             }
         }
 
@@ -800,7 +800,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(DecodeString(6584), CDFQcxrmh);
+                return ResourceManager.GetString(DecodeString(6584), resourceCulture);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Import_Type_NinjaTrader_UnexpectedFieldNumber", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Import_Type_NinjaTrader_UnexpectedFieldNumber", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -23,7 +23,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Import_Type_TickData", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Import_Type_TickData", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -32,7 +32,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("IncrementalPeriod", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("IncrementalPeriod", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -41,7 +41,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Intermediate", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Intermediate", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -50,7 +50,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Interval", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Interval", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -59,7 +59,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("KeltnerChannelMidline", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("KeltnerChannelMidline", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -68,7 +68,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("KeyReversalPlot0", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("KeyReversalPlot0", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -77,7 +77,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LastLineLength", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LastLineLength", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -86,7 +86,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LastLineStroke", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LastLineStroke", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -95,7 +95,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Length", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Length", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -104,7 +104,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line1Value", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line1Value", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -113,7 +113,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line2Value", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line2Value", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -122,7 +122,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line3Value", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line3Value", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -131,7 +131,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line4Value", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Line4Value", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -140,7 +140,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LineColor", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LineColor", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -149,7 +149,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Load", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Load", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -158,7 +158,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Location", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("Location", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -167,7 +167,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LowerHigh", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LowerHigh", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -176,7 +176,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LowerLow", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("LowerLow", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -185,7 +185,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceMailAddress", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceMailAddress", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -194,7 +194,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceName", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceName", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -203,7 +203,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServicePort", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServicePort", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -212,7 +212,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceSenderDisplayName", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceSenderDisplayName", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -221,7 +221,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceServer", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceServer", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -230,7 +230,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceSSL", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailServiceSSL", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -239,7 +239,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailSubject", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailSubject", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -248,7 +248,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailSubjectDescription", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailSubjectDescription", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -257,7 +257,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailToAddress", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailToAddress", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -266,7 +266,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailToAddressDescription", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MailToAddressDescription", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -275,7 +275,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MAMAFAMA", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MAMAFAMA", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -284,7 +284,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MAPeriod", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MAPeriod", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -293,7 +293,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MAType", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MAType", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -302,7 +302,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverage", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverage", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -311,7 +311,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot1", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot1", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -320,7 +320,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot2", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot2", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -329,7 +329,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot3", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot3", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -338,7 +338,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot4", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot4", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -347,7 +347,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot5", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot5", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -356,7 +356,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot6", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot6", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -365,7 +365,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot7", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot7", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -374,7 +374,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot8", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("MovingAverageRibbonPlot8", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -383,7 +383,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NBarsDownTrigger", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NBarsDownTrigger", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -392,7 +392,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NegativeColor", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NegativeColor", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -401,7 +401,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_BottomLeft", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_BottomLeft", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -410,7 +410,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_BottomRight", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_BottomRight", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -419,7 +419,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_TopLeft", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_TopLeft", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -428,7 +428,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_TopRight", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NetChangePosition_TopRight", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -437,7 +437,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBackground", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBackground", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -446,7 +446,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeDay", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeDay", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -455,7 +455,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeHeikenAshi", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeHeikenAshi", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -464,7 +464,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeKagi", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeKagi", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -473,7 +473,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeKagiReversal", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeKagiReversal", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -482,7 +482,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeLineBreak", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeLineBreak", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -491,7 +491,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeLineBreakLineBreaks", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeLineBreakLineBreaks", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -500,7 +500,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeMinute", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeMinute", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -509,7 +509,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeMonth", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeMonth", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -518,7 +518,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypePointAndFigure", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypePointAndFigure", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -527,7 +527,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureBoxSize", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureBoxSize", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -536,7 +536,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureReversal", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypePointAndFigureReversal", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -545,7 +545,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeRange", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeRange", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -554,7 +554,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeRenko", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeRenko", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -563,7 +563,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeRenkoBrickSize", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeRenkoBrickSize", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -572,7 +572,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeSecond", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeSecond", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -581,7 +581,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeTick", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeTick", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -590,7 +590,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeVolume", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeVolume", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -599,7 +599,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeWeek", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBarsTypeWeek", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -608,7 +608,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBorder", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptBorder", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -617,7 +617,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBarWidth", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBarWidth", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -626,7 +626,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBox", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBox", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -635,7 +635,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsColor", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsColor", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -644,7 +644,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsOutline", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxDownBarsOutline", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -653,7 +653,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsColor", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsColor", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -662,7 +662,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsOutline", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleBoxUpBarsOutline", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -671,7 +671,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleDownBarsColor", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleDownBarsColor", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -680,7 +680,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleOutline", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleOutline", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -689,7 +689,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandlestick", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandlestick", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -698,7 +698,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandlestickHollow", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandlestickHollow", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -707,7 +707,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleUpBarsColor", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleUpBarsColor", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -716,7 +716,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleWick", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleCandleWick", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -725,7 +725,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleEquivolume", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleEquivolume", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
 
@@ -734,7 +734,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleHeikenAshi", global::NinjaTrader.Custom.Resource.CDFQcxrmh);
+                return global::NinjaTrader.Custom.Resource.ResourceManager.GetString("NinjaScriptChartStyleHeikenAshi", global::NinjaTrader.Custom.Resource.resourceCulture);
             }
         }
     }

@@ -4,553 +4,553 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptDrawingToolRegressionChannelStandardDeviationExtendRight {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRegressionChannelStandardDeviationExtendRight",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolRegressionChannelStandardDeviationLowerDistance {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRegressionChannelStandardDeviationLowerDistance",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRegressionChannelStandardDeviationUpperDistance {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRegressionChannelStandardDeviationUpperDistance",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRegressionChannelType {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRegressionChannelType",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRegressionChannelUpperChannel {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRegressionChannelUpperChannel",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRegressionChannelUpperChannelColor {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRegressionChannelUpperChannelColor",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolRiskRewardAnchorEntry {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardAnchorEntry",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardAnchorLineStroke {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardAnchorLineStroke",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardAnchorReward {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardAnchorReward",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardAnchorRisk {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardAnchorRisk",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolRiskRewardCategoryColors {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardCategoryColors",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardDescription {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardDescription",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardLineStrokeEntry {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardLineStrokeEntry",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardLineStrokeReward {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardLineStrokeReward",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardLineStrokeRisk {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardLineStrokeRisk",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRiskRewardRatio {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRiskRewardRatio",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolRuler {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRuler",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRulerDaysFormat {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRulerDaysFormat",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRulerNumberBarsText {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRulerNumberBarsText",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRulerTimeText {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRulerTimeText",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRulerYValueDisplayUnit {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRulerYValueDisplayUnit",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolRulerYValueText {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolRulerYValueText",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingTools {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingTools",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartArrowDownMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowDownMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartArrowUpMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartArrowUpMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartDiamondMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartDiamondMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartDotMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartDotMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartSquareMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartSquareMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartTriangleDownMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleDownMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsChartTriangleUpMarkerName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsChartTriangleUpMarkerName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsGannAngleRatioX {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsGannAngleRatioX",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsGannAngleRatioY {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsGannAngleRatioY",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsGannAngles {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsGannAngles",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsGannAnglesPrompt {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsGannAnglesPrompt",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolShapesAreaBrush {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolShapesAreaBrush",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolShapesOutlineBrush {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolShapesOutlineBrush",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolsPriceLevelIsVisible {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsPriceLevelIsVisible",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolsPriceLevelLineStroke {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsPriceLevelLineStroke",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevels {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsPriceLevels",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevelsPrompt {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsPriceLevelsPrompt",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevelUnset {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsPriceLevelUnset",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolsPriceLevelValue {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolsPriceLevelValue",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolStroke {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolStroke",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolText {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolText",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextAlignment {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextAlignment",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextBackBrush {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextBackBrush",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextBrush {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextBrush",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextFixed {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextFixed",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextFixedTextPosition {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextFixedTextPosition",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolTextFont {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextFont",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextOutlineStroke {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextOutlineStroke",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTextOutlineVisible {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTextOutlineVisible",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolTimeCycles {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTimeCycles",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolTrendChannel {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannel",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelDescription {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannelDescription",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelEnd1AnchorDisplayName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannelEnd1AnchorDisplayName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelParallelStroke {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannelParallelStroke",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelStart1AnchorDisplayName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannelStart1AnchorDisplayName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelStart2AnchorDisplayName {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannelStart2AnchorDisplayName",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptDrawingToolTrendChannelTrendStroke {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTrendChannelTrendStroke",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolTriangle {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolTriangle",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptDrawingToolVerticalLine {
             get {
                 return ResourceManager.GetString("NinjaScriptDrawingToolVerticalLine",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptGeneral {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneral",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerAveragePerformanceOffsetPercent {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerAveragePerformanceOffsetPercent",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerConvergenceThreshold {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerConvergenceThreshold",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerCrossoverIndex {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerCrossoverIndex",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerCrossoverRatePercent {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerCrossoverRatePercent",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerFastGenerations {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerFastGenerations",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerGenerations {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerGenerations",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerGenerationSize {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerGenerationSize",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerMinimumPerformance {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerMinimumPerformance",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerMutationRatePercent {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerMutationRatePercent",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerMutationStrengthPercent {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerMutationStrengthPercent",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerResetSizePercent {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerResetSizePercent",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerSlowGenerations {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerSlowGenerations",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerStabilitySizePercent {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerStabilitySizePercent",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
         
         public static string NinjaScriptGeneticOptimizerThresholdGenerations {
             get {
                 return ResourceManager.GetString("NinjaScriptGeneticOptimizerThresholdGenerations",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
 
         public static string NinjaScriptIndicator {
             get {
                 return ResourceManager.GetString("NinjaScriptIndicator",
-                    CDFQcxrmh);
+                    resourceCulture);
             }
         }
     }

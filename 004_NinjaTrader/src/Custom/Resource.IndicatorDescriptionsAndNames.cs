@@ -10,7 +10,7 @@ namespace NinjaTrader.Custom {
         
         /// <summary>
         /// Every property in this class follows one pattern: one integer, turned into a key, then
-        /// looked up through ResourceManager with CDFQcxrmh as the culture argument. The integers
+        /// looked up through ResourceManager with resourceCulture as the culture argument. The integers
         /// are all even, all distinct, and strictly ascending in declaration order, from 30652 here
         /// to 36312 at the end. Each one identifies exactly one key, so two properties must never
         /// share a number. Reordering or renumbering these properties gives them other entries'
@@ -28,7 +28,7 @@ namespace NinjaTrader.Custom {
                 // returns anything other than a string. A null key makes ResourceManager.GetString
                 // throw ArgumentNullException. A key with no matching entry makes it return null,
                 // so callers have to handle a null display text.
-                return ResourceManager.GetString((string)DecryptKey(30652), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(30652), resourceCulture);
             }
         }
         
@@ -38,21 +38,21 @@ namespace NinjaTrader.Custom {
                 // Nothing is cached: every read repeats the key computation and the resource
                 // lookup. A caller that needs the same text many times, for example once per bar
                 // or per render pass, should read it once and keep the result.
-                return ResourceManager.GetString((string)DecryptKey(30724), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(30724), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionRSS {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(30806), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(30806), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionRVI {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(30878), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(30878), resourceCulture);
             }
         }
         
@@ -63,231 +63,231 @@ namespace NinjaTrader.Custom {
                 // DecryptKey used by most properties. Both forms take the same kind of integer and
                 // hand the result straight to GetString, so either form works the same for the
                 // lookup. Changing which form a property uses must keep its integer unchanged.
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(30950), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(30950), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionSMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(31052), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(31052), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionStdDev {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31124), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31124), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionStdError {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(31202), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(31202), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionStochastics {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31284), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31284), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionStochasticsFast {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31372), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31372), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionStochRSI {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31468), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31468), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionSUM {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(31550), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(31550), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionSwing {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31622), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31622), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionT3 {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31698), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31698), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTEMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31768), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31768), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTickCounter {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31842), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31842), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(31930), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(31930), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTrendLines {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32002), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32002), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTRIX {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32088), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32088), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTSF {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(32162), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(32162), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionTSI {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32234), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32234), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionUltimateOscillator {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32306), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32306), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(32408), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(32408), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVOL {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32480), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32480), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVOLMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(32552), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(32552), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVolumeCounter {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32628), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32628), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVolumeOscillator {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32720), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32720), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVolumeProfile {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32818), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32818), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVolumeUpDown {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(32910), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(32910), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVolumeZones {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33000), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33000), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVortex {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33088), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33088), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVROC {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33166), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33166), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionVWMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33240), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33240), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionWilliamsR {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33314), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33314), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionWMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33398), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33398), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionZigZag {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33470), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33470), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDescriptionZLEMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33548), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33548), resourceCulture);
             }
         }
         
@@ -300,14 +300,14 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDiff {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33624), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33624), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorDisparityLine {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33676), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33676), resourceCulture);
             }
         }
         
@@ -319,35 +319,35 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorDown {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33746), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33746), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorLower {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33798), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(33798), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorMcClellanOscillatorLine {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33852), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33852), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorMiddle {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33942), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33942), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorMoneyFlowLine {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(33998), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(33998), resourceCulture);
             }
         }
         
@@ -360,224 +360,224 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorNameADL {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34068), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34068), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameADX {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34126), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34126), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameADXR {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34184), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34184), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameAPZ {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34244), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34244), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameAroon {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34302), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34302), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameAroonOscillator {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34364), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34364), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameATR {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34446), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34446), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameBarTimer {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34504), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34504), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameBlockVolume {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34572), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34572), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameBollinger {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34646), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(34646), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameBOP {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34716), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34716), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameBuySellPressure {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34774), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34774), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameBuySellVolume {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34856), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34856), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCamarillaPivots {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(34934), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(34934), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCandlestickPattern {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35016), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35016), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCCI {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35104), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35104), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameChaikinMoneyFlow {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35162), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35162), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameChaikinOscillator {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35246), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35246), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameChaikinVolatility {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(35332), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(35332), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameChoppinessIndex {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35418), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35418), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCMO {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35500), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35500), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameConstantLines {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35558), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35558), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCorrelation {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35636), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35636), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCOT {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(35710), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(35710), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameCurrentDayOHL {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35768), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35768), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDarvas {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35846), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35846), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDEMA {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35910), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35910), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDisparityIndex {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(35970), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(35970), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDM {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(36050), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(36050), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDMI {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(36106), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(36106), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDMIndex {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(36164), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(36164), resourceCulture);
             }
         }
         
         public static string NinjaScriptIndicatorNameDonchianChannel {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(36230), CDFQcxrmh);
+                return ResourceManager.GetString(KeyDecryptor.Default.Decrypt(36230), resourceCulture);
             }
         }
         
@@ -588,7 +588,7 @@ namespace NinjaTrader.Custom {
         public static string NinjaScriptIndicatorNameDoubleStochastics {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString((string)DecryptKey(36312), CDFQcxrmh);
+                return ResourceManager.GetString((string)DecryptKey(36312), resourceCulture);
             }
         }
     }

@@ -11,7 +11,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(41834), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(41834), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorOverBoughtLine
@@ -19,7 +19,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(41898), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(41898), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorOversold
@@ -27,7 +27,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(41970), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(41970), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorOverSoldLine
@@ -35,7 +35,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42030), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42030), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorRelativeVigorIndex
@@ -43,7 +43,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42098), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42098), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorSignal
@@ -51,7 +51,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42178), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42178), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorUp
@@ -59,7 +59,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42234), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42234), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorUpper
@@ -67,7 +67,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42282), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42282), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorVIMinus
@@ -75,7 +75,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42336), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42336), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorVIPlus
@@ -83,7 +83,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42394), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42394), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorVisualGroup
@@ -91,7 +91,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(42450), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42450), resourceCulture)));
             }
         }  
         public static string NinjaScriptIndicatorZeroLine
@@ -99,7 +99,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42516), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42516), resourceCulture)));
             }
         }  
         public static string NinjaScriptIsVisibleOnlyFocused
@@ -107,7 +107,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42576), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42576), resourceCulture)));
             }
         }  
         public static string NinjaScriptLine
@@ -115,7 +115,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42642), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42642), resourceCulture)));
             }
         }  
         public static string NinjaScriptLines
@@ -123,7 +123,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42676), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42676), resourceCulture)));
             }
         }  
         public static string NinjaScriptLoadingData
@@ -131,7 +131,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42712), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42712), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionAskPrice
@@ -139,7 +139,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42760), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42760), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionAskSize
@@ -147,7 +147,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42864), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42864), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionAverageDailyVolume
@@ -155,7 +155,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(42966), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(42966), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBeta
@@ -163,7 +163,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43090), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43090), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBidAskSpread
@@ -171,7 +171,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43186), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43186), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBidPrice
@@ -179,7 +179,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43298), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43298), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBidSize
@@ -187,7 +187,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43402), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43402), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearHigh
@@ -195,7 +195,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43504), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43504), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearHighDate
@@ -203,7 +203,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43624), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43624), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLow
@@ -211,7 +211,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43752), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43752), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLowDate
@@ -219,7 +219,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(43870), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43870), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionChartMini
@@ -227,7 +227,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(43996), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(43996), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionChartNetChange
@@ -235,7 +235,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(44102), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44102), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCurrentRatio
@@ -243,7 +243,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(44218), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44218), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyHigh
@@ -251,7 +251,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(44330), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44330), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyLow
@@ -259,7 +259,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(44436), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44436), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyVolume
@@ -267,7 +267,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(44540), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44540), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDaysUntilRollover
@@ -275,7 +275,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(44650), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44650), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDescription
@@ -283,7 +283,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(44772), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44772), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendAmount
@@ -291,7 +291,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(44882), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44882), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendPayDate
@@ -299,7 +299,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(44998), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(44998), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendYield
@@ -307,7 +307,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(45116), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45116), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionEarningsPerShare
@@ -315,7 +315,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(45230), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45230), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionFiveYearsGrowthPercentage
@@ -323,7 +323,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(45350), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45350), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHigh52Weeks
@@ -331,7 +331,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(45488), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45488), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHigh52WeeksDate
@@ -339,7 +339,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(45598), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45598), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHistoricalVolatility
@@ -347,7 +347,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(45716), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45716), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionInstrument
@@ -355,7 +355,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(45844), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45844), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastClose
@@ -363,7 +363,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(45952), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(45952), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastPrice
@@ -371,7 +371,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46058), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46058), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastSize
@@ -379,7 +379,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46164), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46164), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLow52Weeks
@@ -387,7 +387,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46268), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46268), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLow52WeeksDate
@@ -395,7 +395,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(46376), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46376), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionMarketCap
@@ -403,7 +403,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46492), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46492), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionMarketPrice
@@ -411,7 +411,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46598), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46598), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChange
@@ -419,7 +419,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46708), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46708), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChangeMaxDown
@@ -427,7 +427,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46814), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46814), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChangeMaxUp
@@ -435,7 +435,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(46934), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(46934), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNextYearsEarningsPerShare
@@ -443,7 +443,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(47050), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47050), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNotes
@@ -451,7 +451,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47188), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47188), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionOpening
@@ -459,7 +459,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47286), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47286), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionOpenInterest
@@ -467,7 +467,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(47388), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47388), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPercentHeldByInstitutions
@@ -475,7 +475,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47500), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47500), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPositionAvgPrice
@@ -483,7 +483,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47638), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47638), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPositionSize
@@ -491,7 +491,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47758), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47758), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPriceEarningsRatio
@@ -499,7 +499,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47870), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47870), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionProfitLoss
@@ -507,7 +507,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(47994), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(47994), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionRealizedProfitLoss
@@ -515,7 +515,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(48102), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48102), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionRevenuePerShare
@@ -523,7 +523,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(48226), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48226), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionSettlement
@@ -531,7 +531,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(48344), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48344), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionSharesOutstanding
@@ -539,7 +539,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(48452), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48452), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionShortInterest
@@ -547,7 +547,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(48574), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48574), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionShortInterestRatio
@@ -555,7 +555,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(48688), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48688), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTimeLastTick
@@ -563,7 +563,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(48812), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48812), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTradedContracts
@@ -571,7 +571,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(48924), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(48924), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTSTrend
@@ -579,7 +579,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(49042), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(49042), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionUnrealizedProfitLoss
@@ -587,7 +587,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(49144), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(49144), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionVwap
@@ -595,7 +595,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(49272), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(49272), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnNameAskPrice
@@ -603,7 +603,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(49368), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(49368), resourceCulture)));
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnNameAskSize
@@ -611,7 +611,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(dAUZwJEW8XTNcHUlXy(ResourceManager, D48VhUKIXRIYxfuZq4(49458), CDFQcxrmh)));
+                return ((string)(GetResource(ResourceManager, DecodeString(49458), resourceCulture)));
             }
         }
     }

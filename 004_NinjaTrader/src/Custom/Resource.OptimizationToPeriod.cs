@@ -7,7 +7,7 @@ namespace NinjaTrader.Custom
         /// <summary>
         /// Every property in this class follows the same pattern. A numeric id is turned into a
         /// resource key, and that key is looked up in ResourceManager with the culture in
-        /// CDFQcxrmh. Nothing is cached, so each read repeats the lookup and follows any change to
+        /// resourceCulture. Nothing is cached, so each read repeats the lookup and follows any change to
         /// that culture.
         /// </summary>
         public static string NinjaScriptOptimizationFitnessNameMaxProfitFactorShort
@@ -15,7 +15,7 @@ namespace NinjaTrader.Custom
             // NoInlining keeps each getter as its own method, so the JIT never folds the key
             // lookup into the caller. Keep this attribute on any property added alongside these.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(57110), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(57110), resourceCulture);
         }
 
         /// <summary>
@@ -26,31 +26,31 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptOptimizationFitnessNameMaxR2
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(57222), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(57222), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxR2Long
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(57304), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(57304), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxR2Short
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(57394), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(57394), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxSharpeRatio
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(57486), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(57486), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxSharpeRatioLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(57586), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(57586), resourceCulture);
         }
 
         /// <summary>
@@ -61,115 +61,115 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptOptimizationFitnessNameMaxSharpeRatioShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(57694), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(57694), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxSortinoRatio
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(57804), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(57804), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxSortinoRatioLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(57906), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(57906), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxSortinoRatioShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(58016), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(58016), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxStrength
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(58128), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(58128), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxStrengthLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(58222), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(58222), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxStrengthShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58324), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58324), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxUlcerRatio
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58428), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58428), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxUlcerRatioLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58526), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58526), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxUlcerRatioShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58632), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(58632), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxWinLossRatio
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(58740), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(58740), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxWinLossRatioLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(58842), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(58842), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMaxWinLossRatioShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(58952), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(58952), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMinAvgMae
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59064), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59064), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMinAvgMaeLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59154), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59154), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMinAvgMaeShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59252), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59252), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMinDrawDown
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(59352), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(59352), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMinDrawDownLong
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59446), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59446), resourceCulture);
         }
 
         public static string NinjaScriptOptimizationFitnessNameMinDrawDownShort
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59548), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59548), resourceCulture);
         }
 
         /// <summary>
@@ -179,19 +179,19 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptOptimizerDefault
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59652), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59652), resourceCulture);
         }
 
         public static string NinjaScriptOptimizerGenetic
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59710), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59710), resourceCulture);
         }
 
         public static string NinjaScriptParameters
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59768), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59768), resourceCulture);
         }
 
         /// <summary>
@@ -202,73 +202,73 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptStrategyDescriptionSampleATMStrategy
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(59814), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(59814), resourceCulture);
         }
 
         public static string NinjaScriptStrategyDescriptionSampleCustomPerformance
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(59912), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(59912), resourceCulture);
         }
 
         public static string NinjaScriptStrategyDescriptionSampleFramework
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60022), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60022), resourceCulture);
         }
 
         public static string NinjaScriptStrategyDescriptionSampleMACrossOver
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60116), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60116), resourceCulture);
         }
 
         public static string NinjaScriptStrategyDescriptionSampleMultiInstrument
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60214), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60214), resourceCulture);
         }
 
         public static string NinjaScriptStrategyDescriptionSampleMultiTimeFrame
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60320), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60320), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGenerator
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60424), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60424), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorCandleStickPatternPrompt
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60484), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60484), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorEntries
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60592), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60592), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorEntriesOrExits
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60666), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60666), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorIndicatorException
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60754), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60754), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorIndicatorsPrompt
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60850), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(60850), resourceCulture);
         }
 
         /// <summary>
@@ -278,79 +278,79 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptStrategyGeneratorPeformance
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(60942), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(60942), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorProperties
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61022), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61022), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorTerminated
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61102), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61102), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorUseCandleStickPattern
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61182), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61182), resourceCulture);
         }
 
         public static string NinjaScriptStrategyGeneratorUseIndicators
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61284), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61284), resourceCulture);
         }
 
         public static string NinjaScriptStrategyNameSampleATMStrategy
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(61370), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(61370), resourceCulture);
         }
 
         public static string NinjaScriptStrategyNameSampleCustomPerformance
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61454), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61454), resourceCulture);
         }
 
         public static string NinjaScriptStrategyNameSampleFramework
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61550), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61550), resourceCulture);
         }
 
         public static string NinjaScriptStrategyNameSampleMACrossOver
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61630), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61630), resourceCulture);
         }
 
         public static string NinjaScriptStrategyNameSampleMultiInstrument
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(61714), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(61714), resourceCulture);
         }
 
         public static string NinjaScriptStrategyNameSampleMultiTimeFrame
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61806), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61806), resourceCulture);
         }
 
         public static string NinjaScriptStrategyParameters
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61896), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61896), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnApq
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(61958), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(61958), resourceCulture);
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptSuperDomColumnBaseInitializeBarsPoolError
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62018), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62018), resourceCulture);
         }
 
         /// <summary>
@@ -370,91 +370,91 @@ namespace NinjaTrader.Custom
         public static string NinjaScriptSuperDomColumnDescriptionApq
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62126), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62126), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnDescriptionNotes
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62208), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62208), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnDescriptionPnl
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62294), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62294), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnDescriptionVolume
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62376), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62376), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnNotes
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62464), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62464), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnProfitAndLoss
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62528), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62528), resourceCulture);
         }
 
         public static string NinjaScriptSuperDomColumnVolume
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62608), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62608), resourceCulture);
         }
 
         public static string NinjaScriptTileError
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62674), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62674), resourceCulture);
         }
 
         public static string NinjaScriptYOffset
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62718), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62718), resourceCulture);
         }
 
         public static string NumberOfCotPlots
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62758), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62758), resourceCulture);
         }
 
         public static string NumberOfTrendLines
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62794), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62794), resourceCulture);
         }
 
         public static string NumStdDev
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62834), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62834), resourceCulture);
         }
 
         public static string OffsetMultiplier
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62856), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62856), resourceCulture);
         }
 
         public static string OldTrendsOpacity
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62892), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62892), resourceCulture);
         }
 
         public static string Opacity
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62928), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(62928), resourceCulture);
         }
 
         /// <summary>
@@ -464,37 +464,37 @@ namespace NinjaTrader.Custom
         public static string PathCapMode_Arrow
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62946), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62946), resourceCulture);
         }
 
         public static string PathCapMode_Line
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(62984), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(62984), resourceCulture);
         }
 
         public static string PathToolCapMode_Arrow
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(63020), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(63020), resourceCulture);
         }
 
         public static string PathToolCapMode_Line
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(63066), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(63066), resourceCulture);
         }
 
         public static string PerformanceMetricSampleCumProfit
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(63110), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(63110), resourceCulture);
         }
 
         public static string Period
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString(StringDecoder.Instance.Decode(63178), CDFQcxrmh);
+            get => ResourceManager.GetString(StringDecoder.Instance.Decode(63178), resourceCulture);
         }
 
         /// <summary>
@@ -504,19 +504,19 @@ namespace NinjaTrader.Custom
         public static string PeriodD
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(63194), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(63194), resourceCulture);
         }
 
         public static string PeriodK
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(63212), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(63212), resourceCulture);
         }
 
         public static string PeriodQ
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => ResourceManager.GetString((string) DecodeString(63230), CDFQcxrmh);
+            get => ResourceManager.GetString((string) DecodeString(63230), resourceCulture);
         }
     }
 }

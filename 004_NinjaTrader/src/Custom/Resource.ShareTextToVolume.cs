@@ -16,7 +16,7 @@ namespace NinjaTrader.Custom
                     // The key must match the resource name exactly, because lookups are
                     // case-sensitive by default. A renamed resource makes this return null instead
                     // of raising an error.
-                    return ((string)(ResourceManager.GetString("ShareTextMessageEmail", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessageEmail", resourceCulture)));
                 }
             }
 
@@ -31,7 +31,7 @@ namespace NinjaTrader.Custom
                 {
                     // This getter has no cast because GetString already returns string. Both forms
                     // behave the same.
-                    return ResourceManager.GetString("ShareTextMessageEmailRequired", CDFQcxrmh);
+                    return ResourceManager.GetString("ShareTextMessageEmailRequired", resourceCulture);
                 }
             }
 
@@ -46,7 +46,7 @@ namespace NinjaTrader.Custom
                 {
                     // If the culture field is null, GetString uses the current thread's UI
                     // culture, so the text can differ between threads.
-                    return ((string)(ResourceManager.GetString("ShareTextMessageErrorOnShare", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessageErrorOnShare", resourceCulture)));
                 }
             }
 
@@ -61,7 +61,7 @@ namespace NinjaTrader.Custom
                 {
                     // If neither the neutral nor the satellite resources can be found at all,
                     // GetString throws MissingManifestResourceException instead of returning null.
-                    return ((string)(ResourceManager.GetString("ShareTextMessageMmsAddress", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessageMmsAddress", resourceCulture)));
                 }
             }
 
@@ -73,7 +73,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("ShareTextMessageName", CDFQcxrmh);
+                    return ResourceManager.GetString("ShareTextMessageName", resourceCulture);
                 }
             }
 
@@ -88,7 +88,7 @@ namespace NinjaTrader.Custom
                 {
                     // A translation that lacks this key falls back to the parent culture's value,
                     // then to the neutral resources.
-                    return ResourceManager.GetString("ShareTextMessagePhoneNumber", CDFQcxrmh);
+                    return ResourceManager.GetString("ShareTextMessagePhoneNumber", resourceCulture);
                 }
             }
 
@@ -101,7 +101,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredAtt", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredAtt", resourceCulture)));
                 }
             }
 
@@ -116,7 +116,7 @@ namespace NinjaTrader.Custom
                 {
                     // Keep this key spelled as it is. Renaming the property without renaming the
                     // resource breaks the lookup silently and returns null.
-                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredManual", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredManual", resourceCulture)));
                 }
             }
 
@@ -125,7 +125,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredSprint", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredSprint", resourceCulture)));
                 }
             }
 
@@ -134,7 +134,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredTMobile", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredTMobile", resourceCulture)));
                 }
             }
 
@@ -143,7 +143,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredVerizon", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTextMessagePreconfiguredVerizon", resourceCulture)));
                 }
             }
 
@@ -156,7 +156,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("ShareTextMessageSentSuccessfully", CDFQcxrmh);
+                    return ResourceManager.GetString("ShareTextMessageSentSuccessfully", resourceCulture);
                 }
             }
 
@@ -165,7 +165,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("ShareTextMessageSmsAddress", CDFQcxrmh);
+                    return ResourceManager.GetString("ShareTextMessageSmsAddress", resourceCulture);
                 }
             }
 
@@ -180,7 +180,7 @@ namespace NinjaTrader.Custom
                 {
                     // Any format placeholders in this text are filled by the caller, not by this
                     // getter.
-                    return ((string)(ResourceManager.GetString("ShareTooManyRequests", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTooManyRequests", resourceCulture)));
                 }
             }
 
@@ -189,7 +189,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShareTwitterSentSuccessfully", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShareTwitterSentSuccessfully", resourceCulture)));
                 }
             }
 
@@ -202,7 +202,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowAskLine", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowAskLine", resourceCulture)));
                 }
             }
 
@@ -211,7 +211,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowBidLine", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowBidLine", resourceCulture)));
                 }
             }
 
@@ -224,7 +224,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowClose", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowClose", resourceCulture)));
                 }
             }
 
@@ -233,7 +233,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowHigh", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowHigh", resourceCulture)));
                 }
             }
 
@@ -242,7 +242,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowLastLine", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowLastLine", resourceCulture)));
                 }
             }
 
@@ -251,7 +251,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowLow", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowLow", resourceCulture)));
                 }
             }
 
@@ -260,7 +260,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowOpen", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowOpen", resourceCulture)));
                 }
             }
 
@@ -273,7 +273,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowPatternCount", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowPatternCount", resourceCulture)));
                 }
             }
 
@@ -282,7 +282,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowPatternCountDescription", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowPatternCountDescription", resourceCulture)));
                 }
             }
 
@@ -291,7 +291,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("ShowPercent", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("ShowPercent", resourceCulture)));
                 }
             }
 
@@ -304,7 +304,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SignalPeriod", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SignalPeriod", resourceCulture)));
                 }
             }
 
@@ -317,7 +317,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("Slow", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("Slow", resourceCulture)));
                 }
             }
 
@@ -326,7 +326,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SlowLimit", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SlowLimit", resourceCulture)));
                 }
             }
 
@@ -335,7 +335,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SlowPeriod", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SlowPeriod", resourceCulture)));
                 }
             }
 
@@ -344,7 +344,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SmallAreaColor", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SmallAreaColor", resourceCulture)));
                 }
             }
 
@@ -357,7 +357,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("Smooth", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("Smooth", resourceCulture)));
                 }
             }
 
@@ -366,7 +366,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("Smoothing", CDFQcxrmh);
+                    return ResourceManager.GetString("Smoothing", resourceCulture);
                 }
             }
 
@@ -379,7 +379,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("StochasticsD", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("StochasticsD", resourceCulture)));
                 }
             }
 
@@ -388,7 +388,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("StochasticsK", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("StochasticsK", resourceCulture)));
                 }
             }
 
@@ -401,7 +401,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("StockTwitsSentiment", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("StockTwitsSentiment", resourceCulture)));
                 }
             }
 
@@ -410,7 +410,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("StockTwitsSentimentDescription", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("StockTwitsSentimentDescription", resourceCulture)));
                 }
             }
 
@@ -419,7 +419,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("StockTwitsServiceName", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("StockTwitsServiceName", resourceCulture)));
                 }
             }
 
@@ -432,7 +432,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("StockTwitsSignature", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("StockTwitsSignature", resourceCulture)));
                 }
             }
 
@@ -441,7 +441,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("Strength", CDFQcxrmh);
+                    return ResourceManager.GetString("Strength", resourceCulture);
                 }
             }
 
@@ -454,7 +454,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SuperDomColumnException", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SuperDomColumnException", resourceCulture)));
                 }
             }
 
@@ -463,7 +463,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingHigh", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingHigh", resourceCulture)));
                 }
             }
 
@@ -472,7 +472,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingLow", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingLow", resourceCulture)));
                 }
             }
 
@@ -487,7 +487,7 @@ namespace NinjaTrader.Custom
                 {
                     // The key names encode the check they describe. Keep each key paired with the
                     // condition that raises it.
-                    return ((string)(ResourceManager.GetString("SwingSwingHighBarBarsAgoGreaterEqual", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingSwingHighBarBarsAgoGreaterEqual", resourceCulture)));
                 }
             }
 
@@ -496,7 +496,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingSwingHighBarBarsAgoOutOfRange", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingSwingHighBarBarsAgoOutOfRange", resourceCulture)));
                 }
             }
 
@@ -505,7 +505,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingSwingHighBarInstanceGreaterEqual", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingSwingHighBarInstanceGreaterEqual", resourceCulture)));
                 }
             }
 
@@ -514,7 +514,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingSwingLowBarBarsAgoGreaterEqual", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingSwingLowBarBarsAgoGreaterEqual", resourceCulture)));
                 }
             }
 
@@ -523,7 +523,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingSwingLowBarBarsAgoOutOfRange", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingSwingLowBarBarsAgoOutOfRange", resourceCulture)));
                 }
             }
 
@@ -532,7 +532,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("SwingSwingLowBarInstanceGreaterEqual", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("SwingSwingLowBarInstanceGreaterEqual", resourceCulture)));
                 }
             }
 
@@ -544,7 +544,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TCount", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TCount", resourceCulture)));
                 }
             }
 
@@ -553,7 +553,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TextColor", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TextColor", resourceCulture)));
                 }
             }
 
@@ -562,7 +562,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TextFont", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TextFont", resourceCulture)));
                 }
             }
 
@@ -575,7 +575,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TextPosition_BottomLeft", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TextPosition_BottomLeft", resourceCulture)));
                 }
             }
 
@@ -584,7 +584,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TextPosition_BottomRight", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TextPosition_BottomRight", resourceCulture)));
                 }
             }
 
@@ -595,7 +595,7 @@ namespace NinjaTrader.Custom
                 {
                     // The getter adds no fallback of its own. A missing translation uses the
                     // neutral resource value.
-                    return ResourceManager.GetString("TextPosition_Center", CDFQcxrmh);
+                    return ResourceManager.GetString("TextPosition_Center", resourceCulture);
                 }
             }
 
@@ -604,7 +604,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TextPosition_TopLeft", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TextPosition_TopLeft", resourceCulture)));
                 }
             }
 
@@ -613,7 +613,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TextPosition_TopRight", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TextPosition_TopRight", resourceCulture)));
                 }
             }
 
@@ -626,7 +626,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TickCounterBarError", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TickCounterBarError", resourceCulture)));
                 }
             }
 
@@ -639,7 +639,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TickCounterTickCount", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TickCounterTickCount", resourceCulture)));
                 }
             }
 
@@ -648,7 +648,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("TickCounterTicksRemaining", CDFQcxrmh);
+                    return ResourceManager.GetString("TickCounterTicksRemaining", resourceCulture);
                 }
             }
 
@@ -661,7 +661,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TrendLinesCurrentTrendLine", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TrendLinesCurrentTrendLine", resourceCulture)));
                 }
             }
 
@@ -670,7 +670,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("TrendLinesTrendLineBroken", CDFQcxrmh);
+                    return ResourceManager.GetString("TrendLinesTrendLineBroken", resourceCulture);
                 }
             }
 
@@ -679,7 +679,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TrendLinesTrendLineHigh", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TrendLinesTrendLineHigh", resourceCulture)));
                 }
             }
 
@@ -688,7 +688,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TrendLinesTrendLineLow", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TrendLinesTrendLineLow", resourceCulture)));
                 }
             }
 
@@ -697,7 +697,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TrendStrength", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TrendStrength", resourceCulture)));
                 }
             }
 
@@ -706,7 +706,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TrendStrengthDescription", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TrendStrengthDescription", resourceCulture)));
                 }
             }
 
@@ -719,7 +719,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TRIXSignal", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TRIXSignal", resourceCulture)));
                 }
             }
 
@@ -731,7 +731,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TwitterServiceName", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TwitterServiceName", resourceCulture)));
                 }
             }
 
@@ -740,7 +740,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("TwitterSignature", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("TwitterSignature", resourceCulture)));
                 }
             }
 
@@ -749,7 +749,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("Unit", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("Unit", resourceCulture)));
                 }
             }
 
@@ -758,7 +758,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("UpBarColor", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("UpBarColor", resourceCulture)));
                 }
             }
 
@@ -767,7 +767,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("UseHighLow", CDFQcxrmh);
+                    return ResourceManager.GetString("UseHighLow", resourceCulture);
                 }
             }
 
@@ -780,7 +780,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("UserDefinedClose", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("UserDefinedClose", resourceCulture)));
                 }
             }
 
@@ -789,7 +789,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("UserDefinedHigh", CDFQcxrmh);
+                    return ResourceManager.GetString("UserDefinedHigh", resourceCulture);
                 }
             }
 
@@ -798,7 +798,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("UserDefinedLow", CDFQcxrmh);
+                    return ResourceManager.GetString("UserDefinedLow", resourceCulture);
                 }
             }
 
@@ -810,7 +810,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VFactor", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VFactor", resourceCulture)));
                 }
             }
 
@@ -819,7 +819,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VolatilityPeriod", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolatilityPeriod", resourceCulture)));
                 }
             }
 
@@ -832,7 +832,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VolumeCounterBarError", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolumeCounterBarError", resourceCulture)));
                 }
             }
 
@@ -841,7 +841,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VolumeCounterVolumeCount", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolumeCounterVolumeCount", resourceCulture)));
                 }
             }
 
@@ -850,7 +850,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VolumeCounterVolumeRemaining", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolumeCounterVolumeRemaining", resourceCulture)));
                 }
             }
 
@@ -863,7 +863,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VolumeDivisor", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolumeDivisor", resourceCulture)));
                 }
             }
 
@@ -876,7 +876,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ((string)(ResourceManager.GetString("VolumeDown", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolumeDown", resourceCulture)));
                 }
             }
 
@@ -885,7 +885,7 @@ namespace NinjaTrader.Custom
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    return ResourceManager.GetString("VolumeDownColor", CDFQcxrmh);
+                    return ResourceManager.GetString("VolumeDownColor", resourceCulture);
                 }
             }
 
@@ -896,7 +896,7 @@ namespace NinjaTrader.Custom
                 {
                     // This is the last lookup in this part of the class. Every property above
                     // follows the same pattern: a fixed key plus the shared culture field.
-                    return ((string)(ResourceManager.GetString("VolumeNeutralColor", CDFQcxrmh)));
+                    return ((string)(ResourceManager.GetString("VolumeNeutralColor", resourceCulture)));
                 }
             }
         }

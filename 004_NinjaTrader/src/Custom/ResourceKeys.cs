@@ -10,28 +10,17 @@ namespace NinjaTrader.Custom
     /// </summary>
     public partial class Resource
     {
-        /// <summary>The culture the getters read; it is the one Culture sets.</summary>
-        private static CultureInfo CDFQcxrmh
-        {
-            get { return resourceCulture; }
-        }
-
         private static string DecodeString(int id)
         {
-            return XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
+            return StringTable.Default.Get(id);
         }
 
         private static string DecryptKey(int id)
         {
-            return XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
+            return StringTable.Default.Get(id);
         }
 
-        private static string D48VhUKIXRIYxfuZq4(int id)
-        {
-            return XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
-        }
-
-        private static object dAUZwJEW8XTNcHUlXy(ResourceManager resourceManager, string key, CultureInfo culture)
+        private static object GetResource(ResourceManager resourceManager, string key, CultureInfo culture)
         {
             return resourceManager.GetString(key, culture);
         }
@@ -42,7 +31,7 @@ namespace NinjaTrader.Custom
 
             public string Decrypt(int id)
             {
-                return XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
+                return StringTable.Default.Get(id);
             }
         }
 
@@ -52,7 +41,7 @@ namespace NinjaTrader.Custom
 
             public string Decode(int id)
             {
-                return XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
+                return StringTable.Default.Get(id);
             }
         }
 
@@ -62,7 +51,7 @@ namespace NinjaTrader.Custom
 
             public string Get(int id)
             {
-                return XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
+                return StringTable.Default.Get(id);
             }
         }
     }
@@ -156,11 +145,11 @@ namespace NinjaTrader.Custom
 /// The numbered string lookup that the Resource getters and ZendeRen call; it gives the shared
 /// placeholder, the number as text.
 /// </summary>
-internal sealed class XxXwWnIlbTxwGG4EA2d
+internal sealed class StringTable
 {
-    public static readonly XxXwWnIlbTxwGG4EA2d NvbANQIPWGnwZO6N2Gv = new XxXwWnIlbTxwGG4EA2d();
+    public static readonly StringTable Default = new StringTable();
 
-    public string KwCYle2IGT(int id)
+    public string Get(int id)
     {
         return id.ToString(CultureInfo.InvariantCulture);
     }

@@ -26,7 +26,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			HandleLevel1HistoryEventArgs args = new HandleLevel1HistoryEventArgs
 			{
 				Routinfo		= routing,
-				Sender			= XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(senderTextId),
+				Sender			= StringTable.Default.Get(senderTextId),
 				PlatformID		= JTAccountProcess.PlatformID,
 				ChartID			= chartID,
 				ChartSymbol		= chartSymbol,

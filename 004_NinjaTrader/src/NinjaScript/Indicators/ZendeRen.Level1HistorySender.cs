@@ -6,7 +6,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         {
             private static string Text(int id)
             {
-                return (string)XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(id);
+                return (string)StringTable.Default.Get(id);
             }
 
             /// <summary>

@@ -86,7 +86,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			int iIdx;
 
-			JigsawServerPath = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73266);
+			JigsawServerPath = StringTable.Default.Get(73266);
 			OnFastSnapShot = false;
 
 			// Shutdown old settings
@@ -151,7 +151,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			else
 				qU9IhtT1En = false;
 
-			JigsawServerPath = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73266);
+			JigsawServerPath = StringTable.Default.Get(73266);
 			OnFastSnapShot = false;
 
 			// Shutdown old settings
@@ -330,8 +330,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				try
 				{
-					Description = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73316);
-					Name = XxXwWnIlbTxwGG4EA2d.NvbANQIPWGnwZO6N2Gv.KwCYle2IGT(73392);
+					Description = StringTable.Default.Get(73316);
+					Name = StringTable.Default.Get(73392);
 					Calculate = Calculate.OnBarClose;
 					IsOverlay = true;
 					DisplayInDataBox = true;
