@@ -39,31 +39,31 @@ namespace NinjaTrader.NinjaScript.Indicators
 					// returned instead.
 					if (!IsDisconnected)
 					{
-						Dictionary<double, JTDepthRow> onlyOneInstOuch = new Dictionary<double, JTDepthRow>();
+						Dictionary<double, JTDepthRow> rows = new Dictionary<double, JTDepthRow>();
 						// If the stored bid list is empty, indexing it throws. The catch then
 						// returns that same stored list.
-						double goodestBid = lastBidList[0].Price;
+						double lowestBid = lastBidList[0].Price;
 
-							if (_currentAccount != null && _currentAccount != null && _currentAccount.Name == AlertMessage)
+							if (_currentAccount != null && _currentAccount.Name == AlertMessage)
 						{
-								if (onlyOneInstOuch.ContainsKey(lastBidList[0].Price))
+								if (rows.ContainsKey(lastBidList[0].Price))
 								{
-									onlyOneInstOuch[lastBidList[0].Price] = new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume);
+									rows[lastBidList[0].Price] = new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume);
 								}
 								else
 								{
-									onlyOneInstOuch.Add(lastBidList[0].Price, new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume));
+									rows.Add(lastBidList[0].Price, new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume));
 								}
 						}
 						else
 						{
-								if (onlyOneInstOuch.ContainsKey(lastBidList[0].Price))
+								if (rows.ContainsKey(lastBidList[0].Price))
 								{
-									onlyOneInstOuch[lastBidList[0].Price] = new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume);
+									rows[lastBidList[0].Price] = new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume);
 								}
 								else
 								{
-									onlyOneInstOuch.Add(lastBidList[0].Price, new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume));
+									rows.Add(lastBidList[0].Price, new JTDepthRow(lastBidList[0].Price, lastBidList[0].Volume));
 								}
 						}
 
@@ -74,29 +74,29 @@ namespace NinjaTrader.NinjaScript.Indicators
 								// Only levels priced strictly below every earlier level are kept.
 								// Levels are walked in list order, so a level that is equal to or
 								// above the running lowest bid is dropped.
-								if (lastBidList[i].Price < goodestBid)
+								if (lastBidList[i].Price < lowestBid)
 								{
-									goodestBid = lastBidList[i].Price;
+									lowestBid = lastBidList[i].Price;
 									if(_currentAccount != null && _currentAccount.Name == AlertMessage)
 									{
-											if (onlyOneInstOuch.ContainsKey(lastBidList[i].Price))
+											if (rows.ContainsKey(lastBidList[i].Price))
 											{
-												onlyOneInstOuch[lastBidList[i].Price] = new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume);
+												rows[lastBidList[i].Price] = new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume);
 											}
 											else
 											{
-												onlyOneInstOuch.Add(lastBidList[i].Price, new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume));
+												rows.Add(lastBidList[i].Price, new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume));
 											}
 									}
 									else
 									{
-											if (onlyOneInstOuch.ContainsKey(lastBidList[i].Price))
+											if (rows.ContainsKey(lastBidList[i].Price))
 											{
-												onlyOneInstOuch[lastBidList[i].Price] = new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume);
+												rows[lastBidList[i].Price] = new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume);
 											}
 											else
 											{
-												onlyOneInstOuch.Add(lastBidList[i].Price, new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume));
+												rows.Add(lastBidList[i].Price, new JTDepthRow(lastBidList[i].Price, lastBidList[i].Volume));
 											}
 									}
 									
@@ -106,7 +106,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 						}
 						// The order of the rows comes from the dictionary's enumeration order, not
 						// from the prices.
-						return onlyOneInstOuch.Values.ToList();
+						return rows.Values.ToList();
 					}
 
 					else
@@ -133,32 +133,32 @@ namespace NinjaTrader.NinjaScript.Indicators
 					// returned instead.
 					if (!HandleFirstConnection)
 					{
-						Dictionary<double, JTDepthRow> one2 = new Dictionary<double, JTDepthRow>();
+						Dictionary<double, JTDepthRow> rows = new Dictionary<double, JTDepthRow>();
 						// If the stored ask list is empty, indexing it throws, and the catch
 						// returns lastAskListLite.
-						double gut = lastAskList[0].Price;
+						double highestAsk = lastAskList[0].Price;
 						
 						if (_currentAccount != null && _currentAccount.Name == AlertMessage)
 						{
-							if (one2.ContainsKey(lastAskList[0].Price))
+							if (rows.ContainsKey(lastAskList[0].Price))
 							{
-								one2[lastAskList[0].Price] = new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume);
+								rows[lastAskList[0].Price] = new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume);
 							}
 							else
 							{
-								one2.Add(lastAskList[0].Price, new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume));
+								rows.Add(lastAskList[0].Price, new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume));
 							}
 						
 						}
 						else
 						{
-							if (one2.ContainsKey(lastAskList[0].Price))
+							if (rows.ContainsKey(lastAskList[0].Price))
 							{
-								one2[lastAskList[0].Price] = new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume);
+								rows[lastAskList[0].Price] = new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume);
 							}
 							else
 							{
-								one2.Add(lastAskList[0].Price, new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume));
+								rows.Add(lastAskList[0].Price, new JTDepthRow(lastAskList[0].Price, lastAskList[0].Volume));
 							}
 						}
 						if (lastAskList.Count > 1)
@@ -167,30 +167,30 @@ namespace NinjaTrader.NinjaScript.Indicators
 							{
 								// This mirrors the bid side: only asks priced strictly above every
 								// earlier ask are kept.
-								if (lastAskList[i].Price > gut)
+								if (lastAskList[i].Price > highestAsk)
 								{
-									gut = lastAskList[i].Price;
+									highestAsk = lastAskList[i].Price;
 								
 									if (_currentAccount != null && _currentAccount.Name == AlertMessage)
 									{
-											if (one2.ContainsKey(lastAskList[i].Price))
+											if (rows.ContainsKey(lastAskList[i].Price))
 											{
-												one2[lastAskList[i].Price] = new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume);
+												rows[lastAskList[i].Price] = new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume);
 											}
 											else
 											{
-												one2.Add(lastAskList[i].Price, new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume));
+												rows.Add(lastAskList[i].Price, new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume));
 											}
 									}
 									else
 									{
-											if (one2.ContainsKey(lastAskList[i].Price))
+											if (rows.ContainsKey(lastAskList[i].Price))
 											{
-												one2[lastAskList[i].Price] = new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume);
+												rows[lastAskList[i].Price] = new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume);
 											}
 											else
 											{
-												one2.Add(lastAskList[i].Price, new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume));
+												rows.Add(lastAskList[i].Price, new JTDepthRow(lastAskList[i].Price, lastAskList[i].Volume));
 											}
 									}
 
@@ -198,7 +198,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 							}
 						}
-						return one2.Values.ToList();
+						return rows.Values.ToList();
 					}
 					else
 					{
@@ -217,29 +217,29 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 		private void BidDepthStacker(MarketDepthEventArgs e)
 		{
-			double bestAsk = 0;
-			int countTillArray = -1;
-			List<JTDepthRow> Unstacker = new List<JTDepthRow>();
+			double lastPrice = 0;
+			int row = -1;
+			List<JTDepthRow> rows = new List<JTDepthRow>();
 
 			// Consecutive levels with the same price are merged into one row and their volumes are
 			// summed. The check only compares each level with the row just before it, so equal
 			// prices that are not adjacent stay as separate rows.
 			for(int i = 0; i < e.Instrument.MarketDepth.Bids.Count; i++)
 			{
-				// bestAsk starts at 0. If the first level's price is 0, it takes this branch while
-				// countTillArray is still -1, and indexing the list throws.
-				if (e.Instrument.MarketDepth.Bids[i].Price == bestAsk)
+				// lastPrice starts at 0. If the first level's price is 0, it takes this branch while
+				// row is still -1, and indexing the list throws.
+				if (e.Instrument.MarketDepth.Bids[i].Price == lastPrice)
 				{
 					// The volume is cast to int before it is added, so values beyond the int range
 					// wrap.
-					Unstacker[countTillArray].Volume = Unstacker[countTillArray].Volume + (int)(e.Instrument.MarketDepth.Bids[i].Volume);
+					rows[row].Volume = rows[row].Volume + (int)(e.Instrument.MarketDepth.Bids[i].Volume);
 
 				}
 				else
 				{
-					countTillArray = countTillArray + 1;
-					bestAsk = e.Instrument.MarketDepth.Bids[i].Price;
-					Unstacker.Add(new JTDepthRow(e.Instrument.MarketDepth.Bids[i].Price, (int)(e.Instrument.MarketDepth.Bids[i].Volume)));
+					row = row + 1;
+					lastPrice = e.Instrument.MarketDepth.Bids[i].Price;
+					rows.Add(new JTDepthRow(e.Instrument.MarketDepth.Bids[i].Price, (int)(e.Instrument.MarketDepth.Bids[i].Volume)));
 				}
 
 			}
@@ -250,36 +250,36 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				if (lastBidList == null)
 				{
-					lastBidList = Unstacker;
+					lastBidList = rows;
 				}
 				else
 				{
 
-					lastBidList = Unstacker;
+					lastBidList = rows;
 				}
 			}
 
 		}
 		private void AskDepthStacker(MarketDepthEventArgs e)
 		{
-			double bestBid = 0;
-			int countTillArray = -1;
-			List<JTDepthRow> Unstacker = new List<JTDepthRow>();
+			double lastPrice = 0;
+			int row = -1;
+			List<JTDepthRow> rows = new List<JTDepthRow>();
 
 			for (int i = 0; i < e.Instrument.MarketDepth.Asks.Count; i++)
 			{
 				// The ask side uses the same adjacency merge as the bid side, starting from a
 				// price of 0.
-				if (e.Instrument.MarketDepth.Asks[i].Price == bestBid)
+				if (e.Instrument.MarketDepth.Asks[i].Price == lastPrice)
 				{
-					Unstacker[countTillArray].Volume = Unstacker[countTillArray].Volume + (int)(e.Instrument.MarketDepth.Asks[i].Volume);
+					rows[row].Volume = rows[row].Volume + (int)(e.Instrument.MarketDepth.Asks[i].Volume);
 
 				}
 				else
 				{
-					countTillArray = countTillArray + 1;
-					bestBid = e.Instrument.MarketDepth.Asks[i].Price;
-					Unstacker.Add(new JTDepthRow(e.Instrument.MarketDepth.Asks[i].Price, (int)(e.Instrument.MarketDepth.Asks[i].Volume)));
+					row = row + 1;
+					lastPrice = e.Instrument.MarketDepth.Asks[i].Price;
+					rows.Add(new JTDepthRow(e.Instrument.MarketDepth.Asks[i].Price, (int)(e.Instrument.MarketDepth.Asks[i].Volume)));
 				}
 
 			}
@@ -290,11 +290,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				if (lastAskList == null)
 				{
-					lastAskList = Unstacker;
+					lastAskList = rows;
 				}
 				else
 				{
-					lastAskList = Unstacker;
+					lastAskList = rows;
 				}
 
 			}
@@ -319,7 +319,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 				String[] errorMsg = new string[]
 				{
-					(string)Instrument.FullName,
+					Instrument.FullName,
 					": not found for this data feed or date range is to big. From time:",
 					fromTime.ToString("dd-MMM-yyyy"),
 					" To time:",
@@ -336,16 +336,16 @@ namespace NinjaTrader.NinjaScript.Indicators
 				// the message above is printed.
 				if (fromTime < toTime)
 				{
-					BarsRequest request = new BarsRequest(Instrument.GetInstrument((string)Instrument.FullName, false), fromTime, toTime);
+					BarsRequest request = new BarsRequest(Instrument.GetInstrument(Instrument.FullName, false), fromTime, toTime);
 					request.BarsPeriod = new BarsPeriod()
 					{
 						BarsPeriodType = BarsPeriodType.Tick, Value = 1
 					};
 					// Sends the bars after fromTime to the hub, in parts of at most 4001.
-					digOmtI3jxqp3HnqFwv level1Sender = new digOmtI3jxqp3HnqFwv
+					Level1HistorySender level1Sender = new Level1HistorySender
 					{
-						whMpSD8Cv2 = new Level1HistoryParts { FLipDuJDDG = routInfo, WvMpiUFWaK = this },
-						O2dpK4D7eD = fromTime
+						Parts = new Level1HistoryParts { RoutingInfo = routInfo, Owner = this },
+						FromTime = fromTime
 					};
 					try
 					{
@@ -432,7 +432,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 								}
 								// The bars go to the hub before the returned bar list is cleared.
-								level1Sender.uCtpe2vAVt(br, error, msg);
+								level1Sender.OnBarsReceived(br, error, msg);
 								bars.Clear();
 							
 						};
@@ -460,7 +460,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				if (lastTime <= toTime)
 				{
 					BarsRequest request = new
-						BarsRequest(Instrument.GetInstrument((string)Instrument.FullName, false), lastTime, toTime);
+						BarsRequest(Instrument.GetInstrument(Instrument.FullName, false), lastTime, toTime);
 					request.BarsPeriod = new BarsPeriod()
 					{
 						BarsPeriodType = BarsPeriodType.Tick,
@@ -471,10 +471,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 					request.TradingHours = TradingHours.Get(TradingHours.Name);
 					// Sums the bars after fromTime into one bar for the hub; the request is kept
 					// so that Terminated can release it.
-					xaTjCqIsTBIjAZSD8cI barSender = new xaTjCqIsTBIjAZSD8cI
+					BarHistorySender barSender = new BarHistorySender
 					{
-						dQuYh9HSjA = new JEOMd0IdhRHFVnE8Y3G { jGBpzAd8Bp = this, bvXYv2TP4E = routInfo },
-						Un0YLbyGDH = fromTime
+						Totals = new BarHistoryTotals { Owner = this, RoutingInfo = routInfo },
+						FromTime = fromTime
 					};
 					lock (barHistoryLocker)
 						barHistory = request;
@@ -538,7 +538,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			// DateTime ticks count 100 ns units from year 1, so dividing by 10000 gives
 			// milliseconds, and 62135596800000 is the millisecond count from year 1 to 1970-01-01
 			// UTC. Example: 1970-01-02 00:00 UTC gives 62135683200000 - 62135596800000 = 86400000.
-			return (long)dateTime.ToUniversalTime().Ticks / (long)10000 - (long)62135596800000;
+			return dateTime.ToUniversalTime().Ticks / 10000 - 62135596800000;
 		}
 
 		#region History Response

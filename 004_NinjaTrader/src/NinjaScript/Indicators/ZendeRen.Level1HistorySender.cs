@@ -2,11 +2,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 {
     public partial class ZendeRen : Indicator
     {
-        private sealed partial class digOmtI3jxqp3HnqFwv
+        private sealed partial class Level1HistorySender
         {
             private static string Text(int id)
             {
-                return (string)StringTable.Default.Get(id);
+                return StringTable.Default.Get(id);
             }
 
             /// <summary>
@@ -14,7 +14,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             /// shared lists, then flushes them to UpdateMarketData in chunks of at most 4001, flagging
             /// the final chunk.
             /// </summary>
-            public void uCtpe2vAVt(global::NinjaTrader.Data.BarsRequest myBars, global::NinjaTrader.Cbi.ErrorCode errorCode, string errorMessage)
+            public void OnBarsReceived(global::NinjaTrader.Data.BarsRequest myBars, global::NinjaTrader.Cbi.ErrorCode errorCode, string errorMessage)
             {
                 try
                 {
@@ -22,7 +22,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // bars from being processed.
                     try
                     {
-                        global::NinjaTrader.NinjaScript.NinjaScript.Log(whMpSD8Cv2.WvMpiUFWaK.Instrument.FullName + Text(75202) + errorCode.ToString() + Text(74074) + errorMessage, global::NinjaTrader.Cbi.LogLevel.Warning);
+                        global::NinjaTrader.NinjaScript.NinjaScript.Log(Parts.Owner.Instrument.FullName + Text(75202) + errorCode.ToString() + Text(74074) + errorMessage, global::NinjaTrader.Cbi.LogLevel.Warning);
                     }
                     catch (global::System.Exception)
                     {
@@ -36,15 +36,15 @@ namespace NinjaTrader.NinjaScript.Indicators
                         global::System.DateTime time = myBars.Bars.GetTime(i);
                         // Bars at or before the cutoff are counted as skipped. Newer bars with
                         // zero volume are dropped without being counted.
-                        if (time > O2dpK4D7eD)
+                        if (time > FromTime)
                         {
                             if (myBars.Bars.GetVolume(i) != 0L)
                             {
                                 // The three lists are appended together, so equal indexes describe
                                 // the same bar. The flush loop depends on this alignment.
-                                whMpSD8Cv2.CrfpH0kQF4.Add(global::System.Convert.ToDecimal(myBars.Bars.GetClose(i)));
-                                whMpSD8Cv2.nL0pmeHe6m.Add(whMpSD8Cv2.WvMpiUFWaK.ToUnixMilliseconds(time));
-                                whMpSD8Cv2.MaCp6TE3tk.Add(myBars.Bars.GetVolume(i));
+                                Parts.Closes.Add(global::System.Convert.ToDecimal(myBars.Bars.GetClose(i)));
+                                Parts.Times.Add(Parts.Owner.ToUnixMilliseconds(time));
+                                Parts.Volumes.Add(myBars.Bars.GetVolume(i));
                             }
                         }
                         else
@@ -58,43 +58,43 @@ namespace NinjaTrader.NinjaScript.Indicators
                         Text(75342),
                         skipped,
                         Text(75446),
-                        whMpSD8Cv2.CrfpH0kQF4.Count,
+                        Parts.Closes.Count,
                         Text(75482),
-                        whMpSD8Cv2.MaCp6TE3tk.Count,
+                        Parts.Volumes.Count,
                         Text(75520),
-                        whMpSD8Cv2.nL0pmeHe6m.Count
+                        Parts.Times.Count
                     }), global::NinjaTrader.Cbi.LogLevel.Warning);
 
                     int slot = 0;
-                    for (int n = 1; n <= whMpSD8Cv2.MaCp6TE3tk.Count; n++)
+                    for (int n = 1; n <= Parts.Volumes.Count; n++)
                     {
                         int index = slot++;
-                        whMpSD8Cv2.L9CpqiFyQs[index] = whMpSD8Cv2.MaCp6TE3tk[n - 1];
-                        whMpSD8Cv2.usmpPotkcJ[index] = whMpSD8Cv2.nL0pmeHe6m[n - 1];
-                        whMpSD8Cv2.AFCp3JqBMj[index] = whMpSD8Cv2.CrfpH0kQF4[n - 1];
+                        Parts.VolumeChunk[index] = Parts.Volumes[n - 1];
+                        Parts.TimeChunk[index] = Parts.Times[n - 1];
+                        Parts.PriceChunk[index] = Parts.Closes[n - 1];
 
                         // Flush when a chunk fills (every 4001st item) or at the last item, so the
                         // final call carries the remainder. With 9000 items, flushes happen at n =
                         // 4001, 8002 and 9000, sending 4001, 4001 and 998 entries.
-                        if (n % 4001 == 0 || n == whMpSD8Cv2.MaCp6TE3tk.Count)
+                        if (n % 4001 == 0 || n == Parts.Volumes.Count)
                         {
-                            bool last = n == whMpSD8Cv2.MaCp6TE3tk.Count;
-                            whMpSD8Cv2.WvMpiUFWaK.UpdateMarketData(whMpSD8Cv2.FLipDuJDDG, whMpSD8Cv2.AFCp3JqBMj, whMpSD8Cv2.L9CpqiFyQs, whMpSD8Cv2.usmpPotkcJ, last);
+                            bool last = n == Parts.Volumes.Count;
+                            Parts.Owner.UpdateMarketData(Parts.RoutingInfo, Parts.PriceChunk, Parts.VolumeChunk, Parts.TimeChunk, last);
                             // Fresh arrays follow each flush instead of cleared ones, so the
                             // arrays just handed over are not overwritten. A short final chunk
                             // still arrives in full-length arrays whose unused tail is zero.
                             slot = 0;
-                            whMpSD8Cv2.L9CpqiFyQs = new long[4001];
-                            whMpSD8Cv2.usmpPotkcJ = new long[4001];
-                            whMpSD8Cv2.AFCp3JqBMj = new decimal[4001];
+                            Parts.VolumeChunk = new long[4001];
+                            Parts.TimeChunk = new long[4001];
+                            Parts.PriceChunk = new decimal[4001];
                         }
                     }
 
                     // With no kept bars the loop never flushes, so one call with last = true is
                     // still made to end the sequence.
-                    if (whMpSD8Cv2.MaCp6TE3tk.Count == 0)
+                    if (Parts.Volumes.Count == 0)
                     {
-                        whMpSD8Cv2.WvMpiUFWaK.UpdateMarketData(whMpSD8Cv2.FLipDuJDDG, whMpSD8Cv2.AFCp3JqBMj, whMpSD8Cv2.L9CpqiFyQs, whMpSD8Cv2.usmpPotkcJ, true);
+                        Parts.Owner.UpdateMarketData(Parts.RoutingInfo, Parts.PriceChunk, Parts.VolumeChunk, Parts.TimeChunk, true);
                     }
 
                     // The range summary needs a first and last time, so it is written only when
@@ -103,7 +103,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     {
                         global::NinjaTrader.NinjaScript.NinjaScript.Log(string.Concat(new object[]
                         {
-                            whMpSD8Cv2.WvMpiUFWaK.Instrument.FullName,
+                            Parts.Owner.Instrument.FullName,
                             Text(75556),
                             myBars.Bars.GetTime(0),
                             Text(75590),
@@ -116,7 +116,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     }
                     else
                     {
-                        global::NinjaTrader.NinjaScript.NinjaScript.Log(whMpSD8Cv2.WvMpiUFWaK.Instrument.FullName + Text(75668), global::NinjaTrader.Cbi.LogLevel.Warning);
+                        global::NinjaTrader.NinjaScript.NinjaScript.Log(Parts.Owner.Instrument.FullName + Text(75668), global::NinjaTrader.Cbi.LogLevel.Warning);
                     }
                 }
                 catch (global::System.Exception ex)
@@ -132,21 +132,21 @@ namespace NinjaTrader.NinjaScript.Indicators
             }
         }
 
-        private sealed class JEOMd0IdhRHFVnE8Y3G
+        private sealed class BarHistoryTotals
         {
-            public decimal fCUpOCvKPE;
-            public decimal mZCpyl6aEk;
-            public decimal u2Yp8PYIKi;
-            public decimal Jj3pxF7WgD;
-            public long ULRpV806v3;
-            public ZendeRen jGBpzAd8Bp;
-            public string bvXYv2TP4E;
+            public decimal High;
+            public decimal Low;
+            public decimal Open;
+            public decimal Close;
+            public long Volume;
+            public ZendeRen Owner;
+            public string RoutingInfo;
         }
 
-        private sealed partial class xaTjCqIsTBIjAZSD8cI
+        private sealed partial class BarHistorySender
         {
-            public ZendeRen.JEOMd0IdhRHFVnE8Y3G dQuYh9HSjA;
-            public global::System.DateTime Un0YLbyGDH;
+            public ZendeRen.BarHistoryTotals Totals;
+            public global::System.DateTime FromTime;
         }
     }
 }

@@ -68,7 +68,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         [XmlIgnore]
         [Display(Name = "Level2Timer", Description = "Level 2 Timer in ms", GroupName = "MainConfig")]
-        public int Level2Timer { get => DaytradrVersion; set { DaytradrVersion = value; } }
+        public int Level2Timer { get => Level2TimerInterval; set { Level2TimerInterval = value; } }
 
         public ZendeRen()
         {
@@ -82,10 +82,10 @@ namespace NinjaTrader.NinjaScript.Indicators
             LevelIsWorking = true;
             IsPosition = true;
             JigSawStategyID = "";
-            TrialRound = -1;
+            AccountIndex = -1;
 
             MessageBuffer = new List<string>();
-            LastMessage = "";
+            InstrumentName = "";
             // The four depth buffers start with room for 110 rows each, so they need not grow
             // until more rows arrive than that.
             lastAskList = new List<JTDepthRow>(110);
@@ -123,8 +123,8 @@ namespace NinjaTrader.NinjaScript.Indicators
             lastDOMChangedTime = null;
 
             SnapShotBorderLevel = 30;
-            cu8I6LaYG8 = 100;
-            nVUImtNkG8 = 30;
+            futureSnapshotLevels = 100;
+            snapshotLevels = 30;
         }
 
         #endregion   
@@ -132,14 +132,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 
         #region Helper methods
-        private static double ToPriceKey(Object o) { return WTCPV3VAdoBNP7FZ9E8(o); }
+        private static double ToPriceKey(Object o) { return GetRowPrice(o); }
         private static double SelectGroupKey(System.Linq.IGrouping<double, JTDepthRow> x) { return x.Key; }
         /// <summary>
         /// Each price group gives up its last row, so when one price appears more than once the
         /// later row is kept.
         /// </summary>
         private static JTDepthRow SelectGroupLast(System.Linq.IGrouping<double, JTDepthRow> x) { return x.Last(); }
-        private static double ToPriceKeyOther(Object o) { return WTCPV3VAdoBNP7FZ9E8(o); }
+        private static double ToPriceKeyOther(Object o) { return GetRowPrice(o); }
         private static double SelectGroupKeyOther(System.Linq.IGrouping<double, JTDepthRow> x) { return x.Key; }
         private static JTDepthRow SelectGroupLastOther(System.Linq.IGrouping<double, JTDepthRow> x) { return x.Last(); }
         #endregion      

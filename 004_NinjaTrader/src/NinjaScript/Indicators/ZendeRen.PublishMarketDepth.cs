@@ -55,9 +55,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 					// Grouping by price keeps only the first row for a duplicated price, so the
 					// dictionary build cannot throw on duplicate keys.
 					var askMap = lastAskListFor2.GroupBy(x => x.Price).ToDictionary(x => x.Key, x => x.FirstOrDefault());
-					SnapShotBorderLevel = qU9IhtT1En ? cu8I6LaYG8 : nVUImtNkG8;
+					SnapShotBorderLevel = isFuture ? futureSnapshotLevels : snapshotLevels;
 
-					if (qU9IhtT1En)
+					if (isFuture)
 					{
 						// merge the rows into whole tick levels
 						var bestAsk = decimal.Zero;
@@ -150,7 +150,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 					var bidMap = lastBidListFor2.GroupBy(x => x.Price).ToDictionary(x => x.Key, x => x.FirstOrDefault());
 
-					if (qU9IhtT1En)
+					if (isFuture)
 					{
 						var bestBid = decimal.Zero;
 						var lastBidPrice = decimal.Zero;
@@ -232,7 +232,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					try
 					{
 						PublishData_L2MessageEventArgs(dataToSend, IsSnapShotRequest);
-						Readys.SendL2Message(dataToSend);
+						CommunicationManager.SendL2Message(dataToSend);
 					}
 					catch (Exception ex)
 					{

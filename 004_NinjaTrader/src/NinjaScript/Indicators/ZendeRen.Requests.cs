@@ -63,7 +63,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					{
                         // Both the instrument and the order id must match; only the first matching
                         // order in the named, connected account is changed.
-                        if (Account.All[i].Orders[j].Instrument.FullName != LastMessage)
+                        if (Account.All[i].Orders[j].Instrument.FullName != InstrumentName)
                             continue;
                         if (Account.All[i].Orders[j].OrderId.ToString() != args.OrderID)
                             continue;
@@ -103,7 +103,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// Answers a level 1 history request for this chart's instrument only; the times are Unix
         /// seconds.
         /// </summary>
-        private void OnAddLevel2History(HandleLevel1HistoryEventArgs a)
+        private void OnAddLevel1History(HandleLevel1HistoryEventArgs a)
         {
             if (this.Instrument.FullName != a.ChartSymbol)
                 return;
@@ -119,8 +119,8 @@ namespace NinjaTrader.NinjaScript.Indicators
             DateTime startTime, endTime;
             if(isRithmic)
             {
-                startTime = LastPingTime.AddMinutes(-20);
-                endTime = LastPingTime;
+                startTime = LastTickTime.AddMinutes(-20);
+                endTime = LastTickTime;
             }
             else
             {
@@ -170,8 +170,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 				decimal instrumentTickSize = (decimal)Instrument.MasterInstrument.TickSize;
 				// Tick value is tick size times point value, e.g. 0.25 × 50 gives 12.5.
 				decimal tickValue = (decimal)(TickSize * Instrument.MasterInstrument.PointValue);
-				JTAccountProcess.Instance.SetInstrumentInfo(tickValue, (decimal)TickSize, out gEuwFwvSb6, out VoYwa1Mt2b);
-				Readys.SendSnapHistoryBarDataEx2(JTAccountProcess.PlatformID, provider, symbol, Instrument.MasterInstrument.Description, this.Instrument.FullName, expiry, TickSize, TickSize * Instrument.MasterInstrument.PointValue, exchangeTime, gEuwFwvSb6, VoYwa1Mt2b, sessionID, currency, instrumentTickSize, Instrument.MasterInstrument.Description);
+				JTAccountProcess.Instance.SetInstrumentInfo(tickValue, (decimal)TickSize, out isThirtyTwos, out priceFormat);
+				CommunicationManager.SendSnapHistoryBarDataEx2(JTAccountProcess.PlatformID, provider, symbol, Instrument.MasterInstrument.Description, this.Instrument.FullName, expiry, TickSize, TickSize * Instrument.MasterInstrument.PointValue, exchangeTime, isThirtyTwos, priceFormat, sessionID, currency, instrumentTickSize, Instrument.MasterInstrument.Description);
 				MasterTickSize = (decimal)TickSize;
 			}
 			catch (Exception ex)
@@ -191,7 +191,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             a.PlatformID = JTAccountProcess.PlatformID;
             a.Symbol = Instrument.FullName;
             // Stores the latest tick time, which sets the Rithmic level 1 history window.
-            LastPingTime = marketDataArgs.Time;
+            LastTickTime = marketDataArgs.Time;
 			double up = 0.0d;
             if (NinjaTrader.Data.MarketDataType.Bid == marketDataArgs.MarketDataType)
             {
@@ -223,7 +223,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             {
                 return;
             }
-            Readys.SendL1Message(a);
+            CommunicationManager.SendL1Message(a);
         }
     }
 }

@@ -15,15 +15,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 	{
 		#region State without a declared twin
 
-		private bool qU9IhtT1En;				// the chart instrument is a future: depth is merged to whole ticks
+		private bool isFuture;				// the chart instrument is a future: depth is merged to whole ticks
 		private bool t9nITS9GkL;
-		private int ajuIA73mxH;					// failures logged so far
-		private int cu8I6LaYG8;					// depth rows sent for a future
-		private int nVUImtNkG8;					// depth rows sent for other instruments
-		private decimal eefwsnLVjN;				// ticks per price unit of the bar history levels
-		private decimal MTHwRaq5oA;				// price of level 0 of the bar history levels
-		private bool gEuwFwvSb6;				// the instrument is priced in thirty-seconds
-		private string VoYwa1Mt2b;				// the instrument's price format
+		private int failureCount;					// failures logged so far
+		private int futureSnapshotLevels;					// depth rows sent for a future
+		private int snapshotLevels;					// depth rows sent for other instruments
+		private decimal historyLevelScale;				// ticks per price unit of the bar history levels
+		private decimal historyLevelBase;				// price of level 0 of the bar history levels
+		private bool isThirtyTwos;				// the instrument is priced in thirty-seconds
+		private string priceFormat;				// the instrument's price format
 		private JTAccountProcess accountProcess;
 		private BarsRequest barHistory;
 		private readonly object barHistoryLocker = new object();
@@ -128,7 +128,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 			return JigSawStategyID;
 		}
 
-		private static double WTCPV3VAdoBNP7FZ9E8(object row)
+		private static double GetRowPrice(object row)
 		{
 			return ((JTDepthRow)row).Price;
 		}
@@ -136,20 +136,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 		/// <summary>The parts of a level-1 history that the bars callback collects and sends.</summary>
 		private sealed class Level1HistoryParts
 		{
-			public string FLipDuJDDG;				// the request's routing info
-			public ZendeRen WvMpiUFWaK;
-			public List<decimal> CrfpH0kQF4 = new List<decimal>();
-			public List<long> nL0pmeHe6m = new List<long>();
-			public List<long> MaCp6TE3tk = new List<long>();
-			public decimal[] AFCp3JqBMj = new decimal[4001];
-			public long[] L9CpqiFyQs = new long[4001];
-			public long[] usmpPotkcJ = new long[4001];
+			public string RoutingInfo;				// the request's routing info
+			public ZendeRen Owner;
+			public List<decimal> Closes = new List<decimal>();
+			public List<long> Times = new List<long>();
+			public List<long> Volumes = new List<long>();
+			public decimal[] PriceChunk = new decimal[4001];
+			public long[] VolumeChunk = new long[4001];
+			public long[] TimeChunk = new long[4001];
 		}
 
-		private sealed partial class digOmtI3jxqp3HnqFwv
+		private sealed partial class Level1HistorySender
 		{
-			public Level1HistoryParts whMpSD8Cv2;
-			public DateTime O2dpK4D7eD;				// bars at or before this time are skipped
+			public Level1HistoryParts Parts;
+			public DateTime FromTime;				// bars at or before this time are skipped
 		}
 	}
 }

@@ -29,19 +29,19 @@ namespace NinjaTrader.NinjaScript.Indicators
 		#region Utilities
 	
 		/// <summary>
-		/// Update observable book
+		/// Queues a part of a level-1 history for the hub
 		/// </summary>
-		void UpdateMarketData(string a_strInstrumentName, decimal[] prices, long[] sizes, long[] a_lAON, bool a_bIsBid)
+		void UpdateMarketData(string routing, decimal[] prices, long[] sizes, long[] times, bool endOfMessage)
 		{
 			try
 			{
 				
-					JTMessageQueueEntry.AddUpdateMarketData(Readys, a_strInstrumentName, 
+					JTMessageQueueEntry.AddUpdateMarketData(CommunicationManager, routing, 
 							72690, "", Instrument.FullName, 
 							prices, 
 							sizes, 
-							a_lAON, 
-							a_bIsBid);
+							times, 
+							endOfMessage);
 
 				
 			}
@@ -49,9 +49,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				// Only the first ten failures are logged so a repeating error cannot flood the
 				// log; the counter keeps rising past ten.
-				if (ajuIA73mxH < 10)
+				if (failureCount < 10)
 					Log("ZendeRen:UpdateObservableBook: " + ex.ToString(), LogLevel.Error);
-				ajuIA73mxH++;
+				failureCount++;
 			}
 		}
 		
@@ -62,21 +62,21 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			try
 			{
-				JTMessageQueueEntry.AccountProcess(Readys, a_pData);
+				JTMessageQueueEntry.AccountProcess(CommunicationManager, a_pData);
 				
 			}
 			catch (Exception ex)
 			{
 				// There was an error in this function
-				if (ajuIA73mxH < 10)
+				if (failureCount < 10)
 					Log("AccountProcess " + ex.ToString(), LogLevel.Error);
-				ajuIA73mxH++;
+				failureCount++;
 			}
 		}
 		
 		public static void FireAccountChanges(HandleAccountsUpdateEventArgs args)
 		{
-			Readys.AccountStatusUpdate(args);
+			CommunicationManager.AccountStatusUpdate(args);
 		}
 		
 		/// <summary>
@@ -101,23 +101,23 @@ namespace NinjaTrader.NinjaScript.Indicators
 			JigSawStategyID = JigsawServerPath;
 
 			// Iterate through accounts; -1 stays when none has the name
-			TrialRound = -1;
+			AccountIndex = -1;
 			for (iIdx=0; iIdx < Account.All.Count; iIdx++)
 			{
 				// Compare the name to ones found
 				if (Account.All[iIdx].Name == JigsawServerPath)
 				{
 					// Found one
-					TrialRound = iIdx;
+					AccountIndex = iIdx;
 					break;
 				}
 			}
 
 			// We found something
-			if (TrialRound >= 0)
+			if (AccountIndex >= 0)
 			{
 				// Grab the object
-				_currentAccount = Account.All[TrialRound];
+				_currentAccount = Account.All[AccountIndex];
 				
 				// Register Events
 				_currentAccount.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
@@ -142,14 +142,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 			lastDReadMessageFQ = new JTMessageQueue<MarketDataEventArgs>(OnRealTimeData);
 			dayTradrMessageFQ = new JTMessageQueue<object>(ProcessTimeAndSales);
 
-			LastMessage = Instrument.FullName;
+			InstrumentName = Instrument.FullName;
 
 			// Records whether the chart instrument is a future; every other instrument type clears
 			// the flag.
 			if (Instrument.MasterInstrument.InstrumentType == InstrumentType.Future)
-				qU9IhtT1En = true;
+				isFuture = true;
 			else
-				qU9IhtT1En = false;
+				isFuture = false;
 
 			JigsawServerPath = StringTable.Default.Get(73266);
 			OnFastSnapShot = false;
@@ -163,23 +163,23 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			JigSawStategyID = JigsawServerPath;
 			
-			TrialRound = -1;
+			AccountIndex = -1;
 			for (iIdx=0; iIdx < Account.All.Count; iIdx++)
 			{
 				// Compare the name to ones found
 				if (Account.All[iIdx].Name == JigsawServerPath)
 				{
 					// Found one
-					TrialRound = iIdx;
+					AccountIndex = iIdx;
 					break;
 				}
 			}
 
 			// The same rule applies here: any index found, the first included, is watched.
-			if (TrialRound >= 0)
+			if (AccountIndex >= 0)
 			{
 				// Refresh connection
-				_currentAccount = Account.All[TrialRound];
+				_currentAccount = Account.All[AccountIndex];
 				
 				// Execution events
 				_currentAccount.OrderUpdate -= new EventHandler<OrderEventArgs>(JTAccountProcess.Instance.OrderUpdate);
@@ -195,9 +195,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 			PingTimer = new System.Timers.Timer();
 			PingTimer.Interval = 2000;
 			AlertTimer = new System.Timers.Timer();
-			AlertTimer.Interval = DaytradrVersion;
-			PingTimer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
-			AlertTimer.Elapsed += new ElapsedEventHandler(timer_Elapsed2);
+			AlertTimer.Interval = Level2TimerInterval;
+			PingTimer.Elapsed += new ElapsedEventHandler(PingTimer_Elapsed);
+			AlertTimer.Elapsed += new ElapsedEventHandler(AlertTimer_Elapsed);
 			// The account processor is started after the account handlers are attached and before
 			// the timers start; Terminated releases it.
 			accountProcess = JTAccountProcess.Instance;
@@ -356,7 +356,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					// name is passed when no account exists, and an empty chart id when there is no
 					// chart.
 					Connect();
-					Readys.Initialize(Instrument.MasterInstrument.Name, Instrument.FullName, Instrument.MasterInstrument.Description, Instrument.MasterInstrument.InstrumentType.ToString(),
+					CommunicationManager.Initialize(Instrument.MasterInstrument.Name, Instrument.FullName, Instrument.MasterInstrument.Description, Instrument.MasterInstrument.InstrumentType.ToString(),
 						Instrument.MasterInstrument.Currency.ToString(), Instrument.MasterInstrument.ExchangeName, Instrument.MasterInstrument.TickSize, Instrument.MasterInstrument.PointValue,
 						Instrument.Exchange.ToString(), Account.All.Count > 0, Account.All.Count > 0 ? Account.All[0].Name : "", ChartControl != null ? ChartControl.Owner.GuidId : "", GetType().AssemblyQualifiedName, NinjaTrader.Cbi.License.IsDirect == true ? 6 : 19, Environment.UserName);
 				}
@@ -456,10 +456,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 					Disconnect();
 					// The finalized indicator leaves the shared manager's initialization and
 					// termination requests too.
-					if (Readys != null)
+					if (CommunicationManager != null)
 					{
-						Readys.Initialization -= new JTCommunicationManager.InitializationHandler(OnInitialization);
-						Readys.Termination -= new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
+						CommunicationManager.Initialization -= new JTCommunicationManager.InitializationHandler(OnInitialization);
+						CommunicationManager.Termination -= new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
 					}
 				}
 				catch (Exception)

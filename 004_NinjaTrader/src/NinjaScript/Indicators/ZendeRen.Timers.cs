@@ -27,21 +27,21 @@ namespace NinjaTrader.NinjaScript.Indicators
 				PublishMarketDepth();
 		}
 
-		private void timer_Elapsed(object p_o, ElapsedEventArgs p_e)
+		private void PingTimer_Elapsed(object p_o, ElapsedEventArgs p_e)
 		{
 			// A timer callback that throws can have the exception swallowed.
 			SetConnectionStatus(GetTimerActionArgument());
-		}//end method timer_Elapsed
+		}//end method PingTimer_Elapsed
 
 
-		private void timer_Elapsed2(object p_o, ElapsedEventArgs p_e)
+		private void AlertTimer_Elapsed(object p_o, ElapsedEventArgs p_e)
 		{
 			// Runs on a thread-pool thread, so the queue is shared with the feed handlers; the
 			// empty MarketDepthEventArgs only marks that a depth refresh is due and carries no
 			// data.
 			if(IsOnDepthChanged == true)
 				dayTradrMessageFQ.Enqueue(new MarketDepthEventArgs());
-		}//end method timer_Elapsed2
+		}//end method AlertTimer_Elapsed
 	}
 
 }

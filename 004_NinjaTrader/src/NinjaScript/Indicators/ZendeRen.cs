@@ -21,7 +21,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         #region private variables
         private bool ShowL2;
         private string AccountID;
-        private int DaytradrVersion;
+        private int Level2TimerInterval;
         private bool ResetForLeaveLocal;
         private string PrimaryUrl;
         private int PrimaryPort;
@@ -31,7 +31,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         private decimal MasterTickSize;
         private decimal MasterPointValue;
         private decimal Commission;
-        private static JTCommunicationManager Readys = null;
+        private static JTCommunicationManager CommunicationManager = null;
         private string JigsawServerPath;
         private string AlertMessage;
         private bool LevelIsWorking;
@@ -41,7 +41,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         private bool IsStop;
         private bool IsInstruction;
         private bool IsHistory;
-        private DateTime LastPingTime;
+        private DateTime LastTickTime;
         private MarketDepth BidLie;
         private bool IsBid;
         private bool IsAsk;
@@ -49,12 +49,12 @@ namespace NinjaTrader.NinjaScript.Indicators
         private NinjaTrader.Cbi.Account _currentModelAccount;
         private bool IsModelMode;
         private string JigSawStategyID;
-        private int TrialRound;
+        private int AccountIndex;
         private List<string> MessageBuffer;
         private int resetCount;
         public bool NTDirect;
         private bool IsHistorical;
-        private string LastMessage;
+        private string InstrumentName;
         private bool IsCalculateMaximum;
         private double HighValue;
         private double LowValue;
@@ -116,40 +116,40 @@ namespace NinjaTrader.NinjaScript.Indicators
             var JigsawServer = string.Concat(PrimaryUrl, ":", PrimaryPort.ToString());
             bool lockTaken = false;
 
-            // Readys is static, so every instance of this indicator in the process shares one
+            // CommunicationManager is static, so every instance of this indicator in the process shares one
             // communication manager; only the first Connect creates it, and later calls reuse it.
-            if (Readys is null)
+            if (CommunicationManager is null)
             {
-                Readys = (JTCommunicationManager)JTCommunicationManager.GetNewInstance();
+                CommunicationManager = (JTCommunicationManager)JTCommunicationManager.GetNewInstance();
             }
             // InitConnection runs on every Connect, even when the manager already existed, using
             // the address built above, e.g. a host with port 5000 becomes "host:5000".
-            Readys.InitConnection(JigsawServer, "Daytrdr");
+            CommunicationManager.InitConnection(JigsawServer, "Daytrdr");
 
             // Each handler is removed before it is added, so calling Connect again leaves exactly
             // one subscription per handler instead of stacking duplicates on the shared manager.
-            Readys.Level1HistoryComing -= new JTCommunicationManager.Level1HistoryHandler(OnAddLevel2History);
-            Readys.Level1HistoryComing += new JTCommunicationManager.Level1HistoryHandler(OnAddLevel2History);
-            Readys.BarHistoryComing -= new JTCommunicationManager.BarHistoryHandler(OnAddHistoryData);
-            Readys.BarHistoryComing += new JTCommunicationManager.BarHistoryHandler(OnAddHistoryData);
+            CommunicationManager.Level1HistoryComing -= new JTCommunicationManager.Level1HistoryHandler(OnAddLevel1History);
+            CommunicationManager.Level1HistoryComing += new JTCommunicationManager.Level1HistoryHandler(OnAddLevel1History);
+            CommunicationManager.BarHistoryComing -= new JTCommunicationManager.BarHistoryHandler(OnAddHistoryData);
+            CommunicationManager.BarHistoryComing += new JTCommunicationManager.BarHistoryHandler(OnAddHistoryData);
 
-            Readys.Initialization -= new JTCommunicationManager.InitializationHandler(OnInitialization);
-            Readys.RequestL1DataHandler -= new JTCommunicationManager.RequestL1Handler(OnRequestL1Data);
-            Readys.RequestL2DataHandler -= new JTCommunicationManager.RequestL2Handler(OnRequestL2Data);
-            Readys.OnOrderCancelHandler -= new JTCommunicationManager.OrderCancelHandler(OrderCancel);
-            Readys.OnOrderUpdateHandler -= new JTCommunicationManager.OrderUpdateHandler(OrderUpdate);
-            Readys.OnOrderCreateHandler -= new JTCommunicationManager.OrderCreateHandler(OrderCreate);
-            Readys.OrderCreateOCOHandler -= new JTCommunicationManager.OrderCreateOCOHandler(OrderCreateOCO);
-            Readys.Termination -= new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
+            CommunicationManager.Initialization -= new JTCommunicationManager.InitializationHandler(OnInitialization);
+            CommunicationManager.RequestL1DataHandler -= new JTCommunicationManager.RequestL1Handler(OnRequestL1Data);
+            CommunicationManager.RequestL2DataHandler -= new JTCommunicationManager.RequestL2Handler(OnRequestL2Data);
+            CommunicationManager.OnOrderCancelHandler -= new JTCommunicationManager.OrderCancelHandler(OrderCancel);
+            CommunicationManager.OnOrderUpdateHandler -= new JTCommunicationManager.OrderUpdateHandler(OrderUpdate);
+            CommunicationManager.OnOrderCreateHandler -= new JTCommunicationManager.OrderCreateHandler(OrderCreate);
+            CommunicationManager.OrderCreateOCOHandler -= new JTCommunicationManager.OrderCreateOCOHandler(OrderCreateOCO);
+            CommunicationManager.Termination -= new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
 
-            Readys.Initialization += new JTCommunicationManager.InitializationHandler(OnInitialization);
-            Readys.RequestL1DataHandler += new JTCommunicationManager.RequestL1Handler(OnRequestL1Data);
-            Readys.RequestL2DataHandler += new JTCommunicationManager.RequestL2Handler(OnRequestL2Data);
-            Readys.OnOrderCancelHandler += new JTCommunicationManager.OrderCancelHandler(OrderCancel);
-            Readys.OnOrderUpdateHandler += new JTCommunicationManager.OrderUpdateHandler(OrderUpdate);
-            Readys.OnOrderCreateHandler += new JTCommunicationManager.OrderCreateHandler(OrderCreate);
-            Readys.OrderCreateOCOHandler += new JTCommunicationManager.OrderCreateOCOHandler(OrderCreateOCO);
-            Readys.Termination += new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
+            CommunicationManager.Initialization += new JTCommunicationManager.InitializationHandler(OnInitialization);
+            CommunicationManager.RequestL1DataHandler += new JTCommunicationManager.RequestL1Handler(OnRequestL1Data);
+            CommunicationManager.RequestL2DataHandler += new JTCommunicationManager.RequestL2Handler(OnRequestL2Data);
+            CommunicationManager.OnOrderCancelHandler += new JTCommunicationManager.OrderCancelHandler(OrderCancel);
+            CommunicationManager.OnOrderUpdateHandler += new JTCommunicationManager.OrderUpdateHandler(OrderUpdate);
+            CommunicationManager.OnOrderCreateHandler += new JTCommunicationManager.OrderCreateHandler(OrderCreate);
+            CommunicationManager.OrderCreateOCOHandler += new JTCommunicationManager.OrderCreateOCOHandler(OrderCreateOCO);
+            CommunicationManager.Termination += new JTCommunicationManager.TerminationHandler(OnHandleTerminate);
 
             // Critical Section
             try
@@ -157,8 +157,8 @@ namespace NinjaTrader.NinjaScript.Indicators
                 // Only this re-registration of the shared account handler runs under DepthLock;
                 // the indicator's own handlers above are swapped without it.
                 System.Threading.Monitor.Enter(DepthLock, ref lockTaken);
-                Readys.Initialization -= new JTCommunicationManager.InitializationHandler(JTAccountProcess.Instance.DaytradrInitializationRequest);
-                Readys.Initialization += new JTCommunicationManager.InitializationHandler(JTAccountProcess.Instance.DaytradrInitializationRequest);
+                CommunicationManager.Initialization -= new JTCommunicationManager.InitializationHandler(JTAccountProcess.Instance.DaytradrInitializationRequest);
+                CommunicationManager.Initialization += new JTCommunicationManager.InitializationHandler(JTAccountProcess.Instance.DaytradrInitializationRequest);
             }
             finally
             {
@@ -173,24 +173,24 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         private void Disconnect()
         {
-            if (Readys != null)
+            if (CommunicationManager != null)
             {
                 // The flag is set before Terminate so the rest of the indicator can tell a
                 // deliberate disconnect from a lost connection.
                 IsDisconnected = true;
                 // The last argument is the value of one tick, e.g. a 0.25 tick with a point value
                 // of 50 gives 12.5.
-                Readys.Terminate("Daytrdr", "", "", "", Instrument.FullName, TickSize, TickSize * Instrument.MasterInstrument.PointValue);
+                CommunicationManager.Terminate("Daytrdr", "", "", "", Instrument.FullName, TickSize, TickSize * Instrument.MasterInstrument.PointValue);
                 // Initialization and Termination stay subscribed here, so those events still reach
                 // this instance after it disconnects, until it is finalized.
-                Readys.Level1HistoryComing -= OnAddLevel2History;
-                Readys.BarHistoryComing -= OnAddHistoryData;
-                Readys.RequestL1DataHandler -= OnRequestL1Data;
-                Readys.RequestL2DataHandler -= OnRequestL2Data;
-                Readys.OnOrderCancelHandler -= OrderCancel;
-                Readys.OnOrderUpdateHandler -= OrderUpdate;
-                Readys.OnOrderCreateHandler -= OrderCreate;
-                Readys.OrderCreateOCOHandler -= OrderCreateOCO;
+                CommunicationManager.Level1HistoryComing -= OnAddLevel1History;
+                CommunicationManager.BarHistoryComing -= OnAddHistoryData;
+                CommunicationManager.RequestL1DataHandler -= OnRequestL1Data;
+                CommunicationManager.RequestL2DataHandler -= OnRequestL2Data;
+                CommunicationManager.OnOrderCancelHandler -= OrderCancel;
+                CommunicationManager.OnOrderUpdateHandler -= OrderUpdate;
+                CommunicationManager.OnOrderCreateHandler -= OrderCreate;
+                CommunicationManager.OrderCreateOCOHandler -= OrderCreateOCO;
             }
         }
 
@@ -204,8 +204,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         {
             // The shared manager raises these requests for every chart, so each instance acts only
             // on its own symbol.
-            bool flag = a.ChartSymbol == Instrument.FullName;
-            if (flag)
+            if (a.ChartSymbol == Instrument.FullName)
             {
                 object[] array = new object[4];
                 array[0] = "";
@@ -223,8 +222,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
         private void OnRequestL1Data(HandleL1EventDataEventArgs a)
         {
-            bool flag = a.ChartSymbol == Instrument.FullName;
-            if (flag)
+            if (a.ChartSymbol == Instrument.FullName)
             {
                 object[] array = new object[4];
                 array[0] = "";
