@@ -71,29 +71,29 @@ namespace NinjaTrader.NinjaScript.DrawingTools
       // x is the head half-width. For x of 6, the head spans -6 to 6 at depth 6, and the shaft is
       // 4 wide and reaches depth 18.
       float x = System.Math.Max((float) this.BarWidth, ChartMarker.MinimumSize);
-      float num1 = x * 3f;
-      float num2 = x;
-      float num3 = x / 3f;
+      float shaftDepth = x * 3f;
+      float headDepth = x;
+      float shaftHalfWidth = x / 3f;
       PathGeometry pathGeometry = new PathGeometry(Globals.D2DFactory);
       GeometrySink geometrySink = pathGeometry.Open();
       geometrySink.BeginFigure(Vector2.Zero, FigureBegin.Filled);
-      geometrySink.AddLine(new Vector2(x, num2));
-      geometrySink.AddLine(new Vector2(num3, num2));
-      geometrySink.AddLine(new Vector2(num3, num1));
-      geometrySink.AddLine(new Vector2(-num3, num1));
-      geometrySink.AddLine(new Vector2(-num3, num2));
-      geometrySink.AddLine(new Vector2(-x, num2));
+      geometrySink.AddLine(new Vector2(x, headDepth));
+      geometrySink.AddLine(new Vector2(shaftHalfWidth, headDepth));
+      geometrySink.AddLine(new Vector2(shaftHalfWidth, shaftDepth));
+      geometrySink.AddLine(new Vector2(-shaftHalfWidth, shaftDepth));
+      geometrySink.AddLine(new Vector2(-shaftHalfWidth, headDepth));
+      geometrySink.AddLine(new Vector2(-x, headDepth));
       geometrySink.EndFigure(FigureEnd.Closed);
       geometrySink.Close();
       // During hit testing, the selection brush is used for both fill and outline.
-      SharpDX.Direct2D1.Brush brush = this.IsInHitTest ? (SharpDX.Direct2D1.Brush) chartControl.SelectionBrush : this.areaDeviceBrush.BrushDX;
+      SharpDX.Direct2D1.Brush brush = this.IsInHitTest ? chartControl.SelectionBrush : this.areaDeviceBrush.BrushDX;
       // A null brush skips that pass, leaving the arrow unfilled or without an outline.
       if (brush != null)
-        this.RenderTarget.FillGeometry((Geometry) pathGeometry, brush);
-      brush = this.IsInHitTest ? (SharpDX.Direct2D1.Brush) chartControl.SelectionBrush : this.outlineDeviceBrush.BrushDX;
+        this.RenderTarget.FillGeometry(pathGeometry, brush);
+      brush = this.IsInHitTest ? chartControl.SelectionBrush : this.outlineDeviceBrush.BrushDX;
       if (brush != null)
-        this.RenderTarget.DrawGeometry((Geometry) pathGeometry, brush);
-      ((DisposeBase) pathGeometry).Dispose();
+        this.RenderTarget.DrawGeometry(pathGeometry, brush);
+      pathGeometry.Dispose();
       // Reset so later drawing on this render target is not offset or flipped.
       this.RenderTarget.Transform = Matrix3x2.Identity;
     }

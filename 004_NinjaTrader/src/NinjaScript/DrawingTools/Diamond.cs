@@ -17,7 +17,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
     {
       get
       {
-        return (object) Icons.DrawDiamond;
+        return Icons.DrawDiamond;
       }
     }
 
@@ -26,12 +26,12 @@ namespace NinjaTrader.NinjaScript.DrawingTools
       if (this.State == State.SetDefaults)
       {
         this.Name = Resource.NinjaScriptDrawingToolsChartDiamondMarkerName;
-        this.AreaBrush = (Brush) Brushes.Crimson;
-        this.OutlineBrush = (Brush) Brushes.DarkGray;
+        this.AreaBrush = Brushes.Crimson;
+        this.OutlineBrush = Brushes.DarkGray;
         ChartAnchor chartAnchor = new ChartAnchor();
         chartAnchor.DisplayName = Resource.NinjaScriptDrawingToolAnchor;
         chartAnchor.IsEditing = true;
-        this.Anchor = (ChartPoint) chartAnchor;
+        this.Anchor = chartAnchor;
       }
       else if (this.State == State.Terminated)
         this.Dispose();
@@ -49,10 +49,10 @@ namespace NinjaTrader.NinjaScript.DrawingTools
       // The rotation pivots on the anchor, so the square turns in place around the chosen price
       // and time.
       this.RenderTarget.Transform = SharpDX.Matrix3x2.Rotation((float) DrawingTool.MathHelper.DegreesToRadians(45f), point.ToVector2());
-      float w = (float) System.Math.Max((double) this.BarWidth * 2.0, (double) ChartMarker.MinimumSize * 2.0);
+      float w = (float) System.Math.Max(this.BarWidth * 2.0, ChartMarker.MinimumSize * 2.0);
       // A side of w times the square root of one half gives a diagonal of exactly w, so the
       // rotated diamond spans w. For example, w of 10 gives a side of about 7.07.
-      this.DrawSquare((float) System.Math.Sqrt(System.Math.Pow((double) w, 2.0) * 0.5), chartControl, chartScale);
+      this.DrawSquare((float) System.Math.Sqrt(System.Math.Pow(w, 2.0) * 0.5), chartControl, chartScale);
       // Reset so later drawing on this render target is not rotated.
       this.RenderTarget.Transform = SharpDX.Matrix3x2.Identity;
     }

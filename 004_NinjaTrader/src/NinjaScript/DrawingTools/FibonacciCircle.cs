@@ -200,8 +200,8 @@ namespace NinjaTrader.NinjaScript.DrawingTools
             var pY              = (float)startPoint.Y + yRadius;
             var pY2             = (float)startPoint.Y - yRadius;
 
-            double value		= chartScale.GetValueByY((float)pY);
-            double value2		= chartScale.GetValueByY((float)pY2);
+            double value		= chartScale.GetValueByY(pY);
+            double value2		= chartScale.GetValueByY(pY2);
 
             // The circle is hidden when its top is below the visible price range or its bottom is
             // above it.

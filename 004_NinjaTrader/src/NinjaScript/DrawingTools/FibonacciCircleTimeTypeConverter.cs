@@ -30,19 +30,19 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 			// Falls back to the type's own descriptors when the base converter reports no property
 			// support.
 			PropertyDescriptorCollection propertyDescriptorCollection 	= base.GetPropertiesSupported(context) ? base.GetProperties(context, value, attributes) : TypeDescriptor.GetProperties(value, attributes);
-			PropertyDescriptorCollection propertyDescriptorCollection2 = new PropertyDescriptorCollection(null);
+			PropertyDescriptorCollection visibleProperties = new PropertyDescriptorCollection(null);
 			// A null source yields an empty collection rather than null, so callers can always
 			// enumerate the result.
 			if (propertyDescriptorCollection == null)
-				return propertyDescriptorCollection2;
+				return visibleProperties;
 			// Matching is by exact descriptor name; anything not among the three listed names is
 			// kept in its original order.
 			foreach (PropertyDescriptor propertyDescriptor in propertyDescriptorCollection)
 				if (propertyDescriptor.Name != Custom.Resource.NinjaScriptDrawingToolCircleTimeSequence
 					&& propertyDescriptor.Name != "HiddenPropertyName1"
 					&& propertyDescriptor.Name != "HiddenPropertyName2")
-					propertyDescriptorCollection2.Add(propertyDescriptor);
-			return propertyDescriptorCollection2;
+					visibleProperties.Add(propertyDescriptor);
+			return visibleProperties;
 		}
 	}
 	#endregion

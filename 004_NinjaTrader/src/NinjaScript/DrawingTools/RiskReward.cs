@@ -391,7 +391,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
             // IsAlertConditionTrue can read its price.
             return Anchors.Select(x => new AlertConditionItem
             {
-                Name = (string) x.DisplayName, Tag = x, ShouldOnlyDisplayName = true
+                Name = x.DisplayName, Tag = x, ShouldOnlyDisplayName = true
             });
         }
 
@@ -527,18 +527,18 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 
             var chartPanel = chartControl.ChartPanels[PanelIndex];
             double anchorY = chartScale.GetYByValue(anchor.Price);
-            var pointV1 = EntryAnchor.GetPoint(chartControl, chartPanel, chartScale);
-            var pointV2 = RiskAnchor.GetPoint(chartControl, chartPanel, chartScale);
-            var pointV3 = RewardAnchor.GetPoint(chartControl, chartPanel, chartScale);
+            var entryPoint = EntryAnchor.GetPoint(chartControl, chartPanel, chartScale);
+            var riskPoint = RiskAnchor.GetPoint(chartControl, chartPanel, chartScale);
+            var rewardPoint = RewardAnchor.GetPoint(chartControl, chartPanel, chartScale);
 
             // The alert line spans the same horizontal extent as the drawn lines, so alerts only
             // test bars the line actually covers.
             var minX = IsInExitMode
-                ? new[] {pointV1.X, pointV2.X, pointV3.X}.Min()
-                : new[] {pointV1.X, pointV2.X}.Min();
+                ? new[] {entryPoint.X, riskPoint.X, rewardPoint.X}.Min()
+                : new[] {entryPoint.X, riskPoint.X}.Min();
             var maxX = IsInExitMode
-                ? new[] {pointV1.X, pointV2.X, pointV3.X}.Max()
-                : new[] {pointV1.X, pointV2.X}.Max();
+                ? new[] {entryPoint.X, riskPoint.X, rewardPoint.X}.Max()
+                : new[] {entryPoint.X, riskPoint.X}.Max();
 
             minX = IsExtendedLinesLeft ? chartPanel.X : minX;
             maxX = IsExtendedLinesRight ? chartPanel.X + chartPanel.W : maxX;
@@ -550,13 +550,13 @@ namespace NinjaTrader.NinjaScript.DrawingTools
             if (maxX < barX || minX > barX)
                 return false;
 
-            var pointV5 = new Point(minX, anchorY);
+            var lineStart = new Point(minX, anchorY);
 
-            var pointV6 = new Point(maxX, anchorY);
+            var lineEnd = new Point(maxX, anchorY);
 
-            var pointV4 = new Point(barX, barY);
+            var barPoint = new Point(barX, barY);
 
-            var pointLineLocation = MathHelper.GetPointLineLocation(pointV5, pointV6, pointV4);
+            var pointLineLocation = MathHelper.GetPointLineLocation(lineStart, lineEnd, barPoint);
 
             switch (condition)
             {
@@ -569,7 +569,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
                     {
                         double x = chartControl.GetXByTime(v.Time);
                         double y = chartScale.GetYByValue(v.Value);
-                        var location = MathHelper.GetPointLineLocation(pointV5, pointV6, new Point(x, y));
+                        var location = MathHelper.GetPointLineLocation(lineStart, lineEnd, new Point(x, y));
                         if (condition == Condition.CrossAbove)
                             return location == MathHelper.PointLineLocation.LeftOrAbove;
                         return location == MathHelper.PointLineLocation.RightOrBelow;
