@@ -42,9 +42,9 @@ public class JTDepthRow
 			mVolume = value;
 		}
 	}
-	public JTDepthRow(double price1, long volume1)
+	public JTDepthRow(double price, long volume)
 	{
-		this.mPrice = price1;
-		this.mVolume = volume1;
+		this.mPrice = price;
+		this.mVolume = volume;
 	}
 }

@@ -42,12 +42,12 @@ public class JTLadderRow
 			mVolume = value;
 		}
 	}
-	public JTLadderRow(double price1, int volume1, string marketmaker1)
+	public JTLadderRow(double price, int volume, string marketMaker)
 	{
-		// Overwritten below, so the final value is whatever marketmaker1 holds, null included.
+		// Overwritten below, so the final value is whatever marketMaker holds, null included.
 		mMarketMaker = "";
-		this.mPrice = price1;
-		this.mVolume = volume1;
-		this.mMarketMaker = marketmaker1;
+		this.mPrice = price;
+		this.mVolume = volume;
+		this.mMarketMaker = marketMaker;
 	}
 }

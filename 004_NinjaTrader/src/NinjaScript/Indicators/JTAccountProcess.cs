@@ -77,8 +77,8 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// <summary>
         /// Check the accounts and fire all accounts once
         /// </summary>
-        /// <param name="args1"></param>
-        public void DaytradrInitializationRequest(SharedObjects.HandleInitializeEventArgs args1)
+        /// <param name="args"></param>
+        public void DaytradrInitializationRequest(SharedObjects.HandleInitializeEventArgs args)
         {
             lock (_initLock)
             {
@@ -307,7 +307,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                 //*************************
                 try
                 {
-                    var akkuAccount2 = new SharedObjects.HandleAccountsUpdateEventArgs()
+                    var accountsUpdate = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
                         PlatformID = PlatformID,
                         PlatformName = PlatformName,
@@ -319,17 +319,17 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // Update for every listed account.
                     if (newAccount != null && newAccount.Count > 0)
                     {
-                        akkuAccount2.Action = SharedObjects.AccountStatusAction.Add;
+                        accountsUpdate.Action = SharedObjects.AccountStatusAction.Add;
                     }
                     else
                     {
                         if (newAccount == null && instrument == null) // all accounts are added
                         {
-                            akkuAccount2.Action = SharedObjects.AccountStatusAction.Add;
+                            accountsUpdate.Action = SharedObjects.AccountStatusAction.Add;
                         }                        
                         else
                         {
-                            akkuAccount2.Action = SharedObjects.AccountStatusAction.Update;  // normal update account
+                            accountsUpdate.Action = SharedObjects.AccountStatusAction.Update;  // normal update account
                         }
 
                         // A.  Parse Accounts
@@ -338,7 +338,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
                     }
 
-                    akkuAccount2.AccountsList = new List<SharedObjects.Account>();
+                    accountsUpdate.AccountsList = new List<SharedObjects.Account>();
                     foreach (Account NTAccount in newAccount)
                     {
                         // Dropping the remembered executions of the account makes GetFilles report
@@ -354,7 +354,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         }
 
                         SharedObjects.Account jaacc = ParseAccount(NTAccount, instrument);
-                        akkuAccount2.AccountsList.Add(jaacc);
+                        accountsUpdate.AccountsList.Add(jaacc);
                         NinjaTrader.NinjaScript.NinjaScript.Log("New accounts fikre account parsed - account:" + jaacc.AccountName + ", id:" + jaacc.AccountNumber, NinjaTrader.Cbi.LogLevel.Information);
                     }
            
@@ -362,11 +362,11 @@ namespace NinjaTrader.NinjaScript.Indicators
                     if (instrument != null)
                     {
                         // Only set for instrument requests; otherwise ChartSymbol is left unset.
-                        akkuAccount2.ChartSymbol = instrument.FullName;
+                        accountsUpdate.ChartSymbol = instrument.FullName;
                     }
 
-                    NinjaTrader.NinjaScript.NinjaScript.Log("FireAccountChanges to jigsaw accounts: " + akkuAccount2.AccountsList.Count+ ", Action: " + akkuAccount2.Action + ", Threadid: " + System.Threading.Thread.CurrentThread.ManagedThreadId, NinjaTrader.Cbi.LogLevel.Information); 
-                    ZendeRen.FireAccountChanges(akkuAccount2);
+                    NinjaTrader.NinjaScript.NinjaScript.Log("FireAccountChanges to jigsaw accounts: " + accountsUpdate.AccountsList.Count+ ", Action: " + accountsUpdate.Action + ", Threadid: " + System.Threading.Thread.CurrentThread.ManagedThreadId, NinjaTrader.Cbi.LogLevel.Information); 
+                    ZendeRen.FireAccountChanges(accountsUpdate);
                     
                 }
                 catch (Exception ex)
@@ -562,7 +562,7 @@ namespace NinjaTrader.NinjaScript.Indicators
         /// <returns>C# order</returns>
         public SharedObjects.HandleOrderDataEventArgs ParseOrders(Order order, Account account, bool getFills)
         {
-            SharedObjects.HandleOrderDataEventArgs t1;
+            SharedObjects.HandleOrderDataEventArgs orderData;
             SharedObjects.OrderStatus tIBOrderStatus;
             SharedObjects.OrderType tOrderType;
             SharedObjects.TimeInForce tTIF;
@@ -638,14 +638,14 @@ namespace NinjaTrader.NinjaScript.Indicators
                     break;
             }
 
-            t1 = new SharedObjects.HandleOrderDataEventArgs();
-            t1.PlatformID = PlatformID;
-            t1.AccountNumber = account.Name;
-            t1.ChartSymbol = order.Instrument.FullName;
-            t1.Currency = GetCurrency(order.Instrument.MasterInstrument.Currency);
-            t1.TickSize = (decimal)order.Instrument.MasterInstrument.TickSize;
-            t1.TickValue = (decimal)(order.Instrument.MasterInstrument.TickSize * order.Instrument.MasterInstrument.PointValue);
-            t1.OrderID = order.OrderId.ToString();
+            orderData = new SharedObjects.HandleOrderDataEventArgs();
+            orderData.PlatformID = PlatformID;
+            orderData.AccountNumber = account.Name;
+            orderData.ChartSymbol = order.Instrument.FullName;
+            orderData.Currency = GetCurrency(order.Instrument.MasterInstrument.Currency);
+            orderData.TickSize = (decimal)order.Instrument.MasterInstrument.TickSize;
+            orderData.TickValue = (decimal)(order.Instrument.MasterInstrument.TickSize * order.Instrument.MasterInstrument.PointValue);
+            orderData.OrderID = order.OrderId.ToString();
 
             // previous order id, when the order got a new id
             if (order.OrderUpdates != null && order.OrderUpdates.Count > 0)
@@ -655,39 +655,39 @@ namespace NinjaTrader.NinjaScript.Indicators
                 OrderEventArgs oldOrder = order.OrderUpdates.FirstOrDefault(x => x.OrderId != order.OrderId);
                 if (oldOrder != null)
                 {
-                    t1.OldOrderId = oldOrder.OrderId.ToString();
+                    orderData.OldOrderId = oldOrder.OrderId.ToString();
                 }
             }
 
-            t1.Qty = order.Quantity;
-            t1.FilledQty = order.Filled;
+            orderData.Qty = order.Quantity;
+            orderData.FilledQty = order.Filled;
 
             // Buy or Sell
-            t1.Long = order.IsLong;
+            orderData.Long = order.IsLong;
 
-            t1.LimitPrice = (decimal)order.LimitPrice;
-            t1.StopPrice = (decimal)order.StopPrice;
-            t1.TIF = tTIF;
-            t1.OrderType = tOrderType;
-            t1.OrderStatus = tIBOrderStatus;
+            orderData.LimitPrice = (decimal)order.LimitPrice;
+            orderData.StopPrice = (decimal)order.StopPrice;
+            orderData.TIF = tTIF;
+            orderData.OrderType = tOrderType;
+            orderData.OrderStatus = tIBOrderStatus;
             // Requires at least one recorded order update, or this line throws and the callers
             // catch and log the exception. An order without XML user data, placed by hand or by
             // another tool, has no Jigsaw id.
-            t1.PlacedDateTime = order.OrderUpdates[0].Time;
-            t1.Instrument = ParseInstrument(order.Instrument);
-            t1.JigsawID = (order.UserData as XDocument)?.Root?.Value;
-            t1.Filles = new List<SharedObjects.Fill>();
+            orderData.PlacedDateTime = order.OrderUpdates[0].Time;
+            orderData.Instrument = ParseInstrument(order.Instrument);
+            orderData.JigsawID = (order.UserData as XDocument)?.Root?.Value;
+            orderData.Filles = new List<SharedObjects.Fill>();
 
             if (getFills)
             {
                 // This overwrites FilledQty with the sum of all execution quantities found, not
                 // order.Filled, and it updates PrevExecutionList, so calling it marks these fills
                 // as reported.
-                t1.Filles = GetFilles(order, out int FilledQty);
-                t1.FilledQty = FilledQty;
+                orderData.Filles = GetFilles(order, out int FilledQty);
+                orderData.FilledQty = FilledQty;
             }
 
-            return t1;
+            return orderData;
         }
 
         /// <summary>
@@ -1013,9 +1013,9 @@ namespace NinjaTrader.NinjaScript.Indicators
             decimal usedTickValue = Convert.ToDecimal(instrument.MasterInstrument.TickSize * instrument.MasterInstrument.PointValue);
 
             bool aIsThirtyTwos = false;
-            string t1 = string.Empty;
+            string priceFormat = string.Empty;
 
-            SetInstrumentInfo(usedTickValue, Convert.ToDecimal(instrument.MasterInstrument.TickSize), out aIsThirtyTwos, out t1);
+            SetInstrumentInfo(usedTickValue, Convert.ToDecimal(instrument.MasterInstrument.TickSize), out aIsThirtyTwos, out priceFormat);
 
             SharedObjects.SymbolInfo symbol;
             symbol = new SharedObjects.SymbolInfo();
@@ -1032,7 +1032,7 @@ namespace NinjaTrader.NinjaScript.Indicators
             symbol.TickValue = usedTickValue;
             symbol.BaseSymbol = instrument.MasterInstrument.Name;
             symbol.IsThirtyTwos = aIsThirtyTwos;
-            symbol.PriceFormat = t1;
+            symbol.PriceFormat = priceFormat;
             symbol.StrikePrice = Convert.ToDecimal(instrument.StrikePrice);
 
             return symbol;
@@ -1177,13 +1177,13 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // twice would report nothing new the second time.
                     to = ParseOrders(e.Execution.Order, e.Execution.Account, false);
 
-                    SharedObjects.Account jAccount2 = ParseAccount(e.Execution.Order.Account, e.Execution.Order.Instrument, false, false);
-                    jAccount2.Orders = new List<SharedObjects.HandleOrderDataEventArgs>
+                    SharedObjects.Account jAccount = ParseAccount(e.Execution.Order.Account, e.Execution.Order.Instrument, false, false);
+                    jAccount.Orders = new List<SharedObjects.HandleOrderDataEventArgs>
                     {
                        to
                     };
 
-                    var akkuAccount2 = new SharedObjects.HandleAccountsUpdateEventArgs()
+                    var accountsUpdate = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
                         PlatformID = PlatformID,
                         PlatformName = PlatformName,
@@ -1191,9 +1191,9 @@ namespace NinjaTrader.NinjaScript.Indicators
                     };
 
                     // Fire change in accounts
-                    akkuAccount2.Action = SharedObjects.AccountStatusAction.Update;
-                    akkuAccount2.AccountsList = new List<SharedObjects.Account>();
-                    akkuAccount2.AccountsList.Add(jAccount2);
+                    accountsUpdate.Action = SharedObjects.AccountStatusAction.Update;
+                    accountsUpdate.AccountsList = new List<SharedObjects.Account>();
+                    accountsUpdate.AccountsList.Add(jAccount);
 
                     to.Filles = GetFilles(e.Execution.Order, out int FilledQty);
                     to.FilledQty = FilledQty;
@@ -1209,7 +1209,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         to.OrderStatus = SharedObjects.OrderStatus.Filled;
                     }
 
-                    ZendeRen.FireAccountChanges(akkuAccount2);
+                    ZendeRen.FireAccountChanges(accountsUpdate);
                 }
                 catch (Exception ex)
                 {
@@ -1250,7 +1250,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         to
                     };
 
-                    var akkuAccount2 = new SharedObjects.HandleAccountsUpdateEventArgs()
+                    var accountsUpdate = new SharedObjects.HandleAccountsUpdateEventArgs()
                     {
                         PlatformID = PlatformID,
                         PlatformName = PlatformName,
@@ -1258,9 +1258,9 @@ namespace NinjaTrader.NinjaScript.Indicators
                     };
 
                     // Fire change in accounts
-                    akkuAccount2.Action = SharedObjects.AccountStatusAction.Update;
-                    akkuAccount2.AccountsList = new List<SharedObjects.Account>();
-                    akkuAccount2.AccountsList.Add(jAccount);
+                    accountsUpdate.Action = SharedObjects.AccountStatusAction.Update;
+                    accountsUpdate.AccountsList = new List<SharedObjects.Account>();
+                    accountsUpdate.AccountsList.Add(jAccount);
 
                     // Every status ParseOrders can produce is listed, so each parsed update is
                     // fired; only the filter above suppresses updates.
@@ -1271,7 +1271,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         || orderStatus == SharedObjects.OrderStatus.PartFilled
                         || orderStatus == SharedObjects.OrderStatus.Filled)
                     {
-                        ZendeRen.FireAccountChanges(akkuAccount2);
+                        ZendeRen.FireAccountChanges(accountsUpdate);
                     }
 
                     // remember the last update of the order
