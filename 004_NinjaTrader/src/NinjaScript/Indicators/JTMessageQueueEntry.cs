@@ -20,7 +20,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 
 		/// <summary>Queues a part of a level-1 history: prices, volumes and times, the last part flagged.</summary>
-		public static void AddUpdateMarketData(JTCommunicationManager manager, string routing, int senderTextId, string chartID, string chartSymbol,
+		public static void AddLevel1History(JTCommunicationManager manager, string routing, int senderTextId, string chartID, string chartSymbol,
 			decimal[] prices, long[] volumes, long[] times, bool endOfMessage)
 		{
 			HandleLevel1HistoryEventArgs args = new HandleLevel1HistoryEventArgs
@@ -39,7 +39,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 
 		/// <summary>Queues the answer to a bar history request.</summary>
-		public static void AccountProcess(JTCommunicationManager manager, HandleBarHistoryEventArgs args)
+		public static void BarHistory(JTCommunicationManager manager, HandleBarHistoryEventArgs args)
 		{
 			Outgoing.Enqueue(new JTMessageQueueEntry(() => manager.BarHistory(args)));
 		}

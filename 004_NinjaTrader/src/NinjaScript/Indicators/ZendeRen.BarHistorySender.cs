@@ -108,7 +108,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 						args.Open = Totals.Open;
 						args.Close = Totals.Close;
 						args.TotalVolume = (int)Totals.Volume;
-						Totals.Owner.OnAccountProcess(args);
+						Totals.Owner.SendBarHistory(args);
 					}
 					catch (Exception ex)
 					{

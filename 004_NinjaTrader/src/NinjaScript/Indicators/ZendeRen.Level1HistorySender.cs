@@ -11,7 +11,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
             /// <summary>
             /// Callback for a completed bars request. Receives the bars, filters them into the
-            /// shared lists, then flushes them to UpdateMarketData in chunks of at most 4001, flagging
+            /// shared lists, then flushes them to SendLevel1History in chunks of at most 4001, flagging
             /// the final chunk.
             /// </summary>
             public void OnBarsReceived(global::NinjaTrader.Data.BarsRequest myBars, global::NinjaTrader.Cbi.ErrorCode errorCode, string errorMessage)
@@ -79,7 +79,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                         if (n % 4001 == 0 || n == Parts.Volumes.Count)
                         {
                             bool last = n == Parts.Volumes.Count;
-                            Parts.Owner.UpdateMarketData(Parts.RoutingInfo, Parts.PriceChunk, Parts.VolumeChunk, Parts.TimeChunk, last);
+                            Parts.Owner.SendLevel1History(Parts.RoutingInfo, Parts.PriceChunk, Parts.VolumeChunk, Parts.TimeChunk, last);
                             // Fresh arrays follow each flush instead of cleared ones, so the
                             // arrays just handed over are not overwritten. A short final chunk
                             // still arrives in full-length arrays whose unused tail is zero.
@@ -94,7 +94,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                     // still made to end the sequence.
                     if (Parts.Volumes.Count == 0)
                     {
-                        Parts.Owner.UpdateMarketData(Parts.RoutingInfo, Parts.PriceChunk, Parts.VolumeChunk, Parts.TimeChunk, true);
+                        Parts.Owner.SendLevel1History(Parts.RoutingInfo, Parts.PriceChunk, Parts.VolumeChunk, Parts.TimeChunk, true);
                     }
 
                     // The range summary needs a first and last time, so it is written only when

@@ -31,12 +31,12 @@ namespace NinjaTrader.NinjaScript.Indicators
 		/// <summary>
 		/// Queues a part of a level-1 history for the hub
 		/// </summary>
-		void UpdateMarketData(string routing, decimal[] prices, long[] sizes, long[] times, bool endOfMessage)
+		void SendLevel1History(string routing, decimal[] prices, long[] sizes, long[] times, bool endOfMessage)
 		{
 			try
 			{
 				
-					JTMessageQueueEntry.AddUpdateMarketData(CommunicationManager, routing, 
+					JTMessageQueueEntry.AddLevel1History(CommunicationManager, routing, 
 							72690, "", Instrument.FullName, 
 							prices, 
 							sizes, 
@@ -56,13 +56,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 		
 		/// <summary>
-		/// On account processed command
+		/// Queues the answer to a bar history request for the hub
 		/// </summary>
-		private void OnAccountProcess(SharedObjects.HandleBarHistoryEventArgs a_pData)
+		private void SendBarHistory(SharedObjects.HandleBarHistoryEventArgs args)
 		{
 			try
 			{
-				JTMessageQueueEntry.AccountProcess(CommunicationManager, a_pData);
+				JTMessageQueueEntry.BarHistory(CommunicationManager, args);
 				
 			}
 			catch (Exception ex)
