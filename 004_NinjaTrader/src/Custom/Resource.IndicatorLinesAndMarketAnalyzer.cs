@@ -11,7 +11,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(41834), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(41834), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorOverBoughtLine
@@ -19,7 +19,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(41898), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(41898), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorOversold
@@ -27,7 +27,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(41970), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(41970), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorOverSoldLine
@@ -35,7 +35,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42030), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42030), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorRelativeVigorIndex
@@ -43,7 +43,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42098), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42098), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorSignal
@@ -51,7 +51,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42178), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42178), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorUp
@@ -59,7 +59,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42234), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42234), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorUpper
@@ -67,7 +67,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42282), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42282), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorVIMinus
@@ -75,7 +75,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42336), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42336), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorVIPlus
@@ -83,7 +83,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42394), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42394), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorVisualGroup
@@ -91,7 +91,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42450), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42450), resourceCulture);
             }
         }  
         public static string NinjaScriptIndicatorZeroLine
@@ -99,7 +99,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42516), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42516), resourceCulture);
             }
         }  
         public static string NinjaScriptIsVisibleOnlyFocused
@@ -107,7 +107,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42576), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42576), resourceCulture);
             }
         }  
         public static string NinjaScriptLine
@@ -115,7 +115,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42642), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42642), resourceCulture);
             }
         }  
         public static string NinjaScriptLines
@@ -123,7 +123,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42676), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42676), resourceCulture);
             }
         }  
         public static string NinjaScriptLoadingData
@@ -131,7 +131,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42712), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42712), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionAskPrice
@@ -139,7 +139,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42760), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42760), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionAskSize
@@ -147,7 +147,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42864), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42864), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionAverageDailyVolume
@@ -155,7 +155,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(42966), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(42966), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBeta
@@ -163,7 +163,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43090), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43090), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBidAskSpread
@@ -171,7 +171,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43186), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43186), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBidPrice
@@ -179,7 +179,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43298), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43298), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionBidSize
@@ -187,7 +187,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43402), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43402), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearHigh
@@ -195,7 +195,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43504), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43504), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearHighDate
@@ -203,7 +203,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43624), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43624), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLow
@@ -211,7 +211,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43752), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43752), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCalendarYearLowDate
@@ -219,7 +219,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43870), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43870), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionChartMini
@@ -227,7 +227,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(43996), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(43996), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionChartNetChange
@@ -235,7 +235,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44102), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44102), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionCurrentRatio
@@ -243,7 +243,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44218), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44218), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyHigh
@@ -251,7 +251,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44330), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44330), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyLow
@@ -259,7 +259,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44436), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44436), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDailyVolume
@@ -267,7 +267,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44540), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44540), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDaysUntilRollover
@@ -275,7 +275,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44650), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44650), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDescription
@@ -283,7 +283,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44772), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44772), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendAmount
@@ -291,7 +291,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44882), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44882), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendPayDate
@@ -299,7 +299,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(44998), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(44998), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionDividendYield
@@ -307,7 +307,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45116), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45116), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionEarningsPerShare
@@ -315,7 +315,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45230), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45230), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionFiveYearsGrowthPercentage
@@ -323,7 +323,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45350), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45350), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHigh52Weeks
@@ -331,7 +331,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45488), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45488), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHigh52WeeksDate
@@ -339,7 +339,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45598), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45598), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionHistoricalVolatility
@@ -347,7 +347,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45716), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45716), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionInstrument
@@ -355,7 +355,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45844), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45844), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastClose
@@ -363,7 +363,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(45952), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(45952), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastPrice
@@ -371,7 +371,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46058), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46058), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLastSize
@@ -379,7 +379,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46164), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46164), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLow52Weeks
@@ -387,7 +387,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46268), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46268), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionLow52WeeksDate
@@ -395,7 +395,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46376), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46376), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionMarketCap
@@ -403,7 +403,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46492), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46492), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionMarketPrice
@@ -411,7 +411,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46598), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46598), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChange
@@ -419,7 +419,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46708), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46708), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChangeMaxDown
@@ -427,7 +427,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46814), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46814), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNetChangeMaxUp
@@ -435,7 +435,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(46934), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(46934), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNextYearsEarningsPerShare
@@ -443,7 +443,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47050), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47050), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionNotes
@@ -451,7 +451,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47188), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47188), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionOpening
@@ -459,7 +459,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47286), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47286), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionOpenInterest
@@ -467,7 +467,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47388), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47388), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPercentHeldByInstitutions
@@ -475,7 +475,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47500), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47500), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPositionAvgPrice
@@ -483,7 +483,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47638), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47638), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPositionSize
@@ -491,7 +491,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47758), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47758), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionPriceEarningsRatio
@@ -499,7 +499,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47870), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47870), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionProfitLoss
@@ -507,7 +507,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(47994), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(47994), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionRealizedProfitLoss
@@ -515,7 +515,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48102), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48102), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionRevenuePerShare
@@ -523,7 +523,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48226), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48226), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionSettlement
@@ -531,7 +531,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48344), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48344), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionSharesOutstanding
@@ -539,7 +539,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48452), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48452), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionShortInterest
@@ -547,7 +547,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48574), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48574), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionShortInterestRatio
@@ -555,7 +555,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48688), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48688), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTimeLastTick
@@ -563,7 +563,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48812), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48812), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTradedContracts
@@ -571,7 +571,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(48924), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(48924), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionTSTrend
@@ -579,7 +579,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(49042), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(49042), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionUnrealizedProfitLoss
@@ -587,7 +587,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(49144), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(49144), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnDescriptionVwap
@@ -595,7 +595,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(49272), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(49272), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnNameAskPrice
@@ -603,7 +603,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(49368), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(49368), resourceCulture);
             }
         }  
         public static string NinjaScriptMarketAnalyzerColumnNameAskSize
@@ -611,7 +611,7 @@ namespace NinjaTrader.Custom
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ((string)(GetResource(ResourceManager, DecodeString(49458), resourceCulture)));
+                return ResourceManager.GetString(DecodeString(49458), resourceCulture);
             }
         }
     }

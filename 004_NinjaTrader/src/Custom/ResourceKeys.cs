@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Resources;
 
 namespace NinjaTrader.Custom
 {
@@ -18,11 +17,6 @@ namespace NinjaTrader.Custom
         private static string DecryptKey(int id)
         {
             return StringTable.Default.Get(id);
-        }
-
-        private static object GetResource(ResourceManager resourceManager, string key, CultureInfo culture)
-        {
-            return resourceManager.GetString(key, culture);
         }
 
         private sealed class KeyDecryptor
